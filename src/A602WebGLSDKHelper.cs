@@ -1,0 +1,4 @@
+public class A602WebGLSDKHelper : SDKParent
+{
+
+}

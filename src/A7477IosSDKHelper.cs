@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.Networking;
+using static Solara;
+
+
+public class A7477IosSDKHelper : SDKParent
+{
+
+}

@@ -1,0 +1,3 @@
+public class A7477KuPaiSDKHelper : AndroidSDKParent
+{
+}

@@ -1,0 +1,4 @@
+public class A7477OPPOSDKHelper : AndroidSDKParent
+{
+
+}

@@ -1,0 +1,5 @@
+public class A7477XiaoMiSDKHelper : AndroidSDKParent
+{
+
+
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Runs in edit mode too, so sorting is updated while editing the scene.
+/// </summary>
+[ExecuteInEditMode]
+[RequireComponent(typeof(SpriteRenderer))]
+public class AnimatedDepth : MonoBehaviour
+{
+    public int depthOffset = 100;
+
+    /// <summary>
+    /// Done in LateUpdate so it uses the position after this frame's movement.
+    /// </summary>
+    void LateUpdate()
+    {
+        var sr = GetComponent<SpriteRenderer>();
+        // Sprites lower on screen sort in front. For example, y = 1.5 with offset 100 gives -150,
+        // plus the sorting layer ID.
+        sr.sortingOrder = (int)(transform.position.y * -depthOffset) + sr.sortingLayerID;
+    }
+}

@@ -1,0 +1,10 @@
+using BELMETO.LitJson;
+using UnityEngine;
+using UnityEngine.Networking;
+
+
+
+public class AoFeiIOSHelper : IOSSDKParent
+{
+
+}

@@ -1,0 +1,4 @@
+public class AoFeiSDKHelper : AndroidSDKParent
+{
+
+}

@@ -1,0 +1,7 @@
+namespace Core.Interface
+{
+    public interface ITickObject
+    {
+        void Update();
+    }
+}

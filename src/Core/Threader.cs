@@ -1,0 +1,141 @@
+using System.Collections.Generic;
+using System.Threading;
+
+
+namespace Core
+{
+    public class Threader
+    {
+        private static int _theaderNum = 0;//线程计数
+        private List<ThreadStart> _funcs = new List<ThreadStart>();
+        private Thread _thread;
+
+        private static Threader _threader;
+
+        //每帧执行线程合并的方法，比单New方法在等待睡眠状态方法更优
+        public static void RunFunc(ThreadStart cb)
+        {
+            if (_threader == null)
+            {
+                _threader = new Threader();
+            }
+            _threader.Add(cb);
+        }
+
+        /// <summary>
+        /// Aborts the shared worker and every dedicated thread. The next RunFunc starts a fresh
+        /// worker.
+        /// </summary>
+        public static void Clear()
+        {
+            Logger.LogWarning("Threader:Clear()");
+            if (_threader != null)
+            {
+                _threader.Destroy();
+                _threader = null;
+            }
+            for (int i = _threads.Count - 1; i >= 0; i--)
+            {
+                _threads[i].Abort();
+            }
+            _threads.Clear();
+        }
+
+        public static void Remove(Thread t)
+        {
+            Logger.LogWarning("Threader:Remove()");
+            for (int i = _threads.Count - 1; i >= 0; i--)
+            {
+                if (_threads[i] == t)
+                {
+                    _threads[i].Abort();
+                    _threads.Remove(t);
+                    break;
+                }
+            }
+        }
+
+        public static int theadSleepFunc = 10;//合并方法每次执行间隔,合并方法越多间隔应该时间越长
+        public static int theadSleepStep = 200;//合并方法空闲时间
+
+        /// <summary>
+        /// With aloneThread, this starts a dedicated background thread. The thread is tracked in
+        /// _threads so Clear or Remove can abort it, and it is returned. Otherwise the job is
+        /// queued on the shared worker and null is returned.
+        /// </summary>
+        public static Thread RunFunc(ThreadStart run, bool aloneThread)
+        {
+            if (aloneThread)
+            {
+                Thread thread = new
+                Thread(run);
+                thread.IsBackground = true; //设为后台线程
+                thread.Start();
+                _threads.Add(thread);//加上线程表
+                return thread;
+            }
+            else
+            {
+                RunFunc(run);//每帧执行的工作线程，
+            }
+            return null;
+        }
+
+        private static List<Thread> _threads = new List<Thread>();//_threads主要用于控制线程中线程的释放
+
+        public Threader()
+        {
+            _thread = new Thread(new ThreadStart(Run));
+            // Background threads do not keep the process alive on exit.
+            _thread.IsBackground = true;
+            _thread.Start();
+        }
+
+        /// <summary>
+        /// Delegates compare by target and method, so a job already pending is not queued twice.
+        /// </summary>
+        public void Add(ThreadStart func)
+        {
+            if (!_funcs.Contains(func))
+            {
+                _funcs.Add(func);
+            }
+        }
+
+
+        /// <summary>
+        /// Runs on the worker thread, not Unity's main thread. Each pass runs every queued job
+        /// once, empties the queue and sleeps theadSleepFunc ms. When idle it sleeps theadSleepStep
+        /// ms.
+        /// </summary>
+        public void Run()
+        {
+            while (true)
+            {
+                if (_funcs.Count > 0)
+                {
+                    for (int i = 0, len = _funcs.Count; i < len; i++)
+                    {
+                        if (_funcs[i] != null)
+                        {
+                            _funcs[i]();
+                        }
+                    }
+                    _funcs.Clear();
+                    Thread.Sleep(theadSleepFunc);
+                }
+                else
+                {
+                    Thread.Sleep(theadSleepStep);
+                }
+            }
+        }
+
+        public void Destroy()
+        {
+            _funcs.Clear();
+            _thread.Abort();
+        }
+    }
+
+}

@@ -1,0 +1,8 @@
+using BELMETO.LitJson;
+using UnityEngine;
+using UnityEngine.Networking;
+///TapTap
+public class TTSDKHelper : AndroidSDKParent
+{
+
+}

@@ -1,0 +1,7 @@
+using BELMETO.LitJson;
+using UnityEngine;
+using UnityEngine.Networking;
+///lanralix
+class VnLanralixFT21AndSDKHelper : AndroidSDKParent
+{
+}

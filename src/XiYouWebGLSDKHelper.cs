@@ -1,0 +1,12 @@
+using UnityEngine;
+using BELMETO.LitJson;
+using Core;
+
+
+/// <summary>
+/// WebGL channel that keeps every default from SDKParent unchanged.
+/// </summary>
+public class XiYouWebGLSDKHelper : SDKParent
+{
+
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using BELMETO.LitJson;
+using Core;
+
+/// <summary>
+/// WebGL channel that keeps every default from SDKParent unchanged.
+/// </summary>
+public class XunWanWebGLSDKHelper : SDKParent
+{
+
+}

@@ -1,0 +1,6 @@
+using BELMETO.LitJson;
+using UnityEngine;
+///越霄
+public class YXIosSDKHelp : IOSSDKParent
+{
+}
