@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System;
 using System.IO;
 using SharpCompress.Common;
-using SharpCompress.Reader;
+using SharpCompress.Readers;
 using System.Threading;
 
 
@@ -43,10 +43,10 @@ public class RarCompress
         {
             return;
         }
-        ExtractOptions exOptions = ExtractOptions.ExtractFullPath;
+        ExtractionOptions exOptions = new ExtractionOptions { ExtractFullPath = true };
         if (isOverWrite)
         {
-            exOptions = exOptions | ExtractOptions.Overwrite;
+            exOptions.Overwrite = true;
         }
         curSize = 0;
         _isStop = false;
@@ -54,8 +54,8 @@ public class RarCompress
         using (Stream steam = File.OpenRead(upkfilepath))
         {
 
-            // KeepStreamsOpen leaves closing the file to the using block.
-            IReader reader = ReaderFactory.Open(steam, Options.KeepStreamsOpen);
+            // LeaveStreamOpen leaves closing the file to the using block.
+            IReader reader = ReaderFactory.Open(steam, new ReaderOptions { LeaveStreamOpen = true });
             // Progress runs against the archive file length using each entry's compressed size,
             // which is added before extraction and also for folder entries.
             maxSize = steam.Length;
@@ -65,13 +65,13 @@ public class RarCompress
                 if (!reader.Entry.IsDirectory)
                 {
 
-                    if (!IsInsideFolder(outputpath, reader.Entry.FilePath))
+                    if (!IsInsideFolder(outputpath, reader.Entry.Key))
                     {
-                        throw new InvalidDataException("RarCompress:DeCompress() invalid entry name: " + reader.Entry.FilePath);
+                        throw new InvalidDataException("RarCompress:DeCompress() invalid entry name: " + reader.Entry.Key);
                     }
-                    string dirpath = Path.GetDirectoryName(reader.Entry.FilePath);
+                    string dirpath = Path.GetDirectoryName(reader.Entry.Key);
                     string outdirpath = Path.Combine(outputpath, dirpath);
-                    string filename = Path.GetFileName(reader.Entry.FilePath);
+                    string filename = Path.GetFileName(reader.Entry.Key);
                     if (filepaths != null)
                     {
                         filepaths.Add(Path.Combine(dirpath, filename));
