@@ -4,6 +4,7 @@ using BELMETO.LitJson;
 using static Solara;
 using UnityEngine.SocialPlatforms;
 using System;
+using System.Text;
 
 internal class DiyiGamePCSDKHelper : PCSDKParent
 {

@@ -63,7 +63,7 @@ public class ShunWanPCSDKHelper : PCSDKParent
 
     public override int GetPlatformId()
     {
-        return (int)ASDKId.ShunWan_PC;
+        return (int)PlatformId.shunwan;
     }
 
     public override string GetMeta(string key)

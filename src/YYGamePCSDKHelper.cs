@@ -155,7 +155,7 @@ class YYGamePCSDKHelper : PCSDKParent
 
     public override int GetPlatformId()
     {
-        return (int)ASDKId.YYGame_PC;
+        return (int)PlatformId.yy_game_pc;
     }
 
     public override string GetMeta(string key)

@@ -1,0 +1,4 @@
+public class Fusion360PCSDKHelper : PCSDKParent
+{
+
+}

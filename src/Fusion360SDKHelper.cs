@@ -1,0 +1,4 @@
+public class Fusion360SDKHelper : WebGLSDKHelperParent
+{
+
+}
