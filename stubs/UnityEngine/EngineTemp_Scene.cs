@@ -6,21 +6,6 @@ using System;
 
 namespace UnityEngine
 {
-    public class TextAsset : Object
-    {
-        public TextAsset() : this("")
-        {
-        }
-
-        public TextAsset(string text)
-        {
-            this.text = text;
-        }
-
-        public string text { get; private set; }
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
-    }
-
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
