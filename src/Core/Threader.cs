@@ -23,8 +23,8 @@ namespace Core
         }
 
         /// <summary>
-        /// Aborts the shared worker and every dedicated thread. The next RunFunc starts a fresh
-        /// worker.
+        /// Stops the shared worker and lets go of every dedicated thread. The next RunFunc starts a
+        /// fresh worker.
         /// </summary>
         public static void Clear()
         {
@@ -34,25 +34,13 @@ namespace Core
                 _threader.Destroy();
                 _threader = null;
             }
-            for (int i = _threads.Count - 1; i >= 0; i--)
-            {
-                _threads[i].Abort();
-            }
-            _threads.Clear();
+            lock (_threads) _threads.Clear();
         }
 
         public static void Remove(Thread t)
         {
             Logger.LogWarning("Threader:Remove()");
-            for (int i = _threads.Count - 1; i >= 0; i--)
-            {
-                if (_threads[i] == t)
-                {
-                    _threads[i].Abort();
-                    _threads.Remove(t);
-                    break;
-                }
-            }
+            lock (_threads) _threads.Remove(t);
         }
 
         public static int theadSleepFunc = 10;//合并方法每次执行间隔,合并方法越多间隔应该时间越长
@@ -60,8 +48,8 @@ namespace Core
 
         /// <summary>
         /// With aloneThread, this starts a dedicated background thread. The thread is tracked in
-        /// _threads so Clear or Remove can abort it, and it is returned. Otherwise the job is
-        /// queued on the shared worker and null is returned.
+        /// _threads until Clear or Remove lets go of it (see Running), and it is returned. Otherwise
+        /// the job is queued on the shared worker and null is returned.
         /// </summary>
         public static Thread RunFunc(ThreadStart run, bool aloneThread)
         {
@@ -70,8 +58,8 @@ namespace Core
                 Thread thread = new
                 Thread(run);
                 thread.IsBackground = true; //设为后台线程
+                lock (_threads) _threads.Add(thread);//加上线程表
                 thread.Start();
-                _threads.Add(thread);//加上线程表
                 return thread;
             }
             else
@@ -82,6 +70,9 @@ namespace Core
         }
 
         private static List<Thread> _threads = new List<Thread>();//_threads主要用于控制线程中线程的释放
+
+        /// <summary>False once Clear or Remove let go of the calling thread: its loop should end then.</summary>
+        public static bool Running { get { lock (_threads) return _threads.Contains(Thread.CurrentThread); } }
 
         public Threader()
         {
@@ -110,7 +101,7 @@ namespace Core
         /// </summary>
         public void Run()
         {
-            while (true)
+            while (_thread != null)
             {
                 if (_funcs.Count > 0)
                 {
@@ -134,7 +125,7 @@ namespace Core
         public void Destroy()
         {
             _funcs.Clear();
-            _thread.Abort();
+            _thread = null;
         }
     }
 

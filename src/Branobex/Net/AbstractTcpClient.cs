@@ -104,13 +104,13 @@ namespace Branobex.Net
 		{
 			if (_ins == null) 
 			{
-				_ins = new TcpGameClient(name);
+				_ins = createNewIns(name);
 			}
 			return _ins;
 		}
         public static AbstractTcpClient createNewIns(string name)
         {
-            return new TcpGameClient(name); ;
+            return UnityEngine.Application.platform == UnityEngine.RuntimePlatform.WebGLPlayer ? (AbstractTcpClient)new WebTcpClient(name) : new TcpGameClient(name);
         }
 
         public int netDelay{
@@ -306,6 +306,8 @@ namespace Branobex.Net
 						if (evt == null) {
 							break;
 						}
+						if (evt is NetDataEvent && ((NetDataEvent)evt)._ringBuffer != null)
+							((NetDataEvent)evt).loadBody ();
 						DispatchEvent (evt);
 						if (evt is NetDataEvent) {
                             //数据包

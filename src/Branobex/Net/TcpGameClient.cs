@@ -47,7 +47,7 @@ namespace Branobex.Net
 		/// <summary>定时器检查心跳</summary>
 		private void beat()
 		{
-			while(runing){
+			while(runing && Threader.Running){
 				if( _isConnectSuccess ){
                     Sending(headPackCopy, false);
 					CheckBeat();
@@ -133,8 +133,9 @@ namespace Branobex.Net
                 sae.Completed += new EventHandler<SocketAsyncEventArgs>(ConnectedCallback);
 				sae.UserToken = _curSocket;
 				sae.RemoteEndPoint = new IPEndPoint(IPAddress.Parse(_newIp), _port);
-				_curSocket.ConnectAsync (sae);
+				bool pending = _curSocket.ConnectAsync (sae);
 				SetConnecting(true);
+				if (!pending) ConnectedCallback (_curSocket, sae);
 			}
 			catch(Exception e)
 			{
