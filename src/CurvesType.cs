@@ -19,4 +19,7 @@ public enum CurvesType
     /// Field Of View
     /// </summary>
     FieldOfView,
+
+    Viewport = Rect,
+    ViewPorert = Rect,
 }

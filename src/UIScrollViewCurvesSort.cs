@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CameraCurvesEditor;
+using static CameraCurvesEditor;
 using UnityEngine;
 using Core.Utilities;
 

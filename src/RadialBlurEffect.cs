@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Camera effect that UIUtil can add by name; the scripts only name its type.
+/// </summary>
+public class RadialBlurEffect : MonoBehaviour
+{
+}
