@@ -9,6 +9,7 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
+        public bool isTrigger { get; set; }
 
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
@@ -133,6 +134,10 @@ namespace UnityEngine
         public static Color color { get; set; } = Color.white;
 
         public static void DrawCube(Vector3 center, Vector3 size)
+        {
+        }
+
+        public static void DrawLine(Vector3 from, Vector3 to)
         {
         }
 
