@@ -267,6 +267,11 @@ namespace UnityEngine
             return planes;
         }
 
+        public static Plane[] CalculateFrustumPlanes(Camera camera)
+        {
+            return CalculateFrustumPlanes(camera.projectionMatrix * camera.worldToCameraMatrix);
+        }
+
         public static bool TestPlanesAABB(Plane[] planes, Bounds bounds)
         {
             foreach (Plane plane in planes)

@@ -1,0 +1,218 @@
+// Stand-in for the Unity engine's audio, immediate-mode GUI, input, gizmos, profiler, video and
+// uGUI types. Nothing plays, shows or is read from a device: audio sources keep their state, GUI
+// controls are never clicked, keys are up unless the host presses them (Input.SetKey).
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed class AudioClip : Object
+    {
+        public delegate void PCMReaderCallback(float[] data);
+        public delegate void PCMSetPositionCallback(int position);
+
+        public float length { get; internal set; }
+    }
+
+    public sealed class AudioSource : Behaviour
+    {
+        float m_StartedAt = -1f;
+        float m_PausedTime;
+
+        [field: SerializeField] public AudioClip clip { get; set; }
+        [field: SerializeField] public float volume { get; set; } = 1f;
+        [field: SerializeField] public float pitch { get; set; } = 1f;
+        [field: SerializeField] public bool mute { get; set; }
+        [field: SerializeField] public bool loop { get; set; }
+        [field: SerializeField] public bool playOnAwake { get; set; } = true;
+        [field: SerializeField] public float spatialBlend { get; set; }
+
+        float Rate { get { return Mathf.Max(Mathf.Abs(pitch), 1e-5f); } }
+
+        /// <summary>Playing from Play until the clip's length has passed (forever when looping).</summary>
+        public bool isPlaying
+        {
+            get { return m_StartedAt >= 0f && clip != null && (loop || (Time.time - m_StartedAt) * Rate < clip.length); }
+        }
+
+        /// <summary>The play position in seconds.</summary>
+        public float time
+        {
+            get { return m_StartedAt >= 0f ? (Time.time - m_StartedAt) * Rate : m_PausedTime; }
+            set
+            {
+                m_PausedTime = value;
+                if (m_StartedAt >= 0f)
+                {
+                    m_StartedAt = Time.time - value / Rate;
+                }
+            }
+        }
+
+        internal override void OnActivated()
+        {
+            if (playOnAwake && enabled)
+            {
+                Play();
+            }
+        }
+
+        public void Play() { m_StartedAt = Time.time; }
+        public void PlayDelayed(float delay) { m_StartedAt = Time.time + delay; }
+
+        public void Pause()
+        {
+            m_PausedTime = time;
+            m_StartedAt = -1f;
+        }
+
+        public void UnPause() { m_StartedAt = Time.time - m_PausedTime / Rate; }
+
+        public void Stop()
+        {
+            m_StartedAt = -1f;
+            m_PausedTime = 0f;
+        }
+
+        public void PlayOneShot(AudioClip clip) { }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+    }
+
+    public enum KeyCode
+    {
+        None = 0,
+        Escape = 27,
+        Mouse0 = 323,
+        Mouse1 = 324,
+        Mouse2 = 325
+    }
+
+    public static class Input
+    {
+        static readonly Dictionary<KeyCode, int> s_Down = new Dictionary<KeyCode, int>();
+        static readonly Dictionary<KeyCode, int> s_Up = new Dictionary<KeyCode, int>();
+
+        public static bool multiTouchEnabled { get; set; } = true;
+        public static Vector3 mousePosition { get; internal set; }
+        public static int touchCount { get { return 0; } }
+
+        /// <summary>Presses or releases a key, as the host's devices would, in the current frame.</summary>
+        internal static void SetKey(KeyCode key, bool down)
+        {
+            if (down && !s_Down.ContainsKey(key))
+            {
+                s_Down[key] = Time.frameCount;
+                s_Up.Remove(key);
+            }
+            else if (!down && s_Down.Remove(key))
+            {
+                s_Up[key] = Time.frameCount;
+            }
+        }
+
+        public static bool GetKey(KeyCode key) { return s_Down.ContainsKey(key); }
+
+        public static bool GetKeyDown(KeyCode key)
+        {
+            int frame;
+            return s_Down.TryGetValue(key, out frame) && frame == Time.frameCount;
+        }
+
+        public static bool GetKeyUp(KeyCode key)
+        {
+            int frame;
+            return s_Up.TryGetValue(key, out frame) && frame == Time.frameCount;
+        }
+
+        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
+        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
+        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
+    }
+
+    public sealed class GUILayoutOption
+    {
+    }
+
+    public static class GUI
+    {
+        public static bool Button(Rect position, string text) { return false; }
+        public static void Label(Rect position, string text) { }
+        public static string TextField(Rect position, string text) { return text; }
+    }
+
+    public static class GUILayout
+    {
+        public static void Label(string text, params GUILayoutOption[] options) { }
+    }
+
+    public static class GUIUtility
+    {
+        /// <summary>The clipboard, kept in this process.</summary>
+        public static string systemCopyBuffer { get; set; } = "";
+    }
+
+    [Serializable]
+    public class RectOffset
+    {
+        public RectOffset()
+        {
+        }
+
+        public RectOffset(int left, int right, int top, int bottom)
+        {
+            this.left = left;
+            this.right = right;
+            this.top = top;
+            this.bottom = bottom;
+        }
+
+        public int left { get; set; }
+        public int right { get; set; }
+        public int top { get; set; }
+        public int bottom { get; set; }
+    }
+
+    public static class Gizmos
+    {
+        public static Color color { get; set; } = Color.white;
+
+        public static void DrawCube(Vector3 center, Vector3 size) { }
+        public static void DrawLine(Vector3 from, Vector3 to) { }
+        public static void DrawSphere(Vector3 center, float radius) { }
+    }
+}
+
+namespace UnityEngine.Profiling
+{
+    public static class Profiler
+    {
+        /// <summary>The managed heap in use.</summary>
+        public static long usedHeapSizeLong { get { return GC.GetTotalMemory(false); } }
+    }
+}
+
+namespace UnityEngine.Video
+{
+    public sealed class VideoPlayer : Behaviour
+    {
+        public delegate void EventHandler(VideoPlayer source);
+        public delegate void ErrorEventHandler(VideoPlayer source, string message);
+        public delegate void FrameReadyEventHandler(VideoPlayer source, long frameIdx);
+        public delegate void TimeEventHandler(VideoPlayer source, double seconds);
+    }
+}
+
+namespace UnityEngine.UI
+{
+    public class Text : MonoBehaviour
+    {
+    }
+
+    public class Image : MonoBehaviour
+    {
+    }
+
+    public class Button : MonoBehaviour
+    {
+    }
+}
