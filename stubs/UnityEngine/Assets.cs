@@ -169,9 +169,7 @@ namespace UnityEngine
         static Object LoadShader(string name, byte[] data)
         {
             Match m = Regex.Match(Encoding.UTF8.GetString(data), "Shader\\s+\"([^\"]+)\"");
-            Shader shader = new Shader();
-            shader.name = m.Success ? m.Groups[1].Value : name;
-            return shader;
+            return Shader.Find(m.Success ? m.Groups[1].Value : name);
         }
 
         static uint[] s_CrcTable;

@@ -1,0 +1,7 @@
+// TEMPORARY: tolua's attribute until the tolua stand-in lands
+namespace LuaInterface
+{
+    public sealed class NoToLuaAttribute : System.Attribute
+    {
+    }
+}
