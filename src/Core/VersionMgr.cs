@@ -276,7 +276,7 @@ namespace Core
                 return;
             }
             int v = _patches[_patchIndex];
-            _www = new UnityWebRequest(FormatUrl("{0}{1}{2}/{3}", sourcesUpdateURL, platfrom_dir, v, AssetConst.UPDATE_UPK), UnityWebRequest.kHttpVerbGET);
+            _www = new UnityWebRequest(FormatUrl("{0}{1}{2}/{3}", sourcesUpdateURL, platfrom_dir, v, AssetConst.UPDATE_UPK), "GET");
             _www.downloadHandler = new DownloadHandlerFile(PatchFile(v));
             Util.AddCertificatesSignedWithASpecificPublicKey(_www);
             _www.SendWebRequest();
