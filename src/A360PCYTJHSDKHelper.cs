@@ -1,4 +1,3 @@
-using Debugger;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;

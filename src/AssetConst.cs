@@ -257,7 +257,7 @@ public class AssetConst
         EN = 2,
         TW = 3
     }
-    public static Language langType = Language.CN;
+    public static global::Language langType = global::Language.CN;
 
     /// <summary>
     /// For example, appversion 3 gives "appSpliteUpk3".

@@ -359,7 +359,7 @@ public class Assets_Scripts_Basic_OtherUtilWrap
             // wanted.
             ToLua.CheckArgsCount(L, 3);
             // The first argument must be a JsonData userdata; a plain Lua table fails the check.
-            BELMETO.LitJson.JsonData data = (BELMETO.LitJson.JsonData)ToLua.CheckObject<BELMETO.LitJson.JsonData>(L, 1);
+            JsonData data = (JsonData)ToLua.CheckObject<JsonData>(L, 1);
             string key = ToLua.CheckString(L, 2);
             string defaultValue = ToLua.CheckString(L, 3);
             string result = OtherUtil.GetValueByKeyFromJsonData(data, key, defaultValue);

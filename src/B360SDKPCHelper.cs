@@ -1,4 +1,3 @@
-using Debugger;
 using BELMETO.LitJson;
 using System;
 using System.Text;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Security.Cryptography;
-using LitJson = BELMETO.LitJson;
 using UnityEngine;
 
 /// <summary>

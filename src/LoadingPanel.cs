@@ -3,7 +3,6 @@ using UnityEngine;
 using Core;
 using Core.Utilities;
 using System.Collections.Generic;
-using Core.Handler;
 using BELMETO.LitJson;
 
 /// <summary>

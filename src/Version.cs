@@ -4,6 +4,9 @@
 /// </summary>
 public enum PlatformDataEnum
 {
+    //未选择平台
+    None = -1,
+
     /// <summary>
     /// ixdevikTest is 0, so it is also default(PlatformDataEnum).
     /// </summary>

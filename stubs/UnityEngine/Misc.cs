@@ -232,3 +232,17 @@ namespace UnityEngine.UI
     {
     }
 }
+
+namespace UnityEngine.SocialPlatforms
+{
+    public interface ISocialPlatform
+    {
+    }
+}
+
+namespace UnityEngine.Playables
+{
+    public interface IPlayable
+    {
+    }
+}

@@ -655,7 +655,7 @@ namespace Core.Utilities
         /// success true, without loading the asset. Returns the uid so the caller can pass it to
         /// RemoveAsync.
         /// </summary>
-        public static int DownloadAssetBundleAsync(string path, System.Action<UnityEngine.Object, bool> callback, int uid, LoadPriority loadPriority, bool justDownload)
+        public static int DownloadAssetBundleAsync(string path, System.Action<UnityEngine.Object, bool> callback, int uid = -1, LoadPriority loadPriority = LoadPriority.AsyncLow, bool justDownload = false)
         {
             if (callback == null)
             {

@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Core.Utility;
 using Core.Common;
 using Effect;
-using Event;
 using Addons.PostProcessingExtend.Scripts;
 using Help;
 using Map;
@@ -1525,7 +1523,7 @@ namespace Core.Utilities
 
         public static void OnOpenUI(string name)
         {
-            Core.Utility.Logger.Log("UIUtil.OnOpenUI() name:" + name);
+            Logger.Log("UIUtil.OnOpenUI() name:" + name);
             AssetMgr.instance.useAssets.Add(name);
         }
         
@@ -1541,7 +1539,7 @@ namespace Core.Utilities
                 }
                 // Editor-only. The list of used assets is written one per line, each line preceded
                 // by a newline.
-                Core.Utility.FileTool.WriteAllText("d:\\splitResource.txt", sb.ToString(), null, false);
+                Core.FileTool.WriteAllText("d:\\splitResource.txt", sb.ToString(), null, false);
 
                 // Inverts the map from asset to level into a map from each level to the list of
                 // its assets.
@@ -1558,7 +1556,7 @@ namespace Core.Utilities
                          return assets;
                      }));
 
-                Core.Utility.FileTool.WriteAllText(Application.dataPath + "/splitLevResource.txt", serializeObject, null, false);
+                Core.FileTool.WriteAllText(Application.dataPath + "/splitLevResource.txt", serializeObject, null, false);
             }
         }
         #endregion

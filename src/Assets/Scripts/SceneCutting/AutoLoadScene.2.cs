@@ -675,7 +675,7 @@ namespace Assets.Scripts.SceneCutting
 
         void LoadFile()
         {
-            Scene scene = SceneManager.GetActiveScene();
+            UnityEngine.SceneManagement.Scene scene = SceneManager.GetActiveScene();
             if (file == null) { return; }
 
             //读取文件
