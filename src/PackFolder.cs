@@ -347,6 +347,11 @@ public class PackFolder
 
                 bw.Write(fileSize);
                 bw.Write(bytes);
+                if (isCompress)
+                {
+                    // Unpack2 reads the original size after the data, as Pack writes it.
+                    bw.Write((int)new FileInfo(filepath).Length);
+                }
                 filesSize += fileSize;
 
                 fs.Flush();

@@ -51,6 +51,7 @@ public class RarCompress
         curSize = 0;
         _isStop = false;
         progresAction = progress;
+        Directory.CreateDirectory(outputpath);
         using (Stream steam = File.OpenRead(upkfilepath))
         {
 

@@ -214,6 +214,16 @@ namespace UnityEngine
             Quit();
         }
 
+        /// <summary>A fresh player has no handlers from an earlier one.</summary>
+        internal static void ResetEvents()
+        {
+            logMessageReceived = null;
+            logMessageReceivedThreaded = null;
+            wantsToQuit = null;
+            quitting = null;
+            lowMemory = null;
+        }
+
         internal static void RaiseQuitting()
         {
             if (quitting != null)

@@ -359,6 +359,7 @@ namespace UnityEngine
             quitRequested = false;
             Time.Reset();
             SceneManagement.SceneManager.Reset();
+            Application.ResetEvents();
         }
     }
 }
