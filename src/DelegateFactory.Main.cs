@@ -11,7 +11,7 @@ public partial class DelegateFactory
 
     public static void Init()
     {
-        // Register(); (DelegateFactory.cs) goes here once DelegateFactory.cs is in the build.
+        Register();
     }
 
     public static Delegate CreateDelegate(Type t, LuaFunction func = null)

@@ -109,6 +109,11 @@ return mk, class, getpath, setpath, debug.traceback, { __index = mk(objindex), _
             getpathRef = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             classRef = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
             mkRef = LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX);
+            BeginModule(null);
+            BeginModule("LuaInterface");
+            LuaInterface_EventObjectWrap.Register(this);
+            EndModule();
+            EndModule();
         }
 
         public IntPtr GetL()

@@ -52,7 +52,7 @@ namespace LuaInterface
             {
                 ((LuaBaseRef)o).PushRef(L);
             }
-            else if (o is Delegate && ((Delegate)o).Target is LuaDelegate)
+            else if (o is Delegate && ((Delegate)o).Target is LuaDelegate && ((LuaDelegate)((Delegate)o).Target).self == null)
             {
                 Push(L, ((LuaDelegate)((Delegate)o).Target).func);
             }
@@ -345,6 +345,15 @@ namespace LuaInterface
                 return DelegateTraits<T>.Create(CheckLuaFunction(L, pos));
             }
             return (Delegate)CheckObject(L, pos, typeof(T));
+        }
+
+        public static Delegate CheckDelegate(Type t, IntPtr L, int pos)
+        {
+            if (LuaDLL.lua_type(L, pos) == LuaTypes.LUA_TFUNCTION)
+            {
+                return DelegateFactory.CreateDelegate(t, CheckLuaFunction(L, pos));
+            }
+            return (Delegate)CheckObject(L, pos, t);
         }
 
         public static T? CheckNullable<T>(IntPtr L, int pos) where T : struct

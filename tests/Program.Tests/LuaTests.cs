@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Branobex.Net;
 using Branobex.Utils;
+using Core.Net;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
@@ -59,6 +61,7 @@ namespace Program.Tests
         {
             LuaState lua = new LuaState();
             LuaBinder.Bind(lua);
+            DelegateFactory.Init();
             return lua;
         }
 
@@ -66,6 +69,7 @@ namespace Program.Tests
         public void LuaReadsAndSetsFieldsAndCallsWrappedMethodsAndWrongArgumentsGiveCatchableErrors()
         {
             Logger.LogLevel level = Logger.level;
+            int port = AppConst.SocketPort;
             List<string> logs = new List<string>();
             Application.LogCallback onLog = (message, stack, type) => logs.Add(message);
             Application.logMessageReceived += onLog;
@@ -83,6 +87,12 @@ namespace Program.Tests
                         nowPaused = t.isPause
                         counting:Update(0.25)
                         Tick.Update(counting, 0.5)
+                        AppConst.SocketPort = 8080
+                        app = AppConst.New()
+                        portRead, appName, frameRate = AppConst.SocketPort, AppConst.AppName, AppConst.GameFrameRate
+                        dir = AssetConst.GetAssetDir(AssetConst.GetAssetType('gui/login'))
+                        number = AssetConst.GetCurrentNumber('3' .. AssetConst.SetCurrentNumber(5))
+                        okEnum, errEnum = pcall(AssetConst.GetAssetDir, 'gui')
                         Logger.Log('hello from lua')
                         prefix = Logger.log_prefix
                         Logger.level = 3
@@ -98,6 +108,15 @@ namespace Program.Tests
                     Assert.Equal(true, lua["nowPaused"]);
                     Assert.True(((Tick)lua["t"]).isPause);
                     Assert.Equal(0.75f, counting.total);
+                    Assert.Equal(8080, AppConst.SocketPort);
+                    Assert.IsType<AppConst>(lua["app"]);
+                    Assert.Equal(8080.0, lua["portRead"]);
+                    Assert.Equal(AppConst.AppName, lua["appName"]);
+                    Assert.Equal((double)AppConst.GameFrameRate, lua["frameRate"]);
+                    Assert.Equal(AssetConst.GetAssetDir(AssetType.uiModule), lua["dir"]);
+                    Assert.Equal("5", lua["number"]);
+                    Assert.Equal(false, lua["okEnum"]);
+                    Assert.Contains("AssetType expected, got string", (string)lua["errEnum"]);
                     Assert.Contains(logs, m => m.Contains("hello from lua"));
                     Assert.Equal("Logger ", lua["prefix"]);
                     Assert.Equal(Logger.LogLevel.ERROR, Logger.level);
@@ -120,6 +139,7 @@ namespace Program.Tests
             {
                 Application.logMessageReceived -= onLog;
                 Logger.level = level;
+                AppConst.SocketPort = port;
             }
         }
 
@@ -195,27 +215,124 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void LuaFunctionBecomesADelegateCalledBackWithTheCSharpArguments()
+        public void LuaFunctionsBecomeDelegatesThroughTheRegisteredFactoryAndAreCalledBackWithTheCSharpArguments()
+        {
+            GameObject host = new GameObject("Host");
+            host.SetActive(false);
+            host.AddComponent<GameConfig>().platformTag = PlatformDataEnum.ixdevikTest;
+            host.SetActive(true);
+            SDKHelper sdk = host.AddComponent<SDKHelper>();
+            GameObject idle = new GameObject("Idle");
+            idle.SetActive(false);
+            Engine engine = idle.AddComponent<Engine>();
+            using (LuaState lua = NewState())
+            {
+                lua["engine"] = engine;
+                lua.DoString(@"
+                    sdk = SDKHelper.instance
+                    kit, toLua = sdk.sdkParent, SDKHelper.MSG_TO_LUA
+                    got = {}
+                    sdk:SetComMsgToLuaCallBack(function(msg) got[#got + 1] = msg end)
+                    sdk:SetLoginHandler(function() got[#got + 1] = 'login' end, nil)
+                    engine:AddResumeDelegate(function() got[#got + 1] = 'resume' end)
+                    pauser = { n = 0 }
+                    function pauser:onPause() self.n = self.n + 1 end
+                    engine._pauseDelegate = Engine.OnActionDelegate(pauser.onPause, pauser)
+                    okWrong, errWrong = pcall(sdk.SetComMsgToLuaCallBack, sdk, 42)");
+
+                sdk.OnMessage("msgtolua::{\"type\":\"1\"}");
+                sdk.OnMessage("loginSuccess");
+                engine._resumeDelegate();
+                engine._pauseDelegate();
+                engine._pauseDelegate();
+
+                Assert.Same(sdk, lua["sdk"]);
+                Assert.Same(sdk.sdkParent, lua["kit"]);
+                Assert.Equal(SDKHelper.MSG_TO_LUA, lua["toLua"]);
+                LuaTable got = lua.GetTable("got");
+                Assert.Equal(new object[] { "msgtolua::{\"type\":\"1\"}", "login", "resume" }, new[] { got[1], got[2], got[3] });
+                Assert.Equal(2.0, lua.GetTable("pauser")["n"]);
+                Assert.Equal(false, lua["okWrong"]);
+                Assert.Contains("expected, got number", (string)lua["errWrong"]);
+            }
+        }
+
+        [Fact]
+        public void BytesWrittenFromLuaReadBackInOrder()
         {
             using (LuaState lua = NewState())
             {
                 lua.DoString(@"
-                    got = {}
-                    function onDone(name, ok) got[#got + 1] = name .. ':' .. tostring(ok) end
-                    listener = { prefix = 'L' }
-                    function listener:onDone(name, ok) got[#got + 1] = self.prefix .. name end");
-                DelegateTraits<Action<string, bool>>.Init(new DelegateFactory().System_Action_string_bool);
-                Action<string, bool> done = (Action<string, bool>)DelegateTraits<Action<string, bool>>.Create(lua.GetFunction("onDone"));
-                Action<string, bool> method = (Action<string, bool>)DelegateTraits<Action<string, bool>>.Create(lua.GetFunction("listener.onDone"), lua.GetTable("listener"));
+                    local B = Core.Net.ByteBuffer
+                    local w = B.New()
+                    w:WriteByte(200)
+                    w:WriteInt(-123456)
+                    w:WriteShort(65000)
+                    w:WriteLong(2^40 + 3)
+                    w:WriteFloat(1.5)
+                    w:WriteDouble(-2.25)
+                    w:WriteString('h\195\169llo')
+                    w:WriteBytes('a\0\255')
+                    w:WriteLong('9007199254740993')
+                    local bytes = w:ToBytes()
+                    check = B.New(bytes)
+                    local r = B.New(bytes)
+                    back = { r:ReadByte(), r:ReadInt(), r:ReadShort(), r:ReadLong(), r:ReadFloat(), r:ReadDouble(), r:ReadString() }
+                    local copy = B.New()
+                    copy:WriteBuffer(r:ReadBuffer())
+                    copied = B.New(copy:ToBytes()):ReadBytes() == 'a\0\255'
+                    big = r:ReadLong()");
 
-                done("load", true);
-                method("save", false);
-                done("quit", false);
+                ByteBuffer read = (ByteBuffer)lua["check"];
+                Assert.Equal(200, read.ReadByte());
+                Assert.Equal(-123456, read.ReadInt());
+                Assert.Equal(65000, read.ReadShort());
+                Assert.Equal((1L << 40) + 3, read.ReadLong());
+                Assert.Equal(1.5f, read.ReadFloat());
+                Assert.Equal(-2.25, read.ReadDouble());
+                Assert.Equal("h\u00e9llo", read.ReadString());
+                Assert.Equal(new byte[] { 97, 0, 255 }, read.ReadBytes());
+                Assert.Equal(9007199254740993L, read.ReadLong());
+                LuaTable back = lua.GetTable("back");
+                Assert.Equal(new object[] { 200.0, -123456.0, 65000.0, 1099511627779.0, 1.5, -2.25, "h\u00e9llo" }, new[] { back[1], back[2], back[3], back[4], back[5], back[6], back[7] });
+                Assert.Equal(true, lua["copied"]);
+                Assert.Equal("9007199254740993", lua["big"]);
+            }
+        }
 
-                LuaTable got = lua.GetTable("got");
-                Assert.Equal(new object[] { "load:true", "Lsave", "quit:false" }, new[] { got[1], got[2], got[3] });
-                lua["onDoneCopy"] = done;
-                lua.DoString("assert(onDoneCopy == onDone)");
+        [Fact]
+        public void LuaMakesTheGameClientAndSetsItUpThroughItsWrap()
+        {
+            int delay = AbstractTcpClient.mHeartbeatDelay;
+            try
+            {
+                using (LuaState lua = NewState())
+                {
+                    lua.DoString(@"
+                        local C = TcpGameClientForLua
+                        client = C.New()
+                        client:SetHeartbeatDelay(7)
+                        client:SetReconnectedNum(3)
+                        num, same, game = client:GetReconnectedNum(), C.ins == client, C.GAME
+                        client.dotCutNet = true
+                        ok, err = pcall(client.Connect, client, '127.0.0.1')");
+
+                    Assert.Same(TcpGameClientForLua.ins, lua["client"]);
+                    Assert.Equal(7, AbstractTcpClient.mHeartbeatDelay);
+                    Assert.Equal(3, AbstractTcpClient.GetIns(TcpGameClientForLua.GAME).GetReconnectedNum());
+                    Assert.True(AbstractTcpClient.GetIns(TcpGameClientForLua.GAME).dotCutNet);
+                    Assert.Equal(3.0, lua["num"]);
+                    Assert.Equal(true, lua["same"]);
+                    Assert.Equal("game", lua["game"]);
+                    Assert.Equal(false, lua["ok"]);
+                    Assert.Contains("invalid arguments to method: TcpGameClientForLua.Connect", (string)lua["err"]);
+                }
+            }
+            finally
+            {
+                AbstractTcpClient.mHeartbeatDelay = delay;
+                TcpGameClientForLua.ins.SetReconnectedNum(0);
+                TcpGameClientForLua.ins.dotCutNet = false;
             }
         }
 
