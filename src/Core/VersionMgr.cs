@@ -193,6 +193,8 @@ namespace Core
         private void StartLoadPreCfg()
         {
             SetState(UpdateState.loadPreCfg);
+            //字体、shader 与进度界面，失败提示也要等字体
+            AssetsBehaviour.instance.OnDecodeFont();
             string versionUrl = GameConfig.instance.platformData.versionUrl;
             _versionFileURL = ReadText(CachePath(AssetConst.file_name_versionFileURL));
             if (_versionFileURL.Length == 0)

@@ -18,6 +18,13 @@ namespace Program.Tests
             CacheDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "program-tests", Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(CacheDir);
             Application.SetPaths(null, CacheDir);
+            AssetConst.localCacheURI = CacheDir + "/";
+        }
+
+        /// <summary>Places the boot scene as the start does, with the update server and web host at url.</summary>
+        protected void Boot(string url)
+        {
+            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = url });
         }
 
         public virtual void Dispose()
