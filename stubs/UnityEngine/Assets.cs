@@ -2,7 +2,8 @@
 // Application.dataPath + "/Resources/") and AssetBundle (a zip archive of named entries).
 // An asset's kind comes from its file extension (the AssetFiles table): .png/.jpg a Texture2D,
 // .prefab a GameObject template (plain JSON form, see Prefab.cs), .shader a Shader (named by its
-// `Shader "Name"` line, else by its file name), .unity a scene (the bundle becomes a streamed
+// `Shader "Name"` line, else by its file name), .ogg/.wav/.mp3 an AudioClip (a WAV file gives its
+// length, the others stay at 0), .unity a scene (the bundle becomes a streamed
 // scene bundle), anything else (.txt, .bytes, .json, .lua, .xml, .csv...) a TextAsset. An asset is
 // named by its file name without the last extension; LoadAsset and Resources.Load match names
 // case-insensitively, with or without extension and folder.
@@ -106,6 +107,9 @@ namespace UnityEngine
             { ".jpg", new Kind(typeof(Texture2D), LoadTexture) },
             { ".prefab", new Kind(typeof(GameObject), (name, data) => Prefabs.Read(Encoding.UTF8.GetString(data), name)) },
             { ".shader", new Kind(typeof(Shader), LoadShader) },
+            { ".ogg", new Kind(typeof(AudioClip), LoadAudio) },
+            { ".wav", new Kind(typeof(AudioClip), LoadAudio) },
+            { ".mp3", new Kind(typeof(AudioClip), LoadAudio) },
             { ".unity", new Kind(null, null) }
         };
 
@@ -170,6 +174,31 @@ namespace UnityEngine
         {
             Match m = Regex.Match(Encoding.UTF8.GetString(data), "Shader\\s+\"([^\"]+)\"");
             return Shader.Find(m.Success ? m.Groups[1].Value : name);
+        }
+
+        /// <summary>A clip that plays nothing; a RIFF WAVE file's length is its data size over its byte rate.</summary>
+        static Object LoadAudio(string name, byte[] data)
+        {
+            AudioClip clip = new AudioClip();
+            if (data.Length >= 12 && Encoding.ASCII.GetString(data, 8, 4) == "WAVE")
+            {
+                int byteRate = 0;
+                for (int pos = 12; pos + 8 <= data.Length; )
+                {
+                    string id = Encoding.ASCII.GetString(data, pos, 4);
+                    int size = BitConverter.ToInt32(data, pos + 4);
+                    if (id == "fmt " && pos + 20 <= data.Length)
+                    {
+                        byteRate = BitConverter.ToInt32(data, pos + 16);
+                    }
+                    else if (id == "data" && byteRate > 0)
+                    {
+                        clip.length = (float)size / byteRate;
+                    }
+                    pos += 8 + size + (size & 1);
+                }
+            }
+            return clip;
         }
 
         static uint[] s_CrcTable;
