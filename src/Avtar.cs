@@ -295,7 +295,10 @@ public class Avtar : MonoBehaviour {
     m_disActName = null;
   }
 
-  public void SetSkeleton(GameObject skeleton) { }
+  public void SetSkeleton(GameObject skeleton) {
+    _skeleton   = skeleton;
+    _allChildTs = skeleton.GetComponentsInChildren<Transform>(true);
+  }
 
   /// <summary>
   /// Removes the old parts before adding the new ones, so parts that share a name are replaced

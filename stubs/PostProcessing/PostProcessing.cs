@@ -1,13 +1,27 @@
 // Stand-in for Unity's Post-processing Stack v2 (UnityEngine.Rendering.PostProcessing): effect
 // settings with override parameters, profiles, volumes, and a layer that builds one bundle per
 // [PostProcess] effect, blends the volumes that reach it into the bundles' settings and runs the
-// enabled effects' renderers. Nothing is drawn.
+// enabled effects' renderers. Nothing is drawn. The package's assembly name,
+// Unity.Postprocessing.Runtime, resolves to the assembly holding this stand-in, so that
+// assembly-qualified type names written for the package (Type.GetType("...Bloom,
+// Unity.Postprocessing.Runtime")) find its types.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine.Rendering.PostProcessing
 {
+    static class PackageAssembly
+    {
+        [ModuleInitializer]
+        internal static void Register()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+                new AssemblyName(e.Name).Name == "Unity.Postprocessing.Runtime" ? typeof(PackageAssembly).Assembly : null;
+        }
+    }
+
     public enum PostProcessEvent
     {
         BeforeTransparent = 0,

@@ -2,10 +2,12 @@
 // Application.dataPath + "/Resources/") and AssetBundle (a zip archive of named entries).
 // An asset's kind comes from its file extension (the AssetFiles table): .png/.jpg a Texture2D,
 // .prefab a GameObject template (plain JSON form, see Prefab.cs), .shader a Shader (named by its
-// `Shader "Name"` line, else by its file name), .unity a scene (the bundle becomes a streamed
-// scene bundle), anything else (.txt, .bytes, .json, .lua, .xml, .csv...) a TextAsset. An asset is
-// named by its file name without the last extension; LoadAsset and Resources.Load match names
-// case-insensitively, with or without extension and folder.
+// `Shader "Name"` line, else by its file name), .anim an AnimationClip (its length from the
+// m_StartTime and m_StopTime lines of Unity's text form), .asset a ScriptableObject (Prefab.cs's
+// JSON form: { "type": "TypeName", "fields": { ... } }), .unity a scene (the bundle becomes a
+// streamed scene bundle), anything else (.txt, .bytes, .json, .lua, .xml, .csv...) a TextAsset.
+// Assets other than shaders are named by their file name without the last extension; LoadAsset
+// and Resources.Load match names case-insensitively, with or without extension and folder.
 // Bundle CRC rule: the crc given to LoadFromFile/LoadFromMemory/GetAssetBundle, when non-zero, must
 // equal the CRC-32 (zip's polynomial) of the whole bundle file, or the load fails (null and an
 // error). A bundle is identified by that CRC and its length: loading one while a bundle with the
@@ -106,6 +108,8 @@ namespace UnityEngine
             { ".jpg", new Kind(typeof(Texture2D), LoadTexture) },
             { ".prefab", new Kind(typeof(GameObject), (name, data) => Prefabs.Read(Encoding.UTF8.GetString(data), name)) },
             { ".shader", new Kind(typeof(Shader), LoadShader) },
+            { ".anim", new Kind(typeof(AnimationClip), LoadClip) },
+            { ".asset", new Kind(typeof(ScriptableObject), (name, data) => Prefabs.ReadAsset(Encoding.UTF8.GetString(data), name)) },
             { ".unity", new Kind(null, null) }
         };
 
@@ -133,7 +137,7 @@ namespace UnityEngine
         {
             string name = Path.GetFileNameWithoutExtension(file);
             Object asset = KindOf(file).load(name, data);
-            if (asset != null && !(asset is GameObject))
+            if (asset != null && !(asset is GameObject) && !(asset is Shader))
             {
                 asset.name = name;
             }
@@ -170,6 +174,17 @@ namespace UnityEngine
         {
             Match m = Regex.Match(Encoding.UTF8.GetString(data), "Shader\\s+\"([^\"]+)\"");
             return Shader.Find(m.Success ? m.Groups[1].Value : name);
+        }
+
+        static Object LoadClip(string name, byte[] data)
+        {
+            string text = Encoding.UTF8.GetString(data);
+            Func<string, float> read = key =>
+            {
+                Match m = Regex.Match(text, key + ":\\s*([-+0-9.eE]+)");
+                return m.Success ? float.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture) : 0f;
+            };
+            return new AnimationClip { length = read("m_StopTime") - read("m_StartTime") };
         }
 
         static uint[] s_CrcTable;

@@ -15,9 +15,10 @@
 // Unity. Values: numbers, strings, true/false, enum names ("A, B" for flags), [x, y(, z(, w))] for
 // Vector2/3/4, Color ([r, g, b(, a)] 0-1), Color32 (0-255), Rect [x, y, w, h] and Quaternion ([x, y, z]
 // Euler or [x, y, z, w]); arrays and List<T> of any value; { "field": value, ... } for a plain
-// [Serializable] class or struct (or a ScriptableObject); null; and references into the same
-// prefab: { "ref": "child/path" } for a GameObject, Transform or Component field, with
-// "component": "TypeName" to pick a component of another type ("" or "." is the prefab's root).
+// [Serializable] class or struct (or a ScriptableObject, of a derived type with { "type": "TypeName",
+// "fields": { ... } }); null; and references into the same prefab: { "ref": "child/path" } for a
+// GameObject, Transform or Component field, with "component": "TypeName" to pick a component of
+// another type ("" or "." is the prefab's root).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -71,6 +72,23 @@ namespace UnityEngine
                     Fill(p.Key, p.Value, root);
                 }
                 return root;
+            }
+        }
+
+        /// <summary>Reads a ScriptableObject asset's JSON ({ "type": ..., "fields": ... }); null, with an error logged, when it cannot.</summary>
+        internal static Object ReadAsset(string json, string defaultName)
+        {
+            try
+            {
+                using (JsonDocument doc = JsonDocument.Parse(json, new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip }))
+                {
+                    return (Object)Value(doc.RootElement, typeof(ScriptableObject), null);
+                }
+            }
+            catch (Exception e) when (e is JsonException || e is FormatException || e is InvalidOperationException)
+            {
+                Debug.LogError("Asset '" + defaultName + "' cannot be read: " + e.Message);
+                return null;
             }
         }
 
@@ -194,12 +212,12 @@ namespace UnityEngine
                     }
                     else
                     {
-                        Debug.LogWarning("Prefab '" + root.name + "': " + target.GetType().Name + " has no field or property " + p.Name);
+                        Debug.LogWarning("Prefab '" + (root != null ? root.name : "") + "': " + target.GetType().Name + " has no field or property " + p.Name);
                     }
                 }
                 catch (Exception e)
                 {
-                    Debug.LogError("Prefab '" + root.name + "': cannot set " + target.GetType().Name + "." + p.Name + ": " + e.Message);
+                    Debug.LogError("Prefab '" + (root != null ? root.name : "") + "': cannot set " + target.GetType().Name + "." + p.Name + ": " + e.Message);
                 }
             }
         }
@@ -285,6 +303,13 @@ namespace UnityEngine
             }
             if (v.ValueKind == JsonValueKind.Object && (!typeof(Object).IsAssignableFrom(t) || typeof(ScriptableObject).IsAssignableFrom(t)))
             {
+                JsonElement typeName, fields;
+                if (typeof(ScriptableObject).IsAssignableFrom(t) && v.TryGetProperty("type", out typeName) && v.TryGetProperty("fields", out fields))
+                {
+                    // { "type": "TypeName", "fields": { ... } } gives an object of a derived type.
+                    t = FindType(typeName.GetString(), t) ?? throw new FormatException("no " + t.Name + " type " + typeName.GetString());
+                    v = fields;
+                }
                 object o = typeof(ScriptableObject).IsAssignableFrom(t) ? ScriptableObject.CreateInstance(t) : Activator.CreateInstance(t, true);
                 Fill(o, v, root);
                 return o;

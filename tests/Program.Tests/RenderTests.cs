@@ -1,0 +1,355 @@
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using Addons.PostProcessingExtend.Scripts;
+using Core;
+using Core.Utilities;
+using UnityEngine;
+using UnityEngine.Rendering.PostProcessing;
+using Xunit;
+using CustomBloomSettings = Addons.PostProcessingExtend.Effects.CustomBloom;
+
+namespace Program.Tests
+{
+    public class RenderTests : PlayerTest
+    {
+        /// <summary>Steps the asset loaders every frame, as AssetsBehaviour.Step does.</summary>
+        class AssetStepper : MonoBehaviour
+        {
+            void Update()
+            {
+                AssetMgr.instance.Step();
+                Resourcer.Step();
+            }
+        }
+
+        /// <summary>An asset cache read from this test's folder, cleared as a game restart clears it.</summary>
+        public RenderTests()
+        {
+            VersionMgr.instance.Init();
+            AssetMgr.instance.Clear();
+            new GameObject("Loader").AddComponent<AssetStepper>();
+        }
+
+        /// <summary>Writes a bundle into the cache folder: entry names and texts in turn.</summary>
+        void Bundle(string path, params string[] entries)
+        {
+            string file = Path.Combine(CacheDir, path.ToLowerInvariant() + ".unity3d");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
+            {
+                for (int i = 0; i < entries.Length; i += 2)
+                {
+                    using (StreamWriter w = new StreamWriter(zip.CreateEntry(entries[i]).Open()))
+                    {
+                        w.Write(entries[i + 1]);
+                    }
+                }
+            }
+        }
+
+        static Transform Child(Transform parent, string name)
+        {
+            Transform t = new GameObject(name).transform;
+            t.SetParent(parent, false);
+            return t;
+        }
+
+        /// <summary>A part as a prefab holds it: a triangle skinned to its own copies of the named bones.</summary>
+        static GameObject Part(string name, params string[] boneNames)
+        {
+            GameObject part = new GameObject(name);
+            Transform[] bones = boneNames.Select(b => Child(part.transform, b)).ToArray();
+            Mesh mesh = new Mesh();
+            mesh.vertices = new[] { Vector3.zero, Vector3.up, Vector3.right };
+            mesh.triangles = new[] { 0, 1, 2 };
+            mesh.boneWeights = Enumerable.Range(0, 3).Select(i => new BoneWeight { boneIndex0 = i % bones.Length, weight0 = 1f }).ToArray();
+            mesh.bindposes = bones.Select(b => Matrix4x4.identity).ToArray();
+            SkinnedMeshRenderer r = part.AddComponent<SkinnedMeshRenderer>();
+            r.sharedMesh = mesh;
+            r.bones = bones;
+            r.sharedMaterial = new Material(Shader.Find("GameX/Hero")) { name = name };
+            return part;
+        }
+
+        const string Clip = "AnimationClip:\n  m_AnimationClipSettings:\n    m_StartTime: 0\n    m_StopTime: ";
+
+        [Fact]
+        public void AvatarJoinsPartsOnTheSkeletonPlaysLoadedClipsAndSwapsShaders()
+        {
+            Bundle("animations/m1/animation/idle", "idle.anim", Clip + "1.5");
+            Bundle("animations/m1/animation/run", "run.anim", Clip + "0.75");
+            string[] shaders = { "GameX/Hero", "GameX/Hero_X", "WZRYCharacter_PBR_UI", "GameX/Hero_creatShow_alone" };
+            Bundle("shader/shader", shaders.SelectMany(s => new[] { s.Replace('/', '-') + ".shader", "Shader \"" + s + "\" { }" }).ToArray());
+            GameObject host = new GameObject("Engine");
+            host.SetActive(false);
+            host.AddComponent<GameConfig>().platformTag = PlatformDataEnum.ixdevikTest;
+            host.SetActive(true);
+            // The engine runs the shader loader's coroutine; disabled, it starts no update.
+            host.AddComponent<Engine>().enabled = false;
+            Resourcer.WarmupShader();
+            Assert.True(PlayerLoop.RunUntil(() => AssetsBehaviour.instance.loadShaderStatus == LoadShaderStatus.loadShader_Async_done, 5f));
+
+            GameObject role = new GameObject("role");
+            Avtar avtar = role.AddComponent<Avtar>();
+            Transform skeleton = Child(role.transform, "skeleton");
+            Transform hip = Child(skeleton, "hip"), head = Child(hip, "head"), hand = Child(hip, "hand");
+            avtar.SetSkeleton(skeleton.gameObject);
+            avtar.ChangeSkinnedMesh("body", Part("body", "hip", "head"), false);
+            avtar.ChangeSkinnedMesh("arm", Part("arm", "hand"), true);
+
+            SkinnedMeshRenderer combined = skeleton.GetComponent<SkinnedMeshRenderer>();
+            Assert.Equal(new[] { hip, head, hand }, combined.bones);
+            Assert.Equal(6, combined.sharedMesh.vertexCount);
+            Assert.Equal(2, combined.sharedMesh.subMeshCount);
+            Assert.Equal(new[] { "body", "arm" }, combined.sharedMaterials.Select(m => m.name));
+            // The arm's vertices are weighted past the body's two bones, to the hand.
+            Assert.Equal(2, combined.sharedMesh.boneWeights[5].boneIndex0);
+
+            Animator animator = role.AddComponent<Animator>();
+            RuntimeAnimatorController states = new RuntimeAnimatorController();
+            states.m_Clips.Add(new AnimationClip { name = "idle" });
+            states.m_Clips.Add(new AnimationClip { name = "run" });
+            animator.runtimeAnimatorController = states;
+            avtar.SetAnimation(animator, "m1", "");
+            AnimatorOverrideController clips = (AnimatorOverrideController)animator.runtimeAnimatorController;
+            Assert.True(avtar.PlayAnimation("idle"));
+            Assert.Equal(1.5f, clips["idle"].length);
+            PlayerLoop.RunFrames(3, 0.25f);
+            Assert.Equal(0.5f, avtar.GetAnimationNormalizedTime(), 3);
+            Assert.True(avtar.PlayAnimationMix("run", 0.2f));
+            Assert.Equal(0.75f, clips["run"].length);
+            Assert.True(animator.GetCurrentAnimatorStateInfo(0).IsName("run"));
+
+            Avtar.ChangeShader(role, "x");
+            Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero_X", m.shader.name));
+            Avtar.ResetShader(role);
+            Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero", m.shader.name));
+        }
+
+        /// <summary>A profile with the given effects ("Type intensity"), each enabled.</summary>
+        static string Profile(params string[] effects)
+        {
+            return "{\"type\":\"PostProcessProfile\",\"fields\":{\"settings\":[" + string.Join(",", effects.Select(e => "{\"type\":\"" + e.Split(' ')[0]
+                + "\",\"fields\":{\"enabled\":{\"value\":true,\"overrideState\":true},\"intensity\":{\"value\":" + e.Split(' ')[1] + ",\"overrideState\":true}}}")) + "]}}";
+        }
+
+        /// <summary>The layer's resources, the scene volumes' profiles and the UI model's; a camera with the controller.</summary>
+        PostProcessingController PostProcessCamera()
+        {
+            Bundle("prefabs/postprocessing/PostProcessResources", "PostProcessResources.asset", "{\"type\":\"PostProcessResources\",\"fields\":{}}");
+            Bundle("prefabs/postprocessing/Boot_process1", "Boot_process1.asset", Profile("Bloom 2", "CustomBloom 3"));
+            Bundle("prefabs/postprocessing/Boot_process2", "Boot_process2.asset", Profile("CustomBloom 5"));
+            Bundle("prefabs/postprocessing/UIModelVolume", "UIModelVolume.asset", Profile("Bloom 1"));
+            new GameObject("Settings");
+            GameObject cam = new GameObject("Main Camera");
+            cam.SetActive(false);
+            cam.AddComponent<Camera>();
+            PostProcessingController controller = cam.AddComponent<PostProcessingController>();
+            cam.SetActive(true);
+            Assert.True(PlayerLoop.RunUntil(() => cam.GetComponent<PostProcessLayer>() != null, 5f));
+            return controller;
+        }
+
+        static PostProcessVolume Volume(string path)
+        {
+            return GameObject.Find(path).GetComponent<PostProcessVolume>();
+        }
+
+        [Fact]
+        public void PostProcessingSwitchesEffectsInTheSceneAndUiModelVolumesAndTheLayer()
+        {
+            PostProcessingController controller = PostProcessCamera();
+            Camera cam = controller.GetComponent<Camera>();
+            PostProcessLayer layer = cam.GetComponent<PostProcessLayer>();
+            Assert.Equal(LayerMask.GetMask("PostProcess"), layer.volumeLayer.value);
+            controller.QuickStart();
+            controller.OutPutJsonData();
+            controller.inPutJson = controller.outPutJson;
+            controller.InputJsonData();
+            PostProcessVolume scene = Volume("PostProcess/process1"), ui = Volume("Settings/UIModelVolume");
+            Assert.True(PlayerLoop.RunUntil(() => scene.sharedProfile != null && ui.sharedProfile != null, 5f));
+            PostProcessRenderContext context = new PostProcessRenderContext { camera = cam };
+            CustomBloomSettings custom = (CustomBloomSettings)layer.GetBundle(typeof(CustomBloomSettings)).settings;
+            layer.UpdateVolumeSystem(cam, null);
+            Assert.Equal(3f, custom.intensity.value);
+            Assert.True(layer.HasActiveEffects(PostProcessEvent.AfterStack, context));
+
+            // Package effects are found by their assembly-qualified names, the project's own by namespace.
+            controller.SetEffectEnable("Bloom", false);
+            controller.SetEffectEnable("CustomBloom", false);
+            Assert.False(scene.sharedProfile.GetSetting<Bloom>().active);
+            Assert.False(ui.sharedProfile.GetSetting<Bloom>().active);
+            layer.UpdateVolumeSystem(cam, null);
+            Assert.Equal(0f, custom.intensity.value);
+            Assert.False(layer.HasActiveEffects(PostProcessEvent.AfterStack, context));
+
+            controller.SetEffectEnable("CustomBloom", true);
+            layer.UpdateVolumeSystem(cam, null);
+            Assert.Equal(3f, custom.intensity.value);
+            Assert.False(scene.sharedProfile.GetSetting<Bloom>().active);
+            controller.SetSwitch(false);
+            Assert.False(layer.enabled);
+        }
+
+        [Fact]
+        public void PostProcessingLayerAndVolumesSavedAsJsonReloadTheSame()
+        {
+            PostProcessingController controller = PostProcessCamera();
+            controller.QuickStart();
+            PostProcessVolume global = Volume("PostProcess/process1");
+            global.weight = 0.5f;
+            global.priority = 2f;
+            GameObject local = new GameObject("process2", typeof(PostProcessVolume));
+            local.layer = LayerMask.NameToLayer("PostProcess");
+            local.transform.SetParent(global.transform.parent);
+            local.transform.localPosition = new Vector3(10f, 0f, 4f);
+            BoxCollider box = local.AddComponent<BoxCollider>();
+            box.size = new Vector3(4f, 2f, 4f);
+            controller.OutPutJsonData();
+            string saved = controller.outPutJson;
+
+            Object.DestroyImmediate(global.transform.parent.gameObject);
+            controller.inPutJson = saved;
+            controller.InputJsonData();
+            PostProcessVolume reloaded = Volume("PostProcess/process2");
+            Assert.True(PlayerLoop.RunUntil(() => reloaded.sharedProfile != null, 5f));
+            Assert.Equal(5f, reloaded.sharedProfile.GetSetting<CustomBloomSettings>().intensity.value);
+            controller.OutPutJsonData();
+            Assert.Equal(saved, controller.outPutJson);
+
+            // The data manager keeps the scene's layer and volumes and rebuilds them on a new layer object.
+            PostProcessingDataManager.Instance.SaveCurrentSceneData();
+            PostProcessingDataManager.Instance.LoadSceneData("Boot");
+            Assert.Null(GameObject.Find("Main Camera"));
+            Assert.True(PlayerLoop.RunUntil(() => Object.FindObjectOfType<PostProcessLayer>() != null
+                && Volume("PostProcess/process1").sharedProfile != null && Volume("PostProcess/process2").sharedProfile != null, 5f));
+            Assert.Equal(LayerMask.GetMask("PostProcess"), Object.FindObjectOfType<PostProcessLayer>().volumeLayer.value);
+            Assert.Equal(2f, Volume("PostProcess/process1").priority);
+            Assert.Equal(new Vector3(4f, 2f, 4f), Volume("PostProcess/process2").GetComponent<BoxCollider>().size);
+        }
+
+        [Fact]
+        public void CameraCurvesGoToJsonAndBackAndPlayOnTheCameraOverFrames()
+        {
+            GameObject editorCamera = new GameObject("editor camera", typeof(Camera));
+            CameraCurvesEditor editor = editorCamera.AddComponent<CameraCurvesEditor>();
+            editor.xData.curve = new AnimationCurve(new Keyframe(0f, 0f, 0f, 4f), new Keyframe(1f, 2f, 0f, 0f));
+            editor.yData.curve = new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.5f, 1f));
+            editor.fieldOfViewData.curve = new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(0.5f, -10f));
+            editor.Refresh();
+            string xJson = editor.xData.outPutData, yJson = editor.yData.outPutData;
+            CameraCurvesEditor.CurvesData back = new CameraCurvesEditor.CurvesData { outPutData = xJson };
+            back.Refresh();
+            Assert.Equal(editor.xData.curve.keys, back.curve.keys);
+            Assert.Equal(xJson, back.outPutData);
+
+            GameObject cameraObject = new GameObject("Main Camera", typeof(Camera));
+            Camera cam = cameraObject.GetComponent<Camera>();
+            cameraObject.transform.localPosition = new Vector3(0f, 5f, 0f);
+            Help.CameraCurvesController player = cameraObject.AddComponent<Help.CameraCurvesController>();
+            player.AddCurvesData("shake", CurvesType.Transform, xJson, yJson);
+            player.AddCurvesData("zoom", CurvesType.FieldOfView, editor.fieldOfViewData.outPutData, 45);
+            player.ExecuteCurves("shake");
+            player.ExecuteCurves("zoom");
+            PlayerLoop.RunFrames(2, 0.25f);
+            Assert.True(Vector3.Distance(new Vector3(editor.xData.curve.Evaluate(0.5f), 6f, 0f), cam.transform.localPosition) < 1e-4f);
+            Assert.Equal(35f, cam.fieldOfView, 3);
+
+            PlayerLoop.RunFrames(4, 0.25f);
+            Assert.False(player.GetExecuteData()["shake"].isPlaying);
+            Assert.False(player.GetExecuteData()["zoom"].isPlaying);
+            Assert.Equal(new Vector3(2f, 6f, 0f), cam.transform.localPosition);
+            Assert.Equal(45f, cam.fieldOfView);
+        }
+
+        /// <summary>A model view: a UITexture holding an orthographic camera that renders into it.</summary>
+        static HeroAnimationCamera ModelView(string name)
+        {
+            GameObject widget = new GameObject(name);
+            UITexture texture = widget.AddComponent<UITexture>();
+            texture.width = 300;
+            texture.height = 200;
+            GameObject view = new GameObject("camera");
+            view.SetActive(false);
+            view.transform.SetParent(widget.transform, false);
+            view.AddComponent<Camera>().orthographic = true;
+            HeroAnimationCamera hero = view.AddComponent<HeroAnimationCamera>();
+            view.AddComponent<UIColorGradientBloom>();
+            view.SetActive(true);
+            return hero;
+        }
+
+        [Fact]
+        public void ScreenFadeModelViewsShadowAndBloomCamerasSetThemselvesUp()
+        {
+            List<string> calls = new List<string>();
+            int frame = 0;
+            ScreenEffect.instance.Fade(() => calls.Add("done@" + frame), () => calls.Add("mid@" + frame), Color.black, 0.5f, 0.5f, 0.25f);
+            for (frame = 1; frame <= 12; frame++)
+            {
+                PlayerLoop.RunFrame(0.125f);
+            }
+            // The first step (no time yet) and four of 0.125 s fade in; two hold 0.25 s; four fade out.
+            Assert.Equal(new[] { "mid@5", "done@11" }, calls);
+
+            HeroAnimationCamera first = ModelView("first"), second = ModelView("second");
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal(100000f, first.heroCamera.transform.localPosition.x);
+            Assert.Equal(200000f, second.heroCamera.transform.localPosition.x);
+            RenderTexture target = first.heroCamera.targetTexture;
+            Assert.Equal(new[] { 300, 200, 24 }, new[] { target.width, target.height, target.depth });
+            Assert.Same(target, first.transform.parent.GetComponent<UITexture>().mainTexture);
+            Camera bloom = first.transform.GetChild(0).GetComponent<Camera>();
+            Assert.Equal(new[] { 300, 200 }, new[] { bloom.targetTexture.width, bloom.targetTexture.height });
+            Assert.Equal(1 << LayerMask.NameToLayer("UIModel"), bloom.cullingMask);
+            first.gameObject.SetActive(false);
+            HeroAnimationCamera third = ModelView("third");
+            Assert.Equal(100000f, third.heroCamera.transform.localPosition.x);
+
+            GameObject light = new GameObject("sun");
+            light.tag = "MainLight";
+            light.transform.rotation = Quaternion.Euler(50f, 30f, 0f);
+            GameObject sceneShadow = new GameObject("scene shadow", typeof(Camera), typeof(SceneShadowMapCamera));
+            Camera sceneCam = sceneShadow.GetComponent<Camera>();
+            Assert.Equal(new[] { 512, 512 }, new[] { sceneCam.targetTexture.width, sceneCam.targetTexture.height });
+            Assert.Same(sceneCam.targetTexture, Shader.GetGlobalTexture(Shader.PropertyToID("_ShadowTexture")));
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Null(sceneCam.targetTexture);
+            Assert.False(Shader.IsKeywordEnabled("USE_SCENE_SHADOW_MAP"));
+            sceneShadow.GetComponent<SceneShadowMapCamera>().shadowOn = true;
+            PlayerLoop.RunFrame(0.1f);
+            Assert.True(sceneCam.enabled);
+            Assert.NotNull(sceneCam.targetTexture);
+            Assert.True(Shader.IsKeywordEnabled("USE_SCENE_SHADOW_MAP"));
+            Assert.Equal(LayerMask.GetMask("Hero"), sceneCam.cullingMask);
+            Assert.Equal(light.transform.rotation, sceneShadow.transform.rotation);
+
+            GameObject model = Part("model", "hip");
+            model.layer = LayerMask.NameToLayer("UIModel");
+            Shader.Find("GameX/Hero").m_Tags["RoleShadow"] = "Role";
+            RoleSelfShadowMapCamera roleShadow = new GameObject("role shadow", typeof(Camera)).AddComponent<RoleSelfShadowMapCamera>();
+            Camera roleCam = roleShadow.GetComponent<Camera>();
+            Assert.Equal(RenderTextureFormat.Depth, roleCam.targetTexture.format);
+            roleShadow.cullingMask = LayerMask.GetMask("UIModel");
+            roleShadow.followTarget = model;
+            roleShadow.CollectRenderer();
+            roleShadow.shadowOn = true;
+            PlayerLoop.RunFrames(2, 0.1f);
+            Assert.True(roleCam.enabled);
+            Material modelMat = model.GetComponent<Renderer>().sharedMaterial;
+            Assert.True(modelMat.IsKeywordEnabled("USE_ROLE_SHADOW_MAP"));
+            Assert.Same(roleCam.targetTexture, modelMat.GetTexture("_RoleShadowTexture"));
+
+            GameObject main = new GameObject("main", typeof(Camera));
+            CustomBloom customBloom = main.AddComponent<CustomBloom>();
+            customBloom.material = new Material(Shader.Find("Custom/Bloom"));
+            customBloom.cullingLayer = new[] { LayerMask.NameToLayer("Hero") };
+            PlayerLoop.RunFrame(0.1f);
+            Camera bloomCam = main.transform.GetChild(0).GetComponent<Camera>();
+            Assert.Equal(LayerMask.GetMask("Hero"), bloomCam.cullingMask);
+            Assert.Equal(new[] { Screen.width, Screen.height, 16 }, new[] { bloomCam.targetTexture.width, bloomCam.targetTexture.height, bloomCam.targetTexture.depth });
+        }
+    }
+}
