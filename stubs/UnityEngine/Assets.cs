@@ -3,10 +3,12 @@
 // An asset's kind comes from its file extension (the AssetFiles table): .png/.jpg a Texture2D,
 // .prefab a GameObject template (plain JSON form, see Prefab.cs), .shader a Shader (named by its
 // `Shader "Name"` line, else by its file name), .ogg/.wav/.mp3 an AudioClip (a WAV file gives its
-// length, the others stay at 0), .unity a scene (the bundle becomes a streamed
-// scene bundle), anything else (.txt, .bytes, .json, .lua, .xml, .csv...) a TextAsset. An asset is
-// named by its file name without the last extension; LoadAsset and Resources.Load match names
-// case-insensitively, with or without extension and folder.
+// length, the others stay at 0), .anim an AnimationClip (its length from the
+// m_StartTime and m_StopTime lines of Unity's text form), .asset a ScriptableObject (Prefab.cs's
+// JSON form: { "type": "TypeName", "fields": { ... } }), .unity a scene (the bundle becomes a
+// streamed scene bundle), anything else (.txt, .bytes, .json, .lua, .xml, .csv...) a TextAsset.
+// Assets other than shaders are named by their file name without the last extension; LoadAsset
+// and Resources.Load match names case-insensitively, with or without extension and folder.
 // Bundle CRC rule: the crc given to LoadFromFile/LoadFromMemory/GetAssetBundle, when non-zero, must
 // equal the CRC-32 (zip's polynomial) of the whole bundle file, or the load fails (null and an
 // error). A bundle is identified by that CRC and its length: loading one while a bundle with the
@@ -110,6 +112,8 @@ namespace UnityEngine
             { ".ogg", new Kind(typeof(AudioClip), LoadAudio) },
             { ".wav", new Kind(typeof(AudioClip), LoadAudio) },
             { ".mp3", new Kind(typeof(AudioClip), LoadAudio) },
+            { ".anim", new Kind(typeof(AnimationClip), LoadClip) },
+            { ".asset", new Kind(typeof(ScriptableObject), (name, data) => Prefabs.ReadAsset(Encoding.UTF8.GetString(data), name)) },
             { ".unity", new Kind(null, null) }
         };
 
@@ -137,7 +141,7 @@ namespace UnityEngine
         {
             string name = Path.GetFileNameWithoutExtension(file);
             Object asset = KindOf(file).load(name, data);
-            if (asset != null && !(asset is GameObject))
+            if (asset != null && !(asset is GameObject) && !(asset is Shader))
             {
                 asset.name = name;
             }
@@ -199,6 +203,17 @@ namespace UnityEngine
                 }
             }
             return clip;
+        }
+
+        static Object LoadClip(string name, byte[] data)
+        {
+            string text = Encoding.UTF8.GetString(data);
+            Func<string, float> read = key =>
+            {
+                Match m = Regex.Match(text, key + ":\\s*([-+0-9.eE]+)");
+                return m.Success ? float.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture) : 0f;
+            };
+            return new AnimationClip { length = read("m_StopTime") - read("m_StartTime") };
         }
 
         static uint[] s_CrcTable;
