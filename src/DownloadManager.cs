@@ -117,6 +117,7 @@ public class DownloadManager
             _sw.Start();
             webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(_ProgressChanged);
             webClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(_DownloadFileCompleted);
+            webClient.DownloadFileAsync(new Uri(url), AssetConst.localCacheURI + System.IO.Path.GetFileName(new Uri(url).LocalPath));
         }
     }
 

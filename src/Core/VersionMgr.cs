@@ -97,6 +97,8 @@ namespace Core
             VersionData cache = LoadData(CachePath(AssetConst.UPDATE_VERSION));
             _isNeedReadLocal = stream != null && cache != null && stream.appVersion > cache.appVersion;
             _localData = (cache != null && !_isNeedReadLocal) ? cache : (stream ?? new VersionData());
+            _serverData = null;
+            _deliver = DeliverServerEnum.UnInit;
             string tableDir = (cache != null && !_isNeedReadLocal) ? AssetConst.localCacheURI : AssetConst.localStreamURI;
             _crcDic = AssetConst.VerToDic(ReadText(tableDir + AssetConst.CRC_FILES));
             _hashDic = AssetConst.VerToDic(ReadText(tableDir + AssetConst.FILES_VER));
@@ -325,6 +327,8 @@ namespace Core
             {
                 _needDownload.UnionWith(need.Split(AssetConst.FILE_GAP));
             }
+            //记下已完成的版本，中断后从下一个版本继续
+            _localData.AddVersionSize(v, _serverData._upVersionsSize[_serverData._upVersions.IndexOf(v)]);
             _localData.updateVersion = v;
             SaveLocal(_localData);
             _patchIndex++;
@@ -512,11 +516,22 @@ namespace Core
             return string.Format(format, args);
         }
 
+        //crcVersionFile、preloadFiles、lastNeedUpdateFile 以缓存中的文件名为键(filesVer 有哈希时带哈希)
+        //调用方给原名或带哈希的名字都可
+        private static string Stored(string path)
+        {
+            if (path != null)
+            {
+                ConvertPathWithHash(ref path);
+            }
+            return path;
+        }
+
         public uint GetBundleCRC(string path)
         {
             string crc;
             uint value;
-            if (path != null && _crcDic.TryGetValue(path, out crc) && uint.TryParse(crc, out value))
+            if (path != null && _crcDic.TryGetValue(Stored(path), out crc) && uint.TryParse(crc, out value))
             {
                 return value;
             }
@@ -525,17 +540,18 @@ namespace Core
 
         public bool IsPreloadFile(string path)
         {
-            return AssetConst.preloadFiles.Contains(path);
+            return AssetConst.preloadFiles.Contains(Stored(path));
         }
 
         public bool NeedDownloadFile(string path)
         {
-            return _needDownload.Contains(path);
+            return _needDownload.Contains(Stored(path));
         }
 
         //按需下载完成
         public void UpdateNeedDownloadFiles(string path)
         {
+            path = Stored(path);
             if (_needDownload.Remove(path))
             {
                 _patchedFiles.Add(path);
@@ -548,6 +564,7 @@ namespace Core
         /// </summary>
         public bool isNeedReadLocalFile(string path)
         {
+            path = Stored(path);
             return _isNeedReadLocal && !_patchedFiles.Contains(path) && !_needDownload.Contains(path);
         }
     }

@@ -260,6 +260,10 @@ namespace asyncDownload
                     // On success the callback comes from the handler's CompleteContent; this loop
                     // only reports errors and progress.
                     dh.eventComplete += _onComplete;
+                    if (dh.downloadedFileLen > 0)
+                    {
+                        www.SetRequestHeader("Range", "bytes=" + dh.downloadedFileLen + "-");
+                    }
 
                     www.downloadHandler = dh;
                     //发送请求,异步发送方法

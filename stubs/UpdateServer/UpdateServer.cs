@@ -1,9 +1,11 @@
 // Stand-in for the game's update/CDN host and its web API on 127.0.0.1: GET serves the files of a
-// folder (the query string is ignored); POST answers with the file at that path, or "{}" when
-// there is none. Every request is recorded, so a test can look at what the client sent.
+// folder (the query string is ignored; "Range: bytes=N-" gets the rest from byte N); POST answers
+// with the file at that path, or "{}" when there is none. Every request is recorded, so a test can
+// look at what the client sent.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -121,6 +123,15 @@ namespace UpdateServerStub
                     answer = Encoding.UTF8.GetBytes("{}");
                 }
                 context.Response.StatusCode = answer == null ? 404 : 200;
+                // A resumed download ("Range: bytes=N-") gets the rest of the file.
+                string range = context.Request.Headers["Range"];
+                long from;
+                if (answer != null && range != null && range.StartsWith("bytes=") && range.EndsWith("-") && long.TryParse(range.Substring(6, range.Length - 7), out from) && from < answer.Length)
+                {
+                    context.Response.StatusCode = 206;
+                    context.Response.AddHeader("Content-Range", "bytes " + from + "-" + (answer.Length - 1) + "/" + answer.Length);
+                    answer = answer.Skip((int)from).ToArray();
+                }
                 answer = answer ?? Encoding.UTF8.GetBytes("Not Found");
                 context.Response.ContentLength64 = answer.Length;
                 context.Response.OutputStream.Write(answer, 0, answer.Length);
