@@ -211,6 +211,8 @@ return mk, class, getpath, setpath, debug.traceback, { __index = mk(objindex), _
                     mainState = null;
                 }
             }
+            // As tolua: the loader goes with the state, the next state's client sets up its own.
+            LuaFileUtils.Instance.Dispose();
         }
 
         public void BeginModule(string name)
