@@ -264,6 +264,7 @@ public class SDKHelper : MonoBehaviour
                     	TcpGameClientForLua.ins.dotCutNet = false;
                         break;
                     case MSG_MMAI_FAIL:
+                        MmaiFaild(content);
                         //串码后标记为可以断网
                     	TcpGameClientForLua.ins.dotCutNet = false;
                         break;
