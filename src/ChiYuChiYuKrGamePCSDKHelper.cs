@@ -59,7 +59,7 @@ internal class ChiYuChiYuKrGamePCSDKHelper : PCSDKParent
         string token = sdkInfo.ContainsKey("token") ? sdkInfo["token"].ToString() : "";
         string v = "1.01";
         string sign = Util.md5(gid.ToString() + token + v + time + loginKey);
-        string url = GameConfig.instance.platformData.host + "outapi/game_get_login?gid="+gid.ToString()+"&time="+time+"&sign="+ sign + "&token="+token+"&v="+v;
+        string url = (string.IsNullOrEmpty(GameConfig.serverGivedHost) ? "https://www.apesgame.com/" : GameConfig.serverGivedHost) + "outapi/game_get_login?gid="+gid.ToString()+"&time="+time+"&sign="+ sign + "&token="+token+"&v="+v;
 
         UnityWebRequest request = UnityWebRequest.Post(url, "POST");
 
