@@ -552,6 +552,14 @@ public class Engine : MonoBehaviour
         }
     }
 
+    void OnApplicationFocus(bool focusStatus)
+    {
+        if (_AppFocusCallback != null)
+        {
+            _AppFocusCallback.Call(focusStatus);
+        }
+    }
+
     public void SetQuitCallback(LuaInterface.LuaFunction func)
     {
         _AppQuitCallback = func;

@@ -447,6 +447,15 @@ public class UITextList : MonoBehaviour
 
     public bool isValid { get { return textLabel != null; } }
 
+    void Start()
+    {
+        if (textLabel == null)
+        {
+            textLabel = GetComponentInChildren<UILabel>();
+        }
+        UpdateVisibleText();
+    }
+
     public void Clear()
     {
         mParagraphs.Clear();

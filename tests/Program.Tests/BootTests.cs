@@ -1,0 +1,284 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Core;
+using UnityEngine;
+using Process = System.Diagnostics.Process;
+using ProcessStartInfo = System.Diagnostics.ProcessStartInfo;
+using UpdateServerStub;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>The start's jobs, with the stand-in update server over a folder holding the app's versionData.</summary>
+    public class BootTests : PlayerTest
+    {
+        readonly string m_Www;
+        UpdateServer m_Server;
+        readonly List<string> m_Log = new List<string>();
+
+        public BootTests()
+        {
+            m_Www = Path.Combine(CacheDir, "www");
+            Directory.CreateDirectory(Path.Combine(m_Www, "win"));
+            File.Copy(Path.Combine(Application.streamingAssetsPath, "win", "versionData"), Path.Combine(m_Www, "win", "versionData"));
+        }
+
+        string StartServer(int port = 0)
+        {
+            m_Server = new UpdateServer(m_Www);
+            m_Server.Start(port);
+            return m_Server.Url;
+        }
+
+        /// <summary>Boots the player as the start does and keeps the log lines from then on.</summary>
+        void BootAt(string url)
+        {
+            // A fresh game: no quit wait (the start's hook adds it again), no Lua read before and the game's
+            // own Lua loader (a loader's constructor makes it the one in use).
+            MyRunTime.RemoveQuitWait();
+            Core.Utilities.Resourcer.ClearLuaBytes();
+            new LuaLoadFileBranobex();
+            Boot(url);
+            Application.logMessageReceived += (condition, stack, type) => m_Log.Add(condition);
+        }
+
+        int Count(string text)
+        {
+            return m_Log.FindAll(l => l.Contains(text)).Count;
+        }
+
+        bool RunUntilLogged(string text, int count = 1)
+        {
+            return PlayerLoop.RunUntil(() => Count(text) >= count, 20f);
+        }
+
+        static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            if (m_Server != null)
+            {
+                m_Server.Stop();
+            }
+        }
+
+        [Fact]
+        public void TheProgramBootsThroughTheUpdateCheckToPreMain()
+        {
+            string url = StartServer();
+            string dll = typeof(PlayerHost).Assembly.Location;
+            ProcessStartInfo info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
+            foreach (string arg in new[] { dll, "--cache", Path.Combine(CacheDir, "run"), "--server", url })
+            {
+                info.ArgumentList.Add(arg);
+            }
+            List<string> lines = new List<string>();
+            // The run goes on until it quits: it is ended once PreMain ran, or after a minute.
+            using (Process run = Process.Start(info))
+            using (new Timer(_ => run.Kill(), null, 60000, Timeout.Infinite))
+            {
+                string line;
+                while ((line = run.StandardOutput.ReadLine()) != null)
+                {
+                    lines.Add(line);
+                    if (line.Contains("Lua: PreMain"))
+                    {
+                        break;
+                    }
+                }
+                run.Kill();
+            }
+            string[] steps =
+            {
+                "GameConfig.Awake()", "SDKParent.Awake()", "SDKHelper:GetPlatformId()", "UpdateState:preDownload",
+                "SetCheckAppUpdate", "UpdateState:loadVersionData", "UpdateState:done", "AssetsBehaviour:Complete()",
+                "Engine:InitGame()", "Lua: Global.lua loaded", "Lua: PreMain debugFlg=false platform=ixdevikTest"
+            };
+            int at = -1;
+            foreach (string step in steps)
+            {
+                int next = lines.FindIndex(at + 1, l => l.Contains(step));
+                Assert.True(next >= 0, step + " after the step before it in:\n" + string.Join("\n", lines));
+                at = next;
+            }
+            Assert.Contains(m_Server.Requests, r => r.method == "GET" && r.path == "/win/versionData");
+        }
+
+        /// <summary>A kit that takes an account switch (IsSupportSwitchLogin 0) and records AutoLogin.</summary>
+        class SwitchKit : IxdevikSDKHelper
+        {
+            public int autoLogins;
+
+            public override int IsSupportSwitchLogin()
+            {
+                return 0;
+            }
+
+            public override void AutoLogin()
+            {
+                autoLogins++;
+            }
+        }
+
+        [Fact]
+        public void RestartClearsTheGameAndStartsLuaAgain()
+        {
+            BootAt(StartServer());
+            Assert.True(RunUntilLogged("Lua: PreMain"));
+            LuaClient lua = LuaClient.Instance;
+            AssetsBehaviour.Alert("title", "message", null, true);
+            GameObject dialog = null;
+            Assert.True(PlayerLoop.RunUntil(() => (dialog = GameObject.Find("UI_LoadConfirmPanel")) != null));
+
+            Engine.instance.ReStartGame(true);
+            PlayerLoop.RunFrame(1f / 60f);
+            Assert.True(lua == null && dialog == null && LuaClient.Instance == null);
+            Assert.True(RunUntilLogged("Lua: PreMain", 2));
+            Assert.True(LuaClient.Instance != null && LuaClient.Instance != lua);
+            Assert.Equal(0, Count("_isSwitchAccount   AutoLogin"));
+
+            // A kit that supports the switch logs in again after the restart.
+            SwitchKit kit = Engine.instance.gameObject.AddComponent<SwitchKit>();
+            typeof(SDKHelper).GetField("_sdkParent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(SDKHelper.instance, kit);
+            Engine.instance.ReStartGame(true);
+            Assert.True(RunUntilLogged("Lua: PreMain", 3));
+            Assert.Equal(1, kit.autoLogins);
+        }
+
+        [Fact]
+        public void RequestsGoToTheServerAndCallBackWithStatusAndBody()
+        {
+            File.WriteAllText(Path.Combine(m_Www, "notice.json"), "{\"info\":\"hello\"}");
+            Texture2D picture = new Texture2D(2, 2);
+            picture.SetPixel(1, 0, Color.red);
+            File.WriteAllBytes(Path.Combine(m_Www, "picture.png"), picture.EncodeToPNG());
+            string url = StartServer();
+            BootAt(url);
+            Assert.True(RunUntilLogged("Lua: PreMain"));
+            Engine engine = Engine.instance;
+            List<string> answers = new List<string>();
+            Action<int, object, string> record = (statu, body, error) =>
+            {
+                answers.Add(statu + "|" + (body is byte[] ? System.Text.Encoding.UTF8.GetString((byte[])body) : body));
+            };
+            WWWForm form = new WWWForm();
+            form.AddField("type", "bind");
+            engine.StartRequestText(url + "notice.json", record);
+            engine.StartRequestText(url + "api/bind", record, form);
+            engine.StartRequestFile(url + "notice.json", record);
+            engine.StartRequestFile(url + "missing.bin", record);
+            engine.StartRequestText(url + "missing.txt", record);
+            string saved = Path.Combine(CacheDir, "saved.png");
+            int pictureStatus = 0;
+            engine.downloadPicture(url + "picture.png", "png", saved, www => pictureStatus = (int)www.responseCode);
+            Assert.True(PlayerLoop.RunUntil(() => answers.Count == 5 && pictureStatus != 0));
+
+            Assert.Contains("1|{}", answers);
+            Assert.Equal(2, answers.FindAll(a => a == "1|{\"info\":\"hello\"}").Count);
+            Assert.Equal(2, answers.FindAll(a => a == "0|").Count);
+            Assert.Contains(m_Server.Requests, r => r.method == "POST" && r.path == "/api/bind" && r.text == "type=bind");
+            Assert.Equal(3, m_Server.Requests.FindAll(r => r.path == "/missing.bin").Count);
+            Assert.Equal(3, m_Server.Requests.FindAll(r => r.path == "/missing.txt").Count);
+            Texture2D loaded = new Texture2D(1, 1);
+            Assert.True(loaded.LoadImage(File.ReadAllBytes(saved)));
+            Assert.Equal(2, loaded.width);
+            Assert.Equal(Color.red, loaded.GetPixel(1, 0));
+        }
+
+        [Fact]
+        public void ErrorsReachTheLogCollectionAndTheLogPanel()
+        {
+            BootAt(StartServer());
+            Assert.True(RunUntilLogged("Lua: PreMain"));
+            List<string> called = new List<string>();
+            Engine.LogCallBack callBack = called.Add;
+            Engine.logCallBack += callBack;
+            try
+            {
+                Debug.Log("a plain line");
+                Debug.LogError("first failure");
+                Assert.Contains("first failure", Engine.instance.GetLogError());
+                Assert.DoesNotContain("a plain line", Engine.instance.GetLogError());
+                Assert.Contains(called, c => c.StartsWith("first failure"));
+
+                Engine.instance.ShowLogPanel();
+                Assert.True(PlayerLoop.RunUntil(() => Engine.instance._logPanel != null));
+                PlayerLoop.RunFrame(1f / 60f);
+                UILabel shown = Engine.instance._logPanel.textList.textLabel;
+                Assert.Contains("first failure", shown.text);
+                Assert.Contains("first failure", File.ReadAllText(Path.Combine(CacheDir, "log.txt")));
+                Debug.LogError("second failure");
+                Assert.Contains("second failure", shown.text);
+            }
+            finally
+            {
+                Engine.logCallBack -= callBack;
+            }
+        }
+
+        [Fact]
+        public void QuitWaitsUntilRemovedThenClearsAndEndsTheRun()
+        {
+            GameServerStub.GameServer game = new GameServerStub.GameServer();
+            game.Start();
+            try
+            {
+                BootAt(StartServer());
+                Assert.True(RunUntilLogged("Lua: PreMain"));
+                PlayerLoop.SetPause(true);
+                PlayerLoop.SetFocus(false);
+                Assert.Equal(1, Count("Lua: pause true"));
+                Assert.Equal(1, Count("Lua: focus false"));
+
+                TcpGameClientForLua client = new TcpGameClientForLua();
+                client.Connect("127.0.0.1", game.Port);
+                Assert.True(PlayerLoop.RunUntil(client.GetIsConnectSuccess));
+                Assert.Equal(VersionMgr.UpdateState.done, VersionMgr.instance.state);
+
+                Application.Quit();
+                PlayerLoop.RunFrames(2);
+                Assert.False(PlayerLoop.hasQuit);
+
+                Engine.instance.RemoveQuitWait();
+                Application.Quit();
+                Assert.True(PlayerLoop.RunUntil(() => PlayerLoop.hasQuit));
+                Assert.Equal(1, Count("Engine OnApplicationQuit"));
+                Assert.False(client.GetIsConnectSuccess());
+                Assert.Equal(VersionMgr.UpdateState.none, VersionMgr.instance.state);
+            }
+            finally
+            {
+                game.Stop();
+            }
+        }
+
+        [Fact]
+        public void WithTheServerDownTheBootStopsAtTheErrorDialogAndOkRetries()
+        {
+            int port = FreePort();
+            BootAt("http://127.0.0.1:" + port + "/");
+            GameObject dialog = null;
+            Assert.True(PlayerLoop.RunUntil(() => (dialog = GameObject.Find("UI_LoadConfirmPanel2")) != null));
+            PlayerLoop.RunFrames(30);
+            Assert.Equal(GameConfig.instance.GetLanguageById(LanguageId.Reconnet), dialog.transform.Find("trsContent/txt_label").GetComponent<UILabel>().text);
+            Assert.Equal(0, Count("AssetsBehaviour:Complete()"));
+
+            StartServer(port);
+            EventDelegate.Execute(dialog.transform.Find("trsContent/btn_ok").GetComponent<UIButton>().onClick);
+            Assert.True(RunUntilLogged("Lua: PreMain"));
+            Assert.True(dialog == null);
+        }
+    }
+}
