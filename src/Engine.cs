@@ -379,6 +379,10 @@ public class Engine : MonoBehaviour
             return;
         }
 
+        if (_AppQuitCallback != null)
+        {
+            _AppQuitCallback.Call();
+        }
         if (TcpGameClientForLua.ins != null)
         {
             TcpGameClientForLua.ins.Clear();

@@ -255,6 +255,7 @@ namespace Program.Tests
                 Application.Quit();
                 Assert.True(PlayerLoop.RunUntil(() => PlayerLoop.hasQuit));
                 Assert.Equal(1, Count("Engine OnApplicationQuit"));
+                Assert.Equal(1, Count("Lua: quit"));
                 Assert.False(client.GetIsConnectSuccess());
                 Assert.Equal(VersionMgr.UpdateState.none, VersionMgr.instance.state);
             }
