@@ -229,6 +229,28 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void LuaClientRunsPreMainWithDebugFlgCallsGlobalsByNameAndDisposesTheGame()
+        {
+            MyRunTime.RemoveQuitWait();
+            Core.Utilities.Resourcer.ClearLuaBytes();
+            new LuaLoadFileBranobex();
+            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = StartServer(), debug = true });
+            Application.logMessageReceived += (condition, stack, type) => m_Log.Add(condition);
+            Assert.True(RunUntilLogged("Lua: PreMain debugFlg=true"));
+            Assert.Equal(1, Count("Lua: Global.lua loaded"));
+
+            LuaClient.GetMainState().DoString("function Sum(a, b) return a + b end function Mark(v) marked = v end");
+            Assert.Equal(5.0, LuaClientBranobex.InvokeFunction("Sum", 2, 3));
+            LuaClientBranobex.CallLuaFunction("Mark", "x");
+            Assert.Equal("x", LuaClient.GetMainState()["marked"]);
+            Assert.Null(LuaClientBranobex.InvokeFunction("NoSuchFunction"));
+
+            UnityEngine.Object.DestroyImmediate(LuaClient.Instance);
+            Assert.Equal(1, Count("Lua: DisposeGame"));
+            Assert.Null(LuaClientBranobex.InvokeFunction("Sum", 1, 1));
+        }
+
+        [Fact]
         public void QuitWaitsUntilRemovedThenClearsAndEndsTheRun()
         {
             GameServerStub.GameServer game = new GameServerStub.GameServer();
