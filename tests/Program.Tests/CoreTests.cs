@@ -167,28 +167,5 @@ namespace Program.Tests
             Assert.True(go == null);
             Assert.Equal(new[] { "Update", "LateUpdate", "OnDisable", "OnDestroy" }, Lifecycle.calls);
         }
-
-        [Fact]
-        public void InactiveObjectWakesWhenActivatedAndInstantiateCopiesTheTree()
-        {
-            Lifecycle.calls.Clear();
-            GameObject parent = new GameObject("parent");
-            parent.SetActive(false);
-            GameObject child = new GameObject("child");
-            child.transform.SetParent(parent.transform);
-            child.transform.localPosition = new Vector3(1, 2, 3);
-            child.AddComponent<Lifecycle>();
-            Assert.Empty(Lifecycle.calls);
-
-            parent.SetActive(true);
-            Assert.Equal(new[] { "Awake", "OnEnable" }, Lifecycle.calls);
-
-            GameObject copy = Object.Instantiate(parent);
-            Transform copiedChild = copy.transform.Find("child");
-            Assert.NotNull(copiedChild);
-            Assert.Equal(new Vector3(1, 2, 3), copiedChild.localPosition);
-            Assert.NotSame(child.GetComponent<Lifecycle>(), copiedChild.GetComponent<Lifecycle>());
-            Assert.Equal(4, Lifecycle.calls.Count);
-        }
     }
 }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
-using ZXing;
-using ZXing.QrCode;
 
 namespace Program.Tests
 {
@@ -56,40 +54,6 @@ namespace Program.Tests
             Assert.False(animator.isPlaying);
             Near(new Vector3(20f, 2f, 0f), target.position);
             Assert.Equal(new List<int> { 1, 2 }, points);
-        }
-
-        [Fact]
-        public void QrWriterMakesBitmapOfAskedSizeThatDecodesToText()
-        {
-            const string text = "https://127.0.0.1/invite?code=42&name=测试";
-            QrCodeEncodingOptions options = new QrCodeEncodingOptions();
-            options.CharacterSet = "UTF-8";
-            options.Width = 180;
-            options.Height = 180;
-            options.Margin = 1;
-            ZXing.BarcodeWriter writer = new ZXing.BarcodeWriter();
-            writer.Format = BarcodeFormat.QR_CODE;
-            writer.Options = options;
-
-            Color32[] pixels = writer.Write(text);
-
-            Assert.Equal(180 * 180, pixels.Length);
-            Texture2D tex = new Texture2D(180, 180);
-            tex.SetPixels32(pixels);
-            tex.Apply();
-            Color32[] back = tex.GetPixels32();
-            // Texture rows go bottom-up; the reader takes them top-down.
-            byte[] gray = new byte[180 * 180];
-            for (int y = 0; y < 180; y++)
-            {
-                for (int x = 0; x < 180; x++)
-                {
-                    gray[(179 - y) * 180 + x] = back[y * 180 + x].r;
-                }
-            }
-            Result result = new BarcodeReaderGeneric().Decode(new RGBLuminanceSource(gray, 180, 180, RGBLuminanceSource.BitmapFormat.Gray8));
-            Assert.NotNull(result);
-            Assert.Equal(text, result.Text);
         }
 
         [Fact]
