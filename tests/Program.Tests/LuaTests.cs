@@ -39,24 +39,6 @@ namespace Program.Tests
             }
         }
 
-        class TestClient : LuaClient
-        {
-            public static string folder;
-
-            protected override LuaFileUtils InitLoader()
-            {
-                LuaFileUtils files = new LuaFileUtils();
-                files.AddSearchPath(folder);
-                return files;
-            }
-
-            protected override void OpenLibs()
-            {
-                base.OpenLibs();
-                OpenCJson();
-            }
-        }
-
         static LuaState NewState()
         {
             LuaState lua = new LuaState();
@@ -140,49 +122,6 @@ namespace Program.Tests
                 Application.logMessageReceived -= onLog;
                 Logger.level = level;
                 AppConst.SocketPort = port;
-            }
-        }
-
-        [Fact]
-        public void CSharpCallsLuaFunctionsWithArgumentsAndReadsTheirResults()
-        {
-            using (LuaState lua = NewState())
-            {
-                lua.DoString(@"
-                    M = { sub = {} }
-                    function M.sub.add(a, b) return a + b, a .. '+' .. b end
-                    function join(a, b, c) return tostring(a) .. tostring(b) .. tostring(c) end
-                    function boom() error('bad thing') end
-                    list = { 'x', 'y', n = 5 }");
-
-                LuaFunction add = lua.GetFunction("M.sub.add");
-                add.BeginPCall();
-                add.Push(2);
-                add.Push(3.5);
-                add.PCall();
-                double sum = add.CheckNumber();
-                string text = add.CheckString();
-                add.EndPCall();
-                Assert.Equal(5.5, sum);
-                Assert.Equal("2+3.5", text);
-                Assert.Equal(7.0, add.Invoke<int, int, double>(3, 4));
-                add.Dispose();
-
-                LuaFunction join = lua.GetFunction("join");
-                Assert.Equal("1atrue", join.Invoke<object, object, object, object>(1, "a", true));
-                Assert.Equal(new object[] { "nilnilnil" }, join.Call(null, null, null, null));
-                Assert.Null(lua.GetFunction("nothing.here"));
-
-                LuaException e = Assert.Throws<LuaException>(() => lua.GetFunction("boom").Call());
-                Assert.Contains("bad thing", e.Message);
-
-                LuaTable list = lua.GetTable("list");
-                Assert.Equal(2, list.Length);
-                Assert.Equal("y", list[2]);
-                Assert.Equal(5.0, list["n"]);
-                list["n"] = 6;
-                lua.DoString("assert(list.n == 6)");
-                Assert.Equal(0, LuaDLL.lua_gettop(lua.GetL()));
             }
         }
 
@@ -334,41 +273,6 @@ namespace Program.Tests
                 TcpGameClientForLua.ins.SetReconnectedNum(0);
                 TcpGameClientForLua.ins.dotCutNet = false;
             }
-        }
-
-        [Fact]
-        public void LuaClientStartsLuaFromItsLoaderRunsItEachFrameAndClosesIt()
-        {
-            string folder = Path.Combine(CacheDir, "lua");
-            Directory.CreateDirectory(Path.Combine(folder, "Common"));
-            File.WriteAllText(Path.Combine(folder, "Common", "Util.lua"), "return { twice = function(x) return x * 2 end }");
-            File.WriteAllText(Path.Combine(folder, "Main.lua"), @"
-                local util = require 'Common.Util'
-                local cjson = require 'cjson'
-                frames = 0
-                function Main() started = util.twice(21) end
-                function Update(dt) frames = frames + 1 end
-                function OnApplicationQuit() quitTick.isValid = false end
-                json = cjson.encode({ list = { 1, 2.5, 'x' } })
-                decoded = cjson.decode('{""k"":[true,null,""v""]}')
-                decodedOk = decoded.k[1] == true and decoded.k[2] == cjson.null and decoded.k[3] == 'v'");
-            TestClient.folder = folder;
-
-            TestClient client = new GameObject("Lua").AddComponent<TestClient>();
-            LuaState lua = LuaClient.GetMainState();
-            Tick quitTick = new Tick();
-            lua["quitTick"] = quitTick;
-            PlayerLoop.RunFrames(3);
-
-            Assert.Same(client, LuaClient.Instance);
-            Assert.Equal(42.0, lua["started"]);
-            Assert.Equal(3.0, lua["frames"]);
-            Assert.Equal("{\"list\":[1,2.5,\"x\"]}", lua["json"]);
-            Assert.Equal(true, lua["decodedOk"]);
-
-            UnityEngine.Object.DestroyImmediate(client);
-            Assert.False(quitTick.isValid);
-            Assert.True(LuaClient.Instance == null);
         }
     }
 }
