@@ -102,19 +102,17 @@ namespace Core
             string tableDir = (cache != null && !_isNeedReadLocal) ? AssetConst.localCacheURI : AssetConst.localStreamURI;
             _crcDic = AssetConst.VerToDic(ReadText(tableDir + AssetConst.CRC_FILES));
             _hashDic = AssetConst.VerToDic(ReadText(tableDir + AssetConst.FILES_VER));
-            string pre = ReadText(tableDir + AssetConst.PRELOAD_FILES);
             AssetConst.preloadFiles.Clear();
-            if (pre.Length > 0)
-            {
-                AssetConst.preloadFiles.AddRange(pre.Split(AssetConst.FILE_GAP));
-            }
+            AssetConst.preloadFiles.AddRange(Entries(ReadText(tableDir + AssetConst.PRELOAD_FILES)));
             _needDownload.Clear();
-            string need = _isNeedReadLocal ? "" : ReadText(CachePath(AssetConst.LAST_NEED_UPDATE_FILE));
-            if (need.Length > 0)
-            {
-                _needDownload.UnionWith(need.Split(AssetConst.FILE_GAP));
-            }
+            _needDownload.UnionWith(Entries(_isNeedReadLocal ? "" : ReadText(CachePath(AssetConst.LAST_NEED_UPDATE_FILE))));
             _patchedFiles.Clear();
+        }
+
+        //逗号分隔的表，空文本为空表
+        private static string[] Entries(string text)
+        {
+            return text.Length == 0 ? new string[0] : text.Split(AssetConst.FILE_GAP);
         }
 
         private static VersionData LoadData(string path)
@@ -316,17 +314,13 @@ namespace Core
             }
             Merge(_crcDic, AssetConst.CRC_FILES);
             Merge(_hashDic, AssetConst.FILES_VER);
-            string pre = ReadText(CachePath(AssetConst.PRELOAD_FILES));
+            string[] pre = Entries(ReadText(CachePath(AssetConst.PRELOAD_FILES)));
             if (pre.Length > 0)
             {
                 AssetConst.preloadFiles.Clear();
-                AssetConst.preloadFiles.AddRange(pre.Split(AssetConst.FILE_GAP));
+                AssetConst.preloadFiles.AddRange(pre);
             }
-            string need = ReadText(CachePath(v + "_" + AssetConst.LAST_NEED_UPDATE_FILE));
-            if (need.Length > 0)
-            {
-                _needDownload.UnionWith(need.Split(AssetConst.FILE_GAP));
-            }
+            _needDownload.UnionWith(Entries(ReadText(CachePath(v + "_" + AssetConst.LAST_NEED_UPDATE_FILE))));
             //记下已完成的版本，中断后从下一个版本继续
             _localData.AddVersionSize(v, _serverData._upVersionsSize[_serverData._upVersions.IndexOf(v)]);
             _localData.updateVersion = v;
@@ -354,6 +348,11 @@ namespace Core
             File.WriteAllText(CachePath(AssetConst.UPDATE_VERSION), _localData.GetData());
             File.WriteAllText(CachePath(AssetConst.CRC_FILES), AssetConst.DicToVer(_crcDic));
             File.WriteAllText(CachePath(AssetConst.FILES_VER), AssetConst.DicToVer(_hashDic));
+            SaveNeedDownload();
+        }
+
+        private void SaveNeedDownload()
+        {
             File.WriteAllText(CachePath(AssetConst.LAST_NEED_UPDATE_FILE), string.Join(AssetConst.FILE_GAP.ToString(), _needDownload));
         }
 
@@ -409,14 +408,7 @@ namespace Core
                 case UpdateState.checkServerDeliver:
                     if (_www != null && _www.isDone)
                     {
-                        if (_www.result != UnityWebRequest.Result.Success)
-                        {
-                            Fail(ErrorType.net, _www.error);
-                        }
-                        else
-                        {
-                            OnServerVersionData();
-                        }
+                        OnRequestDone(OnServerVersionData);
                     }
                     break;
                 case UpdateState.loadDBFile:
@@ -425,14 +417,7 @@ namespace Core
                         Progress(_patchDoneBytes + (long)_www.downloadedBytes, Math.Max(_patchTotalBytes, _patchDoneBytes + (long)_www.downloadedBytes));
                         if (_www.isDone)
                         {
-                            if (_www.result != UnityWebRequest.Result.Success)
-                            {
-                                Fail(ErrorType.net, _www.error);
-                            }
-                            else
-                            {
-                                OnPatchDownloaded();
-                            }
+                            OnRequestDone(OnPatchDownloaded);
                         }
                     }
                     break;
@@ -443,6 +428,18 @@ namespace Core
                         Finish();
                     }
                     break;
+            }
+        }
+
+        private void OnRequestDone(Action onSuccess)
+        {
+            if (_www.result != UnityWebRequest.Result.Success)
+            {
+                Fail(ErrorType.net, _www.error);
+            }
+            else
+            {
+                onSuccess();
             }
         }
 
@@ -555,7 +552,7 @@ namespace Core
             if (_needDownload.Remove(path))
             {
                 _patchedFiles.Add(path);
-                File.WriteAllText(CachePath(AssetConst.LAST_NEED_UPDATE_FILE), string.Join(AssetConst.FILE_GAP.ToString(), _needDownload));
+                SaveNeedDownload();
             }
         }
 
