@@ -24,25 +24,15 @@ public static class Util
     /// </summary>
     public static string md5(string source)
     {
-        return ToHex(MD5.HashData(Encoding.UTF8.GetBytes(source)));
+        return Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(source)));
     }
 
     public static string md5file(string file)
     {
         using (FileStream fs = File.OpenRead(file))
         {
-            return ToHex(MD5.HashData(fs));
+            return Convert.ToHexStringLower(MD5.HashData(fs));
         }
-    }
-
-    private static string ToHex(byte[] data)
-    {
-        StringBuilder sb = new StringBuilder();
-        for (int i = 0; i < data.Length; i++)
-        {
-            sb.Append(data[i].ToString("x2"));
-        }
-        return sb.ToString();
     }
 
     /// <summary>
