@@ -8,15 +8,28 @@ public partial class DelegateFactory
 
     public static Dictionary<Type, DelegateCreate> dict = new Dictionary<Type, DelegateCreate>();
     static DelegateFactory factory = new DelegateFactory();
+    static Dictionary<(Type, LuaState, IntPtr), Delegate> made = new Dictionary<(Type, LuaState, IntPtr), Delegate>();
 
     public static void Init()
     {
+        made.Clear();
         Register();
     }
 
+    /// <summary>One delegate of type t per Lua function, so that a handler made from it can be removed again.</summary>
     public static Delegate CreateDelegate(Type t, LuaFunction func = null)
     {
-        return Creator(t)(func, null, false);
+        if (func == null)
+        {
+            return Creator(t)(func, null, false);
+        }
+        (Type, LuaState, IntPtr) key = (t, func.GetLuaState(), func.ToPointer());
+        Delegate d;
+        if (!made.TryGetValue(key, out d))
+        {
+            made[key] = d = Creator(t)(func, null, false);
+        }
+        return d;
     }
 
     public static Delegate CreateDelegate(Type t, LuaFunction func, LuaTable self)
@@ -32,23 +45,6 @@ public partial class DelegateFactory
             throw new LuaException(string.Format("Delegate {0} not register", t.FullName));
         }
         return create;
-    }
-
-    /// <summary>Removes from obj the part made from the Lua function func, and releases it.</summary>
-    public static Delegate RemoveDelegate(Delegate obj, LuaFunction func)
-    {
-        Delegate[] ds = obj.GetInvocationList();
-        for (int i = 0; i < ds.Length; i++)
-        {
-            LuaDelegate ld = ds[i].Target as LuaDelegate;
-            if (ld != null && ld.func != null && ld.func.RawEquals(func))
-            {
-                obj = Delegate.Remove(obj, ds[i]);
-                ld.Dispose();
-                break;
-            }
-        }
-        return obj;
     }
 
     class System_Action_Event : LuaDelegate

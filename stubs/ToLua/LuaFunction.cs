@@ -69,19 +69,14 @@ namespace LuaInterface
             LuaDLL.lua_rawgeti(L, LuaDLL.LUA_REGISTRYINDEX, reference);
         }
 
-        /// <summary>Whether both handles hold the same Lua value.</summary>
-        internal bool RawEquals(LuaBaseRef other)
+        /// <summary>The address of the Lua value, the same for every handle on it.</summary>
+        internal IntPtr ToPointer()
         {
-            if (other == null || !IsAlive || other.luaState != luaState)
-            {
-                return false;
-            }
-            IntPtr L = luaState.GetL();
+            IntPtr L = AliveL();
             PushRef(L);
-            other.PushRef(L);
-            bool same = LuaDLL.lua_rawequal(L, -1, -2) != 0;
-            LuaDLL.lua_pop(L, 2);
-            return same;
+            IntPtr p = LuaDLL.lua_topointer(L, -1);
+            LuaDLL.lua_pop(L, 1);
+            return p;
         }
     }
 
@@ -352,21 +347,6 @@ namespace LuaInterface
         {
             this.func = func;
             this.self = self;
-        }
-
-        public virtual void Dispose()
-        {
-            method = null;
-            if (func != null)
-            {
-                func.Dispose();
-                func = null;
-            }
-            if (self != null)
-            {
-                self.Dispose();
-                self = null;
-            }
         }
     }
 }

@@ -52,10 +52,6 @@ namespace LuaInterface
             {
                 ((LuaBaseRef)o).PushRef(L);
             }
-            else if (o is Delegate && ((Delegate)o).Target is LuaDelegate && ((LuaDelegate)((Delegate)o).Target).self == null)
-            {
-                Push(L, ((LuaDelegate)((Delegate)o).Target).func);
-            }
             else if (o is Vector2)
             {
                 Vector2 v = (Vector2)o;
@@ -669,7 +665,7 @@ namespace LuaInterface
 
         public static Delegate Create(LuaFunction func)
         {
-            return create != null ? create(func, null, false) : DelegateFactory.CreateDelegate(typeof(T), func);
+            return DelegateFactory.CreateDelegate(typeof(T), func);
         }
 
         public static Delegate Create(LuaFunction func, LuaTable self)

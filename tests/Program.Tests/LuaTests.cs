@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Branobex.Net;
 using Branobex.Utils;
 using Core.Net;
 using LuaInterface;
 using UnityEngine;
+using UpdateServerStub;
 using Xunit;
 
 namespace Program.Tests
@@ -193,6 +195,41 @@ namespace Program.Tests
                 Assert.Equal(2.0, lua.GetTable("pauser")["n"]);
                 Assert.Equal(false, lua["okWrong"]);
                 Assert.Contains("expected, got number", (string)lua["errWrong"]);
+            }
+        }
+
+        [Fact]
+        public void LuaHandlersPostThroughHttpLoaderAndAreRemovedAgainInABootedPlayer()
+        {
+            UpdateServer web = new UpdateServer(Application.streamingAssetsPath);
+            web.Start();
+            try
+            {
+                Core.Utilities.Resourcer.ClearLuaBytes();
+                Boot(web.Url);
+                Assert.True(PlayerLoop.RunUntil(() => LuaClient.Instance != null && LuaClient.Instance is LuaClientBranobex));
+                LuaState lua = LuaClient.GetMainState();
+                lua["url"] = web.Url + "log/lua";
+                lua.DoString(@"
+                    local e = Engine.instance
+                    e.httpLoader:loader(e, url, 'abc', HttpLoader.HttpCallback(function(www) answered = www ~= nil end))
+                    calls = 0
+                    local function count() calls = calls + 1 end
+                    e:AddPauseDelegate(count)
+                    e:RemovePauseDelegate(count)
+                    Engine.logCallBack = Engine.logCallBack + count
+                    Engine.logCallBack = Engine.logCallBack - count");
+                Assert.True(PlayerLoop.RunUntil(() => lua["answered"] != null));
+                PlayerLoop.SetPause(true);
+                Debug.LogError("not for the removed handler");
+
+                Assert.Equal(true, lua["answered"]);
+                Assert.Equal("abc", web.Requests.Single(r => r.path == "/log/lua").text);
+                Assert.Equal(0.0, lua["calls"]);
+            }
+            finally
+            {
+                web.Stop();
             }
         }
 
