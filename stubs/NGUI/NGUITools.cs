@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -412,7 +413,17 @@ public class EventDelegate
 {
     public delegate void Callback();
 
+    /// <summary>A serialized argument of the method: an object of the view.</summary>
+    [Serializable]
+    public class Parameter
+    {
+        public Object obj;
+    }
+
     public bool oneShot = false;
+    [SerializeField] MonoBehaviour mTarget;
+    [SerializeField] string mMethodName;
+    [SerializeField] Parameter[] mParameters;
     [NonSerialized] Callback mCachedCallback;
 
     public EventDelegate()
@@ -424,15 +435,24 @@ public class EventDelegate
         mCachedCallback = call;
     }
 
-    public bool isValid { get { return mCachedCallback != null; } }
+    public bool isValid { get { return mCachedCallback != null || (mTarget != null && !string.IsNullOrEmpty(mMethodName)); } }
 
+    /// <summary>Calls the callback, or the serialized method on its target with the parameters' objects.</summary>
     public bool Execute()
     {
-        if (mCachedCallback == null)
+        if (!isValid)
         {
             return false;
         }
-        mCachedCallback();
+        if (mCachedCallback != null)
+        {
+            mCachedCallback();
+        }
+        else
+        {
+            object[] args = mParameters == null ? null : Array.ConvertAll(mParameters, p => (object)p.obj);
+            mTarget.GetType().GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(mTarget, args);
+        }
         return true;
     }
 

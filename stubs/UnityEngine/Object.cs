@@ -313,8 +313,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Copies the serialized fields of a component into its copy, pointing references to the
-        /// objects of the copied hierarchy at their copies, as Unity's Instantiate does; lists and
-        /// arrays are copied, not shared.
+        /// objects of the copied hierarchy at their copies, as Unity's Instantiate does; lists,
+        /// arrays and [Serializable] classes are copied, not shared.
         /// </summary>
         internal static void CopySerialized(object src, object dst, Dictionary<object, object> map)
         {
@@ -335,11 +335,7 @@ namespace UnityEngine
                     Array arr = (Array)((Array)value).Clone();
                     for (int i = 0; i < arr.Length; i++)
                     {
-                        object item = arr.GetValue(i);
-                        if (item != null && map.TryGetValue(item, out mapped))
-                        {
-                            arr.SetValue(mapped, i);
-                        }
+                        arr.SetValue(Copy(arr.GetValue(i), map), i);
                     }
                     f.SetValue(dst, arr);
                 }
@@ -348,15 +344,32 @@ namespace UnityEngine
                     IList copy = (IList)Activator.CreateInstance(value.GetType());
                     foreach (object item in (IList)value)
                     {
-                        copy.Add(item != null && map.TryGetValue(item, out mapped) ? mapped : item);
+                        copy.Add(Copy(item, map));
                     }
                     f.SetValue(dst, copy);
                 }
                 else
                 {
-                    f.SetValue(dst, value);
+                    f.SetValue(dst, Copy(value, map));
                 }
             }
+        }
+
+        /// <summary>An item's copy: a reference into the copied hierarchy points at its copy, and a [Serializable] class is copied field by field.</summary>
+        static object Copy(object value, Dictionary<object, object> map)
+        {
+            object mapped;
+            if (value != null && map.TryGetValue(value, out mapped))
+            {
+                return mapped;
+            }
+            if (value == null || value is Object || value is IEnumerable || !value.GetType().IsClass || !value.GetType().IsDefined(typeof(SerializableAttribute), false))
+            {
+                return value;
+            }
+            object copy = Activator.CreateInstance(value.GetType(), true);
+            CopySerialized(value, copy, map);
+            return copy;
         }
     }
 }

@@ -67,6 +67,8 @@ namespace Program.Tests
 
         public override void Dispose()
         {
+            // The asset cache outlives the player; the views loaded here are gone with it.
+            AssetMgr.instance.Clear();
             base.Dispose();
             if (m_Server != null)
             {
@@ -213,7 +215,14 @@ namespace Program.Tests
                 Assert.DoesNotContain("a plain line", Engine.instance.GetLogError());
                 Assert.Contains(called, c => c.StartsWith("first failure"));
 
-                Engine.instance.ShowLogPanel();
+                // Five taps on the Alert's title open the log panel; its close button closes it.
+                AssetsBehaviour.Alert("title", "message", null, true);
+                GameObject dialog = null;
+                Assert.True(PlayerLoop.RunUntil(() => (dialog = GameObject.Find("UI_LoadConfirmPanel")) != null));
+                for (int i = 0; i < 5; i++)
+                {
+                    UICamera.Notify(dialog.transform.Find("trsContent/txt_title").gameObject, "OnClick", null);
+                }
                 Assert.True(PlayerLoop.RunUntil(() => Engine.instance._logPanel != null));
                 PlayerLoop.RunFrame(1f / 60f);
                 UILabel shown = Engine.instance._logPanel.textList.textLabel;
@@ -221,6 +230,10 @@ namespace Program.Tests
                 Assert.Contains("first failure", File.ReadAllText(Path.Combine(CacheDir, "log.txt")));
                 Debug.LogError("second failure");
                 Assert.Contains("second failure", shown.text);
+                GameObject panel = Engine.instance._logPanel.gameObject;
+                UICamera.Notify(panel.transform.Find("btn_close").gameObject, "OnClick", null);
+                PlayerLoop.RunFrame(1f / 60f);
+                Assert.True(panel == null && Engine.instance._logPanel == null);
             }
             finally
             {
