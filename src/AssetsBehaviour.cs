@@ -208,7 +208,7 @@ using DG.Tweening;
                 Application.Quit();
             };
 
-            Confirm(GameConfig.instance.GetLanguageById(LanguageId.Notice), msg, GameConfig.instance.GetLanguageById(LanguageId.SuggestDownload), _AppUpdate,cancel, true, GameConfig.instance.GetLanguageById(LanguageId.Cancel), GameConfig.instance.GetLanguageById(LanguageId.Confirm));
+            Confirm(GameConfig.instance.GetLanguageById(LanguageId.Notice), msg, GameConfig.instance.GetLanguageById(LanguageId.SuggestDownload), _AppUpdate,cancel, true, GameConfig.instance.GetLanguageById(LanguageId.Confirm), GameConfig.instance.GetLanguageById(LanguageId.Cancel));
         }
 
         private void _AppUpdate()
@@ -235,6 +235,13 @@ using DG.Tweening;
                     loadingPanelStatus = LoadingPanelStatus.LoadingPanel_Async_done;
                     _loadPanel = g.GetComponent<LoadingPanel>();
                     _loadPanel.isNormalLoader = false;
+                    if (_needSetLoadPanel)
+                    {
+                        _needSetLoadPanel = false;
+                        _loadPanel.SetState(currentState);
+                        _loadPanel.SetLoading(state);
+                        _loadPanel.SetVersion(vm.GetShowVersion(), vm.GetShowNewVersion());
+                    }
                     if (callback != null) callback(_loadPanel);
                 });
             }

@@ -153,6 +153,7 @@ public class Avtar : MonoBehaviour {
       Clear(type, _allControllers[type]);
     }
 
+    ShaderDic.Clear();
     _initShader = false;
   }
 
@@ -751,8 +752,7 @@ public class Avtar : MonoBehaviour {
   }
 
   public static void ChangeShader(GameObject go, string type = "x", bool isArtEditing = false) {
-    // Shaders are fetched once and cached for the whole process. Clear() resets the flag but does
-    // not empty ShaderDic, so the next call would Add the same keys again and throw.
+    // Shaders are fetched once and cached until Clear() empties ShaderDic and resets the flag.
     if (!_initShader) {
       _initShader = true;
       foreach (var config in ShaderPathDic) {

@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Core;
+using LuaInterface;
 using UnityEngine;
 using Process = System.Diagnostics.Process;
 using ProcessStartInfo = System.Diagnostics.ProcessStartInfo;
@@ -37,10 +38,11 @@ namespace Program.Tests
         /// <summary>Boots the player as the start does and keeps the log lines from then on.</summary>
         void BootAt(string url)
         {
-            // A fresh game: no quit wait (the start's hook adds it again), no Lua read before and the game's
-            // own Lua loader (a loader's constructor makes it the one in use).
+            // A fresh game: no quit wait (the start's hook adds it again), no assets, Lua or loading panel read
+            // before and the game's own Lua loader (a loader's constructor makes it the one in use).
             MyRunTime.RemoveQuitWait();
-            Core.Utilities.Resourcer.ClearLuaBytes();
+            AssetMgr.instance.Clear();
+            AssetsBehaviour.instance.DestroyLoadPanel();
             new LuaLoadFileBranobex();
             Boot(url);
             Application.logMessageReceived += (condition, stack, type) => m_Log.Add(condition);
@@ -137,6 +139,13 @@ namespace Program.Tests
         {
             BootAt(StartServer());
             Assert.True(RunUntilLogged("Lua: PreMain"));
+            // The update ended before the loading panel came (made as the fonts' arrival makes it, or
+            // by then made): the panel shows the update's version and state.
+            AssetsBehaviour.instance.CreateLoadPanel(null);
+            Assert.True(PlayerLoop.RunUntil(() => AssetsBehaviour._loadPanel != null));
+            LoadingPanel panel = AssetsBehaviour._loadPanel;
+            Assert.Equal(VersionMgr.instance.GetShowVersion(), panel.version.text);
+            Assert.Equal(GameConfig.instance.GetLanguageById(LanguageId.UpdateFinish), panel.stateDes.text);
             LuaClient lua = LuaClient.Instance;
             AssetsBehaviour.Alert("title", "message", null, true);
             GameObject dialog = null;
@@ -183,7 +192,13 @@ namespace Program.Tests
             string saved = Path.Combine(CacheDir, "saved.png");
             int pictureStatus = 0;
             engine.downloadPicture(url + "picture.png", "png", saved, www => pictureStatus = (int)www.responseCode);
+            // Lua's text requests: two for one url share its download; Lua steps them each frame.
+            LuaState lua = LuaClient.GetMainState();
+            lua.DoString("texts = '' local function got(text, ok) texts = texts .. tostring(ok) .. '|' .. text .. ';' end "
+                + "for _, path in ipairs({ 'notice.json', 'notice.json', 'none.txt' }) do Core.Utilities.Resourcer.GetTextAsyncByPath('" + url + "' .. path, got) end");
             Assert.True(PlayerLoop.RunUntil(() => answers.Count == 5 && pictureStatus != 0));
+            Assert.True(PlayerLoop.RunUntil(() => { lua.DoString("Core.Utilities.Resourcer.StepGetTextAsync()"); return ((string)lua["texts"]).Split(';').Length == 4; }));
+            Assert.Equal("true|{\"info\":\"hello\"};true|{\"info\":\"hello\"};false|;", lua["texts"]);
 
             Assert.Contains("1|{}", answers);
             Assert.Equal(2, answers.FindAll(a => a == "1|{\"info\":\"hello\"}").Count);

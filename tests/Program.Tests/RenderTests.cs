@@ -126,6 +126,13 @@ namespace Program.Tests
             Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero_X", m.shader.name));
             Avtar.ResetShader(role);
             Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero", m.shader.name));
+
+            // A restart clears the caches and loads the shaders again: the shaders swap as before.
+            AssetMgr.instance.Clear();
+            Resourcer.WarmupShader();
+            Assert.True(PlayerLoop.RunUntil(() => AssetsBehaviour.instance.loadShaderStatus == LoadShaderStatus.loadShader_Async_done, 5f));
+            Avtar.ChangeShader(role, "x");
+            Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero_X", m.shader.name));
         }
 
         /// <summary>A profile with the given effects ("Type intensity"), each enabled.</summary>

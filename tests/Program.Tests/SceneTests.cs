@@ -131,6 +131,14 @@ namespace Program.Tests
             Assert.False(terrain.CanWalkTo(start, P(10, 10)));
             Assert.False(terrain.CanWalkTo(start, P(6, 6)));
 
+            // Ground on the physics layer under x 0..4, z 6..12: the map's y is the world's z.
+            GameObject ground = new GameObject("ground");
+            ground.layer = LayerMask.NameToLayer("Phy");
+            ground.transform.position = new Vector3(2f, -0.5f, 9f);
+            ground.AddComponent<BoxCollider>().size = new Vector3(4f, 1f, 6f);
+            Assert.True(terrain.CheckInTerrain(P(2, 9)));
+            Assert.False(terrain.CheckInTerrain(P(2, 3)));
+
             // The walled-in room is another area, which the search never enters: no waypoints.
             Assert.Equal("", terrain.FindPath(start, P(10, 10)));
         }

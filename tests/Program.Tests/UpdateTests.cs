@@ -204,6 +204,8 @@ namespace Program.Tests
             EventDelegate.Execute(error.Find("trsContent/btn_ok").GetComponent<UIButton>().onClick);
             Transform update = Dialog(GameConfig.instance.GetLanguageById(LanguageId.NeedUpdate));
             Assert.Equal(new[] { "/win/versionData" }, Requested());
+            Assert.Equal(GameConfig.instance.GetLanguageById(LanguageId.Confirm), update.Find("trsContent/btn_ok/Label").GetComponent<UILabel>().text);
+            Assert.Equal(GameConfig.instance.GetLanguageById(LanguageId.Cancel), update.Find("trsContent/btn_cancel/Label").GetComponent<UILabel>().text);
             EventDelegate.Execute(update.Find("trsContent/btn_ok").GetComponent<UIButton>().onClick);
             Assert.Equal(appUrl, Application.lastOpenedURL);
         }

@@ -442,7 +442,7 @@ namespace Branobex.Scene
         public bool CheckInTerrain(float x, float y)
         {
             opt.x = x;
-            opt.y = y;
+            opt.z = y;
             RaycastHit opt2;
             // Casts from 100 units up, straight down, for 200 units on the physics layer. A hit
             // means the point is over terrain.

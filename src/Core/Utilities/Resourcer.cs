@@ -384,9 +384,7 @@ namespace Core.Utilities
         private static List<string> _getTextAsyncByPathPathList;
         private static Dictionary<string, System.Action<string, bool>> _getTextAsyncByPathList;
         /// <summary>
-        /// The first call only creates the lists and returns, so the callback from that first call
-        /// is never registered. Requests for the same url share one download, and all their
-        /// callbacks run together.
+        /// Requests for the same url share one download, and all their callbacks run together.
         /// </summary>
         public static void GetTextAsyncByPath(string url, System.Action<string, bool> completeCallback)
         {
@@ -394,7 +392,6 @@ namespace Core.Utilities
             {
                 _getTextAsyncByPathPathList = new List<string>();
                 _getTextAsyncByPathList = new Dictionary<string, Action<string, bool>>();
-                return;
             }
 
             if(_getTextAsyncByPathList.ContainsKey(url))
@@ -424,6 +421,7 @@ namespace Core.Utilities
             if(_webRequest == null)
             {
                 _webRequest = UnityWebRequest.Get(_getTextAsyncByPathPathList[0]);
+                _webRequest.SendWebRequest();
             }
             else
             {
