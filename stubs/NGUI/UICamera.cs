@@ -7,37 +7,17 @@ using UnityEngine;
 public class UICamera : MonoBehaviour
 {
     public enum EventType { World_3D, UI_3D, World_2D, UI_2D }
-    public enum ControlScheme { Mouse, Touch, Controller }
     public enum ClickNotification { None, Always, BasedOnDelta }
 
-    /// <summary>One pointer: its position and movement, and the objects it touches.</summary>
+    /// <summary>One pointer: its movement, and how its click is notified.</summary>
     public class MouseOrTouch
     {
-        public KeyCode key = KeyCode.None;
-        public Vector2 pos;
-        public Vector2 lastPos;
-        public Vector2 delta;
         public Vector2 totalDelta;
-        public Camera pressedCam;
-        public GameObject last;
-        public GameObject current;
-        public GameObject pressed;
-        public GameObject dragged;
-        public float pressTime = 0f;
-        public float clickTime = 0f;
         public ClickNotification clickNotification = ClickNotification.Always;
-        public bool touchBegan = true;
-        public bool pressStarted = false;
-        public bool dragStarted = false;
-        public int ignoreDelta = 0;
     }
 
     public class Touch
     {
-        public int fingerId;
-        public TouchPhase phase = TouchPhase.Began;
-        public Vector2 position;
-        public int tapCount = 0;
     }
 
     public delegate void OnScreenResize();
@@ -78,43 +58,17 @@ public class UICamera : MonoBehaviour
     public static VectorDelegate onPan;
     public static BoolDelegate onTooltip;
     public static MoveDelegate onMouseMove;
-    public static OnScreenResize onScreenResize;
-    public static OnCustomInput onCustomInput;
-    public static OnSchemeChange onSchemeChange;
-
-    /// <summary>Hooks a host may set to feed keys, axes and touches.</summary>
-    public static GetKeyStateFunc GetKeyDown;
-    public static GetKeyStateFunc GetKeyUp;
-    public static GetKeyStateFunc GetKey;
-    public static GetAxisFunc GetAxis;
-    public static GetAnyKeyFunc GetAnyKeyDown;
-    public static GetMouseDelegate GetMouse;
-    public static GetTouchDelegate GetTouch;
-    public static RemoveTouchDelegate RemoveTouch;
-    public static GetTouchCountCallback GetInputTouchCount;
-    public static GetTouchCallback GetInputTouch;
 
     /// <summary>The pointer of the event being delivered.</summary>
     public static MouseOrTouch currentTouch = new MouseOrTouch();
-    public static int currentTouchID = -100;
-    public static KeyCode currentKey = KeyCode.None;
-    public static ControlScheme currentScheme = ControlScheme.Mouse;
-    public static UICamera current;
-    public static Camera currentCamera;
     public static GameObject hoveredObject;
-    public static bool isDragging = false;
 
     static Vector2 s_LastPos;
-    static GameObject s_Selected;
     static int s_Notifying;
 
     public EventType eventType = EventType.UI_3D;
     public LayerMask eventReceiverMask = -1;
     public bool allowMultiTouch = true;
-    public bool useMouse = true;
-    public bool useTouch = true;
-    public bool useKeyboard = true;
-    public bool useController = true;
 
     public static Vector2 lastEventPosition
     {
@@ -123,36 +77,6 @@ public class UICamera : MonoBehaviour
     }
 
     public Camera cachedCamera { get { return GetComponent<Camera>(); } }
-
-    public static UICamera first { get { return list.size > 0 ? list[0] : null; } }
-
-    public static Camera mainCamera
-    {
-        get { UICamera cam = first; return cam != null ? cam.cachedCamera : null; }
-    }
-
-    /// <summary>The selected object: changing it sends OnSelect(false) to the old and OnSelect(true) to the new.</summary>
-    public static GameObject selectedObject
-    {
-        get { return s_Selected; }
-        set
-        {
-            if (s_Selected == value)
-            {
-                return;
-            }
-            GameObject old = s_Selected;
-            s_Selected = value;
-            if (old != null)
-            {
-                Notify(old, "OnSelect", false);
-            }
-            if (value != null)
-            {
-                Notify(value, "OnSelect", true);
-            }
-        }
-    }
 
     void OnEnable()
     {
@@ -179,7 +103,6 @@ public class UICamera : MonoBehaviour
         {
             if (funcName == "OnDrag" && obj is Vector2)
             {
-                currentTouch.delta = (Vector2)obj;
                 currentTouch.totalDelta += (Vector2)obj;
             }
             switch (funcName)
@@ -191,10 +114,10 @@ public class UICamera : MonoBehaviour
                 case "OnSelect": if (onSelect != null) onSelect(go, (bool)obj); break;
                 case "OnScroll": if (onScroll != null) onScroll(go, (float)obj); break;
                 case "OnDrag": if (onDrag != null) onDrag(go, (Vector2)obj); break;
-                case "OnDragStart": isDragging = true; if (onDragStart != null) onDragStart(go); break;
+                case "OnDragStart": if (onDragStart != null) onDragStart(go); break;
                 case "OnDragOver": if (onDragOver != null) onDragOver(go, obj as GameObject); break;
                 case "OnDragOut": if (onDragOut != null) onDragOut(go, obj as GameObject); break;
-                case "OnDragEnd": isDragging = false; if (onDragEnd != null) onDragEnd(go); break;
+                case "OnDragEnd": if (onDragEnd != null) onDragEnd(go); break;
                 case "OnDrop": if (onDrop != null) onDrop(go, obj as GameObject); break;
                 case "OnKey": if (onKey != null) onKey(go, (KeyCode)obj); break;
                 case "OnNavigate": if (onNavigate != null) onNavigate(go, (KeyCode)obj); break;
@@ -219,8 +142,6 @@ public class UIEventListener : MonoBehaviour
     public delegate void VectorDelegate(GameObject go, Vector2 delta);
     public delegate void ObjectDelegate(GameObject go, GameObject obj);
     public delegate void KeyCodeDelegate(GameObject go, KeyCode key);
-
-    public object parameter;
 
     public VoidDelegate onSubmit;
     public VoidDelegate onClick;

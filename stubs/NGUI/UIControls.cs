@@ -1,7 +1,7 @@
 // Stand-in for NGUI's controls: UIButton, UIToggle, UIInput, UIPopupList, UIProgressBar, UISlider,
 // UIScrollBar, UITextList, UIColorPicker, the tweeners (UITweener, TweenPosition, TweenRotation,
-// TweenScale, TweenAlpha, UIPlayTween) and UISpriteAnimation. Values and callback lists are kept
-// and fired as NGUI fires them; tweens and sprite animations advance with the frames.
+// UIPlayTween) and UISpriteAnimation. Values and callback lists are kept and fired as NGUI fires
+// them; tweens and sprite animations advance with the frames.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -14,20 +14,9 @@ public class UIButtonColor : UIWidgetContainer
     public Color hover = new Color(225f / 255f, 200f / 255f, 150f / 255f, 1f);
     public Color pressed = new Color(183f / 255f, 163f / 255f, 123f / 255f, 1f);
     public Color disabledColor = Color.grey;
-    public float duration = 0.2f;
 
     [NonSerialized] protected Color mDefaultColor = Color.white;
     [NonSerialized] protected bool mInitDone = false;
-    [NonSerialized] protected State mState = State.Normal;
-
-    public State state { get { return mState; } set { SetState(value, false); } }
-
-    /// <summary>The colour of the target widget in the normal state.</summary>
-    public Color defaultColor
-    {
-        get { if (!mInitDone) OnInit(); return mDefaultColor; }
-        set { if (!mInitDone) OnInit(); mDefaultColor = value; if (mState == State.Normal) SetState(State.Normal, true); }
-    }
 
     public virtual bool isEnabled { get { return enabled; } set { enabled = value; } }
 
@@ -49,7 +38,6 @@ public class UIButtonColor : UIWidgetContainer
     public virtual void SetState(State state, bool instant)
     {
         if (!mInitDone) OnInit();
-        mState = state;
         UIWidget w = tweenTarget != null ? tweenTarget.GetComponent<UIWidget>() : null;
         if (w != null)
         {
@@ -65,10 +53,6 @@ public class UIButton : UIButtonColor
 {
     public static UIButton current;
 
-    public bool dragHighlight = false;
-    public string hoverSprite;
-    public string pressedSprite;
-    public string disabledSprite;
     public List<EventDelegate> onClick = new List<EventDelegate>();
 
     /// <summary>Enabled with an active collider, as NGUI's buttons are.</summary>
@@ -192,97 +176,6 @@ public class UIToggle : UIWidgetContainer
 public class UIInput : MonoBehaviour
 {
     public delegate char OnValidate(string text, int charIndex, char addedChar);
-
-    public static UIInput current;
-    public static UIInput selection;
-
-    public UILabel label;
-    public int characterLimit = 0;
-    public string savedAs;
-    public List<EventDelegate> onSubmit = new List<EventDelegate>();
-    public List<EventDelegate> onChange = new List<EventDelegate>();
-    public OnValidate onValidate;
-
-    [SerializeField] protected string mValue;
-    [NonSerialized] protected string mDefaultText = "";
-
-    public string defaultText
-    {
-        get { return mDefaultText; }
-        set { mDefaultText = value; UpdateLabel(); }
-    }
-
-    /// <summary>The text: each character passes onValidate, the limit applies, onChange fires.</summary>
-    public string value
-    {
-        get { return mValue ?? ""; }
-        set
-        {
-            string v = Validate(value ?? "");
-            if (mValue != v)
-            {
-                mValue = v;
-                UpdateLabel();
-                ExecuteOnChange();
-            }
-        }
-    }
-
-    public bool isSelected { get { return selection == this; } }
-
-    protected virtual void Awake()
-    {
-        if (label != null && string.IsNullOrEmpty(mDefaultText))
-        {
-            mDefaultText = label.text;
-        }
-    }
-
-    public string Validate(string val)
-    {
-        if (onValidate != null)
-        {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in val)
-            {
-                char ch = onValidate(sb.ToString(), sb.Length, c);
-                if (ch != 0)
-                {
-                    sb.Append(ch);
-                }
-            }
-            val = sb.ToString();
-        }
-        return characterLimit > 0 && val.Length > characterLimit ? val.Substring(0, characterLimit) : val;
-    }
-
-    public void Submit()
-    {
-        if (current == null)
-        {
-            current = this;
-            EventDelegate.Execute(onSubmit);
-            current = null;
-        }
-    }
-
-    protected void ExecuteOnChange()
-    {
-        if (current == null)
-        {
-            current = this;
-            EventDelegate.Execute(onChange);
-            current = null;
-        }
-    }
-
-    public void UpdateLabel()
-    {
-        if (label != null)
-        {
-            label.text = string.IsNullOrEmpty(mValue) ? mDefaultText : mValue;
-        }
-    }
 }
 
 public class UIPopupList : UIWidgetContainer
@@ -299,11 +192,6 @@ public class UIPopupList : UIWidgetContainer
     {
         get { return mSelectedItem; }
         set { Set(value, true); }
-    }
-
-    public object data
-    {
-        get { int i = items.IndexOf(mSelectedItem); return i >= 0 && i < itemData.Count ? itemData[i] : null; }
     }
 
     public void Set(string value, bool notify)
@@ -326,27 +214,6 @@ public class UIPopupList : UIWidgetContainer
         items.Clear();
         itemData.Clear();
     }
-
-    public void AddItem(string text)
-    {
-        AddItem(text, null);
-    }
-
-    public void AddItem(string text, object data)
-    {
-        items.Add(text);
-        itemData.Add(data);
-    }
-
-    public void RemoveItem(string text)
-    {
-        int i = items.IndexOf(text);
-        if (i >= 0)
-        {
-            items.RemoveAt(i);
-            if (i < itemData.Count) itemData.RemoveAt(i);
-        }
-    }
 }
 
 public class UIProgressBar : UIWidgetContainer
@@ -357,8 +224,6 @@ public class UIProgressBar : UIWidgetContainer
 
     public static UIProgressBar current;
 
-    public OnDragFinished onDragFinished;
-    public Transform thumb;
     public int numberOfSteps = 0;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -367,21 +232,11 @@ public class UIProgressBar : UIWidgetContainer
     [SerializeField] protected FillDirection mFill = FillDirection.LeftToRight;
     [SerializeField] [Range(0f, 1f)] protected float mValue = 1f;
 
-    public UIWidget foregroundWidget { get { return mFG; } set { mFG = value; ForceUpdate(); } }
-    public UIWidget backgroundWidget { get { return mBG; } set { mBG = value; } }
-    public FillDirection fillDirection { get { return mFill; } set { mFill = value; ForceUpdate(); } }
-
     /// <summary>0..1, snapped to the steps; a change fires onChange with current set.</summary>
     public float value
     {
         get { return numberOfSteps > 1 ? Mathf.Round(mValue * (numberOfSteps - 1)) / (numberOfSteps - 1) : mValue; }
         set { Set(value, true); }
-    }
-
-    public float alpha
-    {
-        get { return mFG != null ? mFG.alpha : (mBG != null ? mBG.alpha : 1f); }
-        set { if (mFG != null) mFG.alpha = value; if (mBG != null) mBG.alpha = value; }
     }
 
     protected void Set(float val, bool notify)
@@ -429,23 +284,15 @@ public class UISlider : UIProgressBar
 
 public class UIScrollBar : UISlider
 {
-    [SerializeField] protected float mSize = 1f;
-
-    public float barSize { get { return mSize; } set { mSize = Mathf.Clamp01(value); ForceUpdate(); } }
 }
 
 /// <summary>A chat-style list of paragraphs shown in a label, newest last.</summary>
 public class UITextList : MonoBehaviour
 {
-    public enum Style { Text, Chat }
-
     public UILabel textLabel;
-    public Style style = Style.Text;
     public int paragraphHistory = 100;
 
     protected List<string> mParagraphs = new List<string>();
-
-    public bool isValid { get { return textLabel != null; } }
 
     void Start()
     {
@@ -486,20 +333,6 @@ public class UIColorPicker : MonoBehaviour
     public static UIColorPicker current;
 
     public Color value = Color.white;
-    public UIWidget sprite;
-    public List<EventDelegate> onChange = new List<EventDelegate>();
-
-    public void Select(Color c)
-    {
-        value = c;
-        if (sprite != null)
-        {
-            sprite.color = c;
-        }
-        current = this;
-        EventDelegate.Execute(onChange);
-        current = null;
-    }
 }
 
 /// <summary>NGUI's own tweens: from a start to an end over duration, once, looped or ping-pong.</summary>
@@ -523,7 +356,6 @@ public abstract class UITweener : MonoBehaviour
 
     public float amountPerDelta { get { return duration > 0f ? Mathf.Abs(mAmountPerDelta) / duration * Mathf.Sign(mAmountPerDelta) : 1000f; } }
     public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
-    public AnimationOrTween.Direction direction { get { return mAmountPerDelta < 0f ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
 
     protected virtual void Start()
     {
@@ -588,29 +420,7 @@ public abstract class UITweener : MonoBehaviour
         Update();
     }
 
-    public void PlayForward() { Play(true); }
-    public void PlayReverse() { Play(false); }
-
-    public void ResetToBeginning()
-    {
-        mStarted = false;
-        mFactor = mAmountPerDelta < 0f ? 1f : 0f;
-        Sample(mFactor, false);
-    }
-
     protected abstract void OnUpdate(float factor, bool isFinished);
-
-    public static T Begin<T>(GameObject go, float duration) where T : UITweener
-    {
-        T comp = NGUITools.AddMissingComponent<T>(go);
-        comp.style = Style.Once;
-        comp.duration = duration;
-        comp.mFactor = 0f;
-        comp.mAmountPerDelta = Mathf.Abs(comp.mAmountPerDelta);
-        comp.mStarted = false;
-        comp.enabled = true;
-        return comp;
-    }
 }
 
 public class TweenPosition : UITweener
@@ -641,30 +451,6 @@ public class TweenRotation : UITweener
         value = quaternionLerp ? Quaternion.Slerp(Quaternion.Euler(from), Quaternion.Euler(to), factor)
             : Quaternion.Euler(new Vector3(Mathf.Lerp(from.x, to.x, factor), Mathf.Lerp(from.y, to.y, factor), Mathf.Lerp(from.z, to.z, factor)));
     }
-}
-
-public class TweenScale : UITweener
-{
-    public Vector3 from = Vector3.one;
-    public Vector3 to = Vector3.one;
-
-    public Vector3 value { get { return transform.localScale; } set { transform.localScale = value; } }
-
-    protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
-}
-
-public class TweenAlpha : UITweener
-{
-    [Range(0f, 1f)] public float from = 1f;
-    [Range(0f, 1f)] public float to = 1f;
-
-    public float value
-    {
-        get { UIRect rect = GetComponent<UIRect>(); return rect != null ? rect.alpha : 1f; }
-        set { UIRect rect = GetComponent<UIRect>(); if (rect != null) rect.alpha = value; }
-    }
-
-    protected override void OnUpdate(float factor, bool isFinished) { value = Mathf.Lerp(from, to, factor); }
 }
 
 /// <summary>Plays the tweens of a group on a target when clicked.</summary>
@@ -722,11 +508,6 @@ public class UISpriteAnimation : MonoBehaviour
     [NonSerialized] protected bool mActive = true;
     [NonSerialized] protected List<string> mSpriteNames = new List<string>();
 
-    public int framesPerSecond { get { return mFPS; } set { mFPS = value; } }
-    public string namePrefix { get { return mPrefix; } set { if (mPrefix != value) { mPrefix = value; RebuildSpriteList(); } } }
-    public bool loop { get { return mLoop; } set { mLoop = value; } }
-    public bool isPlaying { get { return mActive; } }
-
     protected virtual void Start()
     {
         RebuildSpriteList();
@@ -768,19 +549,6 @@ public class UISpriteAnimation : MonoBehaviour
                 }
             }
             mSpriteNames.Sort();
-        }
-    }
-
-    public void Play() { mActive = true; }
-    public void Pause() { mActive = false; }
-
-    public void ResetToBeginning()
-    {
-        mActive = true;
-        mIndex = 0;
-        if (mSprite != null && mSpriteNames.Count > 0)
-        {
-            mSprite.spriteName = mSpriteNames[mIndex];
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for NGUI's scrolling and layout: UIScrollView (moves its panel's transform and clip
-// offset, drag momentum, spring back within bounds), SpringPanel, UICenterOnChild, UIGrid, UITable,
+// offset, momentum, spring back within bounds), SpringPanel, UICenterOnChild, UIGrid, UITable,
 // UIWrapContent and UIDragDropItem.
 using System;
 using System.Collections.Generic;
@@ -17,7 +17,6 @@ public class UIScrollView : MonoBehaviour
     public Movement movement = Movement.Horizontal;
     public DragEffect dragEffect = DragEffect.MomentumAndSpring;
     public bool restrictWithinPanel = true;
-    public bool disableDragIfFits = false;
     public float momentumAmount = 35f;
     public float dampenStrength = 9f;
     public Vector2 customMovement = new Vector2(1f, 0f);
@@ -28,19 +27,13 @@ public class UIScrollView : MonoBehaviour
     public OnDragNotification onMomentumMove;
     public OnDragNotification onStoppedMoving;
 
-    [NonSerialized] public UICenterOnChild centerOnChild;
-
     protected Transform mTrans;
     protected UIPanel mPanel;
-    protected bool mPressed = false;
     protected Vector3 mMomentum = Vector3.zero;
     protected Bounds mBounds;
     protected bool mCalculatedBounds = false;
-    protected bool mShouldMove = false;
-    protected bool mDragStarted = false;
 
     public UIPanel panel { get { return mPanel; } }
-    public bool isDragging { get { return mPressed && mDragStarted; } }
 
     /// <summary>Bounds of the content (the widgets below) in the scroll view's space.</summary>
     public virtual Bounds bounds
@@ -67,39 +60,10 @@ public class UIScrollView : MonoBehaviour
         get { return movement == Movement.Vertical || movement == Movement.Unrestricted || (movement == Movement.Custom && customMovement.y != 0f); }
     }
 
-    public virtual bool shouldMoveHorizontally
-    {
-        get
-        {
-            float size = bounds.size.x;
-            if (mPanel.clipping == UIDrawCall.Clipping.SoftClip) size += mPanel.clipSoftness.x * 2f;
-            return Mathf.RoundToInt(size - mPanel.width) > 0;
-        }
-    }
-
-    public virtual bool shouldMoveVertically
-    {
-        get
-        {
-            float size = bounds.size.y;
-            if (mPanel.clipping == UIDrawCall.Clipping.SoftClip) size += mPanel.clipSoftness.y * 2f;
-            return Mathf.RoundToInt(size - mPanel.height) > 0;
-        }
-    }
-
-    protected virtual bool shouldMove
-    {
-        get
-        {
-            if (!disableDragIfFits) return true;
-            return (canMoveHorizontally && shouldMoveHorizontally) || (canMoveVertically && shouldMoveVertically);
-        }
-    }
-
     public Vector3 currentMomentum
     {
         get { return mMomentum; }
-        set { mMomentum = value; mShouldMove = true; }
+        set { mMomentum = value; }
     }
 
     void Awake()
@@ -247,84 +211,9 @@ public class UIScrollView : MonoBehaviour
         UpdateScrollbars(false);
     }
 
-    public void MoveAbsolute(Vector3 absolute)
-    {
-        Vector3 a = mTrans.InverseTransformPoint(absolute);
-        Vector3 b = mTrans.InverseTransformPoint(Vector3.zero);
-        MoveRelative(a - b);
-    }
-
-    /// <summary>A press on the content (from UICamera's current touch) starts or ends a drag.</summary>
-    public void Press(bool pressed)
-    {
-        if (!enabled || !NGUITools.GetActive(gameObject))
-        {
-            return;
-        }
-        if (pressed)
-        {
-            mPressed = true;
-            mDragStarted = false;
-            mMomentum = Vector3.zero;
-            mShouldMove = shouldMove;
-            DisableSpring();
-            return;
-        }
-        mPressed = false;
-        if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None)
-        {
-            RestrictWithinBounds(dragEffect == DragEffect.None, canMoveHorizontally, canMoveVertically);
-        }
-        if (mDragStarted)
-        {
-            mDragStarted = false;
-            if (onDragFinished != null)
-            {
-                onDragFinished();
-            }
-        }
-        if (!mShouldMove && onStoppedMoving != null)
-        {
-            onStoppedMoving();
-        }
-    }
-
-    /// <summary>Drags the content by UICamera's current touch delta (screen pixels).</summary>
-    public void Drag()
-    {
-        if (!mPressed || !mShouldMove || !enabled || !NGUITools.GetActive(gameObject))
-        {
-            return;
-        }
-        if (!mDragStarted)
-        {
-            mDragStarted = true;
-            if (onDragStarted != null)
-            {
-                onDragStarted();
-            }
-        }
-        Vector2 delta = UICamera.currentTouch.delta;
-        UIRoot rt = NGUITools.FindInParents<UIRoot>(gameObject);
-        Vector3 offset = (Vector3)delta * (rt != null ? rt.pixelSizeAdjustment : 1f);
-        if (movement == Movement.Horizontal) offset.y = 0f;
-        else if (movement == Movement.Vertical) offset.x = 0f;
-        else if (movement == Movement.Custom) offset = new Vector3(offset.x * customMovement.x, offset.y * customMovement.y, 0f);
-        offset.z = 0f;
-        if (dragEffect != DragEffect.None)
-        {
-            mMomentum = Vector3.Lerp(mMomentum, mMomentum + offset * (0.01f * momentumAmount), 0.67f);
-        }
-        MoveRelative(offset);
-        if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None && dragEffect != DragEffect.MomentumAndSpring)
-        {
-            RestrictWithinBounds(true, canMoveHorizontally, canMoveVertically);
-        }
-    }
-
     void LateUpdate()
     {
-        if (mPressed || mPanel == null)
+        if (mPanel == null)
         {
             return;
         }
@@ -356,8 +245,6 @@ public class UIScrollView : MonoBehaviour
 public class SpringPanel : MonoBehaviour
 {
     public delegate void OnFinished();
-
-    public static SpringPanel current;
 
     public Vector3 target = Vector3.zero;
     public float strength = 10f;
@@ -404,9 +291,7 @@ public class SpringPanel : MonoBehaviour
         }
         if (done && onFinished != null)
         {
-            current = this;
             onFinished();
-            current = null;
         }
     }
 
@@ -433,8 +318,6 @@ public class UICenterOnChild : MonoBehaviour
     protected UIScrollView mScrollView;
     protected GameObject mCenteredObject;
 
-    public GameObject centeredObject { get { return mCenteredObject; } }
-
     protected virtual void Start()
     {
         Recenter();
@@ -444,16 +327,7 @@ public class UICenterOnChild : MonoBehaviour
     {
         if (mScrollView)
         {
-            mScrollView.centerOnChild = this;
             Recenter();
-        }
-    }
-
-    protected virtual void OnDisable()
-    {
-        if (mScrollView)
-        {
-            mScrollView.centerOnChild = null;
         }
     }
 
@@ -475,7 +349,6 @@ public class UICenterOnChild : MonoBehaviour
                 enabled = false;
                 return;
             }
-            mScrollView.centerOnChild = this;
             mScrollView.onDragFinished += OnDragFinished;
         }
         if (mScrollView.panel == null || transform.childCount == 0)
@@ -526,19 +399,6 @@ public class UICenterOnChild : MonoBehaviour
             onCenter(mCenteredObject);
         }
     }
-
-    public void CenterOn(Transform target)
-    {
-        if (mScrollView == null)
-        {
-            mScrollView = NGUITools.FindInParents<UIScrollView>(gameObject);
-        }
-        if (mScrollView != null && mScrollView.panel != null)
-        {
-            Vector3[] corners = mScrollView.panel.worldCorners;
-            CenterOn(target, (corners[2] + corners[0]) * 0.5f);
-        }
-    }
 }
 
 /// <summary>Lays its children out in cells, row by row (or column by column).</summary>
@@ -560,15 +420,12 @@ public class UIGrid : UIWidgetContainer
     public OnReposition onReposition;
     public Comparison<Transform> onCustomSort;
 
-    protected bool mReposition = false;
-
     public bool repositionNow
     {
         set
         {
             if (value)
             {
-                mReposition = true;
                 enabled = true;
             }
         }
@@ -625,7 +482,6 @@ public class UIGrid : UIWidgetContainer
 
     protected void ResetPosition(List<Transform> list)
     {
-        mReposition = false;
         int x = 0, y = 0, maxX = 0, maxY = 0;
         foreach (Transform t in list)
         {
@@ -802,12 +658,6 @@ public class UITable : UIWidgetContainer
 public class UIWrapContent : MonoBehaviour
 {
     public delegate void OnInitializeItem(GameObject go, int wrapIndex, int realIndex);
-
-    public int itemSize = 100;
-    public bool cullContent = true;
-    public int minIndex = 0;
-    public int maxIndex = 0;
-    public OnInitializeItem onInitializeItem;
 }
 
 /// <summary>An item the player can drag (or drag a copy of) and drop onto another object.</summary>
