@@ -16,8 +16,6 @@ namespace UnityEngine
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
         internal readonly List<PlayerLoop.InvokeEntry> m_Invokes = new List<PlayerLoop.InvokeEntry>();
 
-        public bool useGUILayout { get; set; } = true;
-
         static readonly Dictionary<Type, Dictionary<string, MethodInfo>> s_Messages = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
         internal static MethodInfo FindMessage(Type type, string name)
@@ -53,11 +51,6 @@ namespace UnityEngine
                 methods[name] = m;
                 return m;
             }
-        }
-
-        internal bool HasMessage(string name)
-        {
-            return FindMessage(GetType(), name) != null;
         }
 
         /// <summary>Calls a script message; an exception is logged, as Unity does, and the frame goes on.</summary>
@@ -183,25 +176,6 @@ namespace UnityEngine
             return c;
         }
 
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in m_Coroutines.ToArray())
-            {
-                if (c.m_Routine == routine)
-                {
-                    c.Stop();
-                }
-            }
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null)
-            {
-                routine.Stop();
-            }
-        }
-
         public void StopCoroutine(string methodName)
         {
             foreach (Coroutine c in m_Coroutines.ToArray())
@@ -241,19 +215,9 @@ namespace UnityEngine
             m_Invokes.RemoveAll(e => e.methodName == methodName);
         }
 
-        public bool IsInvoking()
-        {
-            return m_Invokes.Count > 0;
-        }
-
         public bool IsInvoking(string methodName)
         {
             return m_Invokes.Exists(e => e.methodName == methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
         }
     }
 
@@ -262,10 +226,6 @@ namespace UnityEngine
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction
-    {
-    }
-
-    public sealed class WaitForFixedUpdate : YieldInstruction
     {
     }
 
@@ -279,49 +239,6 @@ namespace UnityEngine
         }
     }
 
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-
-        public object Current { get { return null; } }
-
-        public bool MoveNext() { return keepWaiting; }
-
-        public virtual void Reset()
-        {
-        }
-    }
-
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        float m_WaitUntil;
-
-        public WaitForSecondsRealtime(float time)
-        {
-            m_WaitUntil = Time.realtimeSinceStartup + time;
-        }
-
-        public override bool keepWaiting { get { return Time.realtimeSinceStartup < m_WaitUntil; } }
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-
-        public WaitUntil(Func<bool> predicate) { m_Predicate = predicate; }
-
-        public override bool keepWaiting { get { return !m_Predicate(); } }
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-
-        public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
-
-        public override bool keepWaiting { get { return m_Predicate(); } }
-    }
-
     /// <summary>
     /// A running coroutine: a stack of enumerators (a yielded IEnumerator runs nested) and what the
     /// top one waits for.
@@ -329,7 +246,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour m_Owner;
-        internal readonly IEnumerator m_Routine;
         internal string m_MethodName;
         readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
         object m_Wait;
@@ -340,7 +256,6 @@ namespace UnityEngine
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             m_Owner = owner;
-            m_Routine = routine;
             m_Stack.Push(routine);
         }
 
@@ -349,8 +264,6 @@ namespace UnityEngine
             m_Done = true;
             m_Owner.m_Coroutines.Remove(this);
         }
-
-        internal bool WaitsForEndOfFrame { get { return m_Wait is WaitForEndOfFrame; } }
 
         /// <summary>Whether what the coroutine waits for has come.</summary>
         internal bool Ready(bool endOfFrame)

@@ -44,7 +44,6 @@ namespace UnityEngine.Networking
 {
     public class UnityWebRequestAsyncOperation : AsyncOperation
     {
-        public UnityWebRequest webRequest { get; internal set; }
     }
 
     public class UnityWebRequest : IDisposable
@@ -61,7 +60,6 @@ namespace UnityEngine.Networking
         static readonly HttpClient s_Client = NewClient(null);
 
         readonly Dictionary<string, string> m_RequestHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        Dictionary<string, string> m_ResponseHeaders;
         UnityWebRequestAsyncOperation m_Op;
         CancellationTokenSource m_Cts;
         bool m_Finished;
@@ -71,7 +69,6 @@ namespace UnityEngine.Networking
         string m_Reason;
         long m_Downloaded;
         long m_ContentLength = -1;
-        volatile float m_UploadProgress;
 
         public string url { get; set; }
         public string method { get; set; } = "GET";
@@ -87,7 +84,6 @@ namespace UnityEngine.Networking
         public long responseCode { get { return Interlocked.Read(ref m_ResponseCode); } }
         public ulong downloadedBytes { get { return (ulong)Interlocked.Read(ref m_Downloaded); } }
         public bool isDone { get { return m_Finished; } }
-        public float uploadProgress { get { return m_Finished ? 1f : m_UploadProgress; } }
 
         [Obsolete("UnityWebRequest.isNetworkError is deprecated. Use (UnityWebRequest.result == UnityWebRequest.Result.ConnectionError) instead.")]
         public bool isNetworkError { get { return result == Result.ConnectionError; } }
@@ -114,11 +110,6 @@ namespace UnityEngine.Networking
 
         public UnityWebRequest()
         {
-        }
-
-        public UnityWebRequest(string url)
-        {
-            this.url = url;
         }
 
         public UnityWebRequest(string url, string method)
@@ -166,33 +157,6 @@ namespace UnityEngine.Networking
             return Encode(s, "+");
         }
 
-        public static string UnEscapeURL(string s)
-        {
-            if (s == null)
-            {
-                return null;
-            }
-            List<byte> bytes = new List<byte>();
-            byte[] src = Encoding.UTF8.GetBytes(s);
-            for (int i = 0; i < src.Length; i++)
-            {
-                if (src[i] == '+')
-                {
-                    bytes.Add((byte)' ');
-                }
-                else if (src[i] == '%' && i + 2 < src.Length && Uri.IsHexDigit((char)src[i + 1]) && Uri.IsHexDigit((char)src[i + 2]))
-                {
-                    bytes.Add((byte)Convert.ToInt32(Encoding.ASCII.GetString(src, i + 1, 2), 16));
-                    i += 2;
-                }
-                else
-                {
-                    bytes.Add(src[i]);
-                }
-            }
-            return Encoding.UTF8.GetString(bytes.ToArray());
-        }
-
         /// <summary>Unity's URL encoding: UTF-8 bytes, reserved and non-printable ones as lower-case %xx.</summary>
         internal static string Encode(string s, string space)
         {
@@ -231,25 +195,13 @@ namespace UnityEngine.Networking
             return m_RequestHeaders.TryGetValue(name, out value) ? value : null;
         }
 
-        public string GetResponseHeader(string name)
-        {
-            string value;
-            Dictionary<string, string> headers = m_ResponseHeaders;
-            return headers != null && headers.TryGetValue(name, out value) ? value : null;
-        }
-
-        public Dictionary<string, string> GetResponseHeaders()
-        {
-            return m_ResponseHeaders;
-        }
-
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             if (m_Op != null)
             {
                 throw new InvalidOperationException("UnityWebRequest has already been sent; cannot begin request");
             }
-            m_Op = new UnityWebRequestAsyncOperation { webRequest = this };
+            m_Op = new UnityWebRequestAsyncOperation();
             result = Result.InProgress;
             m_Cts = new CancellationTokenSource();
             if (timeout > 0)
@@ -396,8 +348,6 @@ namespace UnityEngine.Networking
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 Interlocked.Exchange(ref m_ResponseCode, 200);
-                m_ResponseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) { { "Content-Length", fs.Length.ToString() } };
-                m_UploadProgress = 1f;
                 await Pump(fs, fs.Length, token);
             }
         }
@@ -426,19 +376,8 @@ namespace UnityEngine.Networking
                 }
                 using (HttpResponseMessage response = await client.SendAsync(message, HttpCompletionOption.ResponseHeadersRead, token))
                 {
-                    Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    foreach (KeyValuePair<string, IEnumerable<string>> h in response.Headers)
-                    {
-                        headers[h.Key] = string.Join(", ", h.Value);
-                    }
-                    foreach (KeyValuePair<string, IEnumerable<string>> h in response.Content.Headers)
-                    {
-                        headers[h.Key] = string.Join(", ", h.Value);
-                    }
                     m_Reason = response.ReasonPhrase ?? "";
-                    m_ResponseHeaders = headers;
                     Interlocked.Exchange(ref m_ResponseCode, (long)response.StatusCode);
-                    m_UploadProgress = 1f;
                     using (Stream stream = await response.Content.ReadAsStreamAsync(token))
                     {
                         await Pump(stream, response.Content.Headers.ContentLength ?? -1, token);
@@ -725,11 +664,6 @@ namespace UnityEngine.Networking
                 }
                 return m_Texture;
             }
-        }
-
-        public static Texture2D GetContent(UnityWebRequest www)
-        {
-            return ((DownloadHandlerTexture)www.downloadHandler).texture;
         }
     }
 

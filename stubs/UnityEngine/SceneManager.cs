@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's scenes and AsyncOperation. Engine scenes are not written: a
 // scene is a name that objects belong to. Loading one by name (single mode) destroys the objects
-// of the scenes it replaces, except those kept with DontDestroyOnLoad; a host may give a builder
-// that places a scene's objects when it loads.
+// of the scenes it replaces, except those kept with DontDestroyOnLoad.
 using System;
 using System.Collections.Generic;
 
@@ -11,30 +10,13 @@ namespace UnityEngine
     {
         volatile bool m_IsDone;
         float m_Progress;
-        Action<AsyncOperation> m_Completed;
 
         public bool isDone { get { return m_IsDone; } }
         public float progress { get { return m_IsDone ? 1f : m_Progress; } internal set { m_Progress = value; } }
         public int priority { get; set; }
         public bool allowSceneActivation { get; set; } = true;
 
-        public event Action<AsyncOperation> completed
-        {
-            add
-            {
-                if (m_IsDone)
-                {
-                    value(this);
-                }
-                else
-                {
-                    m_Completed += value;
-                }
-            }
-            remove { m_Completed -= value; }
-        }
-
-        /// <summary>Marks the operation done; the completed handlers run on the main thread.</summary>
+        /// <summary>Marks the operation done.</summary>
         internal void SetDone()
         {
             if (m_IsDone)
@@ -43,17 +25,6 @@ namespace UnityEngine
             }
             m_Progress = 1f;
             m_IsDone = true;
-            if (m_Completed != null)
-            {
-                if (PlayerLoop.IsMainThread)
-                {
-                    m_Completed(this);
-                }
-                else
-                {
-                    PlayerLoop.Post(() => m_Completed(this));
-                }
-            }
         }
     }
 }
@@ -72,12 +43,10 @@ namespace UnityEngine.SceneManagement
 
         internal Scene(int handle) { m_Handle = handle; }
 
-        public int handle { get { return m_Handle; } }
         public string name { get { return SceneManager.NameOf(m_Handle); } }
         public string path { get { return name == null ? null : "Assets/Scenes/" + name + ".unity"; } }
         public bool isLoaded { get { return SceneManager.IsLoaded(m_Handle); } }
         public int buildIndex { get { return -1; } }
-        public bool IsValid() { return SceneManager.NameOf(m_Handle) != null; }
 
         public GameObject[] GetRootGameObjects()
         {
@@ -92,8 +61,6 @@ namespace UnityEngine.SceneManagement
             return roots.ToArray();
         }
 
-        public static bool operator ==(Scene a, Scene b) { return a.m_Handle == b.m_Handle; }
-        public static bool operator !=(Scene a, Scene b) { return a.m_Handle != b.m_Handle; }
         public override bool Equals(object other) { return other is Scene && ((Scene)other).m_Handle == m_Handle; }
         public override int GetHashCode() { return m_Handle; }
     }
@@ -101,13 +68,11 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         static readonly Dictionary<int, string> s_Scenes = new Dictionary<int, string> { { 1, "Boot" } };
-        static readonly Dictionary<string, Action<Scene>> s_Builders = new Dictionary<string, Action<Scene>>();
         static int s_NextHandle = 2;
         static int s_Active = 1;
 
         public static event Action<Scene, LoadSceneMode> sceneLoaded;
         public static event Action<Scene> sceneUnloaded;
-        public static event Action<Scene, Scene> activeSceneChanged;
 
         internal static int ActiveSceneHandle { get { return s_Active; } }
 
@@ -122,30 +87,7 @@ namespace UnityEngine.SceneManagement
             return s_Scenes.ContainsKey(handle);
         }
 
-        public static int sceneCount { get { return s_Scenes.Count; } }
-
-        /// <summary>Lets the host place the objects of a named scene when it loads.</summary>
-        public static void SetSceneBuilder(string sceneName, Action<Scene> builder)
-        {
-            s_Builders[sceneName] = builder;
-        }
-
         public static Scene GetActiveScene() { return new Scene(s_Active); }
-
-        public static bool SetActiveScene(Scene scene)
-        {
-            if (!scene.IsValid())
-            {
-                return false;
-            }
-            Scene old = GetActiveScene();
-            s_Active = scene.handle;
-            if (activeSceneChanged != null)
-            {
-                activeSceneChanged(old, scene);
-            }
-            return true;
-        }
 
         public static Scene GetSceneByName(string name)
         {
@@ -154,19 +96,6 @@ namespace UnityEngine.SceneManagement
                 if (pair.Value == name)
                 {
                     return new Scene(pair.Key);
-                }
-            }
-            return new Scene(0);
-        }
-
-        public static Scene GetSceneAt(int index)
-        {
-            int i = 0;
-            foreach (int handle in s_Scenes.Keys)
-            {
-                if (i++ == index)
-                {
-                    return new Scene(handle);
                 }
             }
             return new Scene(0);
@@ -182,11 +111,6 @@ namespace UnityEngine.SceneManagement
             Load(sceneName, mode);
         }
 
-        public static AsyncOperation LoadSceneAsync(string sceneName)
-        {
-            return LoadSceneAsync(sceneName, LoadSceneMode.Single);
-        }
-
         /// <summary>The scene loads over the next frames; with allowSceneActivation false it waits at 0.9.</summary>
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
         {
@@ -195,19 +119,6 @@ namespace UnityEngine.SceneManagement
             runner.hideFlags = HideFlags.HideAndDontSave;
             Object.DontDestroyOnLoad(runner);
             runner.AddComponent<SceneLoadRunner>().Begin(op, () => Load(sceneName, mode));
-            return op;
-        }
-
-        public static AsyncOperation UnloadSceneAsync(string sceneName)
-        {
-            return UnloadSceneAsync(GetSceneByName(sceneName));
-        }
-
-        public static AsyncOperation UnloadSceneAsync(Scene scene)
-        {
-            AsyncOperation op = new AsyncOperation();
-            Unload(scene.handle);
-            op.SetDone();
             return op;
         }
 
@@ -245,14 +156,6 @@ namespace UnityEngine.SceneManagement
             {
                 s_Active = newHandle;
                 Time.LevelLoaded();
-            }
-            Action<Scene> builder;
-            if (s_Builders.TryGetValue(sceneName, out builder))
-            {
-                int previous = s_Active;
-                s_Active = newHandle;
-                builder(scene);
-                s_Active = mode == LoadSceneMode.Single ? newHandle : previous;
             }
             if (sceneLoaded != null)
             {

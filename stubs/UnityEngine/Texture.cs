@@ -13,14 +13,6 @@ namespace UnityEngine
         Trilinear = 2
     }
 
-    public enum TextureWrapMode
-    {
-        Repeat = 0,
-        Clamp = 1,
-        Mirror = 2,
-        MirrorOnce = 3
-    }
-
     public enum TextureFormat
     {
         Alpha8 = 1,
@@ -53,10 +45,6 @@ namespace UnityEngine
         public virtual int width { get { return m_Width; } set { m_Width = value; } }
         public virtual int height { get { return m_Height; } set { m_Height = value; } }
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; } = TextureWrapMode.Repeat;
-        public int anisoLevel { get; set; } = 1;
-        public float mipMapBias { get; set; }
-        public Vector2 texelSize { get { return new Vector2(1f / Math.Max(1, width), 1f / Math.Max(1, height)); } }
     }
 
     public sealed class Texture2D : Texture
@@ -64,8 +52,6 @@ namespace UnityEngine
         Color32[] m_Pixels;
 
         public TextureFormat format { get; private set; }
-        public int mipmapCount { get { return 1; } }
-        public bool isReadable { get { return true; } }
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
         {
@@ -78,25 +64,6 @@ namespace UnityEngine
             format = textureFormat;
             m_Pixels = new Color32[width * height];
         }
-
-        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear) : this(width, height, textureFormat, mipChain)
-        {
-        }
-
-        public static Texture2D whiteTexture
-        {
-            get
-            {
-                Texture2D t = new Texture2D(4, 4);
-                for (int i = 0; i < t.m_Pixels.Length; i++)
-                {
-                    t.m_Pixels[i] = new Color32(255, 255, 255, 255);
-                }
-                return t;
-            }
-        }
-
-        public static Texture2D blackTexture { get { Texture2D t = new Texture2D(4, 4); t.SetPixels32(new Color32[16]); return t; } }
 
         public Color GetPixel(int x, int y)
         {
@@ -113,26 +80,6 @@ namespace UnityEngine
             }
         }
 
-        public Color GetPixelBilinear(float u, float v)
-        {
-            return GetPixel(Mathf.FloorToInt(u * m_Width), Mathf.FloorToInt(v * m_Height));
-        }
-
-        public Color32[] GetPixels32()
-        {
-            return (Color32[])m_Pixels.Clone();
-        }
-
-        public Color[] GetPixels()
-        {
-            Color[] result = new Color[m_Pixels.Length];
-            for (int i = 0; i < result.Length; i++)
-            {
-                result[i] = m_Pixels[i];
-            }
-            return result;
-        }
-
         public void SetPixels32(Color32[] colors)
         {
             if (colors.Length != m_Pixels.Length)
@@ -142,39 +89,8 @@ namespace UnityEngine
             Array.Copy(colors, m_Pixels, colors.Length);
         }
 
-        public void SetPixels(Color[] colors)
-        {
-            Color32[] c = new Color32[colors.Length];
-            for (int i = 0; i < c.Length; i++)
-            {
-                c[i] = colors[i];
-            }
-            SetPixels32(c);
-        }
-
         public void Apply()
         {
-        }
-
-        public void Apply(bool updateMipmaps)
-        {
-        }
-
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable)
-        {
-        }
-
-        public bool Resize(int width, int height)
-        {
-            m_Width = width;
-            m_Height = height;
-            m_Pixels = new Color32[width * height];
-            return true;
-        }
-
-        public bool Reinitialize(int width, int height)
-        {
-            return Resize(width, height);
         }
 
         /// <summary>Reads a PNG or JPG image into the texture, resizing it.</summary>
