@@ -232,15 +232,6 @@ namespace DG.Tweening
             return t;
         }
 
-        public static T Play<T>(this T t) where T : Tween
-        {
-            if (t != null)
-            {
-                t.playing = true;
-            }
-            return t;
-        }
-
         public static bool IsComplete(this Tween t) { return t.complete; }
         public static bool IsPlaying(this Tween t) { return t.active && t.playing && !t.complete; }
     }

@@ -21,12 +21,10 @@ namespace MsgPack
             m_Value = value;
         }
 
-        public bool IsNil { get { return m_Value == null; } }
         public bool IsArray { get { return m_Value is IList<MessagePackObject>; } }
         public bool IsList { get { return IsArray; } }
         public bool IsMap { get { return m_Value is MessagePackObjectDictionary; } }
         public bool IsDictionary { get { return IsMap; } }
-        public bool IsRaw { get { return m_Value is string || m_Value is byte[]; } }
 
         public IList<MessagePackObject> AsList()
         {
@@ -105,7 +103,6 @@ namespace MsgPack
         public static implicit operator MessagePackObject(bool value) { return new MessagePackObject(value); }
         public static implicit operator MessagePackObject(double value) { return new MessagePackObject(value); }
         public static implicit operator MessagePackObject(byte[] value) { return new MessagePackObject(value); }
-        public static implicit operator MessagePackObject(MessagePackObject[] value) { return new MessagePackObject(new List<MessagePackObject>(value)); }
         public static implicit operator MessagePackObject(MessagePackObjectDictionary value) { return new MessagePackObject(value); }
 
         internal void Write(ref MessagePack.MessagePackWriter writer)
@@ -305,9 +302,6 @@ namespace MsgPack.Serialization
         {
             return new MessagePackSerializer<T>();
         }
-
-        public abstract void PackTo(Stream stream, object objectTree);
-        public abstract object UnpackFrom(Stream stream);
     }
 
     public class MessagePackSerializer<T> : MessagePackSerializer
@@ -325,7 +319,7 @@ namespace MsgPack.Serialization
             return UnpackFrom(stream);
         }
 
-        public override void PackTo(Stream stream, object objectTree)
+        public void PackTo(Stream stream, object objectTree)
         {
             MessagePackObject? tree = objectTree is MessagePackObjectDictionary ? (MessagePackObjectDictionary)objectTree
                 : objectTree is MessagePackObject ? (MessagePackObject)objectTree : (MessagePackObject?)null;
@@ -341,7 +335,7 @@ namespace MsgPack.Serialization
             stream.Write(buffer.WrittenSpan);
         }
 
-        public override object UnpackFrom(Stream stream)
+        public object UnpackFrom(Stream stream)
         {
             if (typeof(T) != typeof(MessagePackObject) && typeof(T) != typeof(MessagePackObjectDictionary))
             {

@@ -15,12 +15,10 @@ namespace UnityWebSocket
     public class CloseEventArgs : EventArgs
     {
         public ushort Code { get; private set; }
-        public string Reason { get; private set; }
 
-        public CloseEventArgs(ushort code, string reason)
+        public CloseEventArgs(ushort code)
         {
             Code = code;
-            Reason = reason;
         }
     }
 
@@ -116,7 +114,7 @@ namespace UnityWebSocket
             catch (Exception e)
             {
                 Raise(OnError, new ErrorEventArgs(e.Message));
-                Raise(OnClose, new CloseEventArgs(1006, e.Message));
+                Raise(OnClose, new CloseEventArgs(1006));
                 return;
             }
             Raise(OnOpen, new OpenEventArgs());
@@ -133,7 +131,7 @@ namespace UnityWebSocket
                         {
                             await _socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
                         }
-                        Raise(OnClose, new CloseEventArgs((ushort)(r.CloseStatus ?? WebSocketCloseStatus.Empty), r.CloseStatusDescription));
+                        Raise(OnClose, new CloseEventArgs((ushort)(r.CloseStatus ?? WebSocketCloseStatus.Empty)));
                         return;
                     }
                     message.Write(buffer, 0, r.Count);
@@ -147,7 +145,7 @@ namespace UnityWebSocket
             catch (Exception e)
             {
                 Raise(OnError, new ErrorEventArgs(e.Message));
-                Raise(OnClose, new CloseEventArgs(1006, e.Message));
+                Raise(OnClose, new CloseEventArgs(1006));
             }
         }
 
