@@ -1,9 +1,9 @@
 // Stand-in for Unity's Post-processing Stack v2 (UnityEngine.Rendering.PostProcessing): effect
 // settings with override parameters, profiles, volumes, and a layer that builds one bundle per
-// [PostProcess] effect, blends the volumes that reach it into the bundles' settings and runs the
-// enabled effects' renderers. Nothing is drawn. The package's assembly name,
-// Unity.Postprocessing.Runtime, resolves to the assembly holding this stand-in, so that
-// assembly-qualified type names written for the package (Type.GetType("...Bloom,
+// [PostProcess] effect and, before its camera culls, blends the volumes that reach it into the
+// bundles' settings and runs the enabled effects' renderers. Nothing is drawn. The package's
+// assembly name, Unity.Postprocessing.Runtime, resolves to the assembly holding this stand-in, so
+// that assembly-qualified type names written for the package (Type.GetType("...Bloom,
 // Unity.Postprocessing.Runtime")) find its types.
 using System;
 using System.Collections.Generic;
@@ -164,7 +164,27 @@ namespace UnityEngine.Rendering.PostProcessing
         public virtual bool IsEnabledAndSupported(PostProcessRenderContext context) { return enabled.value; }
     }
 
+    /// <summary>The renderer of the package's own effects: it draws nothing.</summary>
+    sealed class BuiltinRenderer<T> : PostProcessEffectRenderer<T> where T : PostProcessEffectSettings
+    {
+        public override void Render(PostProcessRenderContext context) { }
+    }
+
+    // The package's own effects run in the stack, here before the AfterStack effects.
     [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<AmbientOcclusion>), PostProcessEvent.BeforeStack, "Unity/Ambient Occlusion")]
+    public sealed class AmbientOcclusion : PostProcessEffectSettings
+    {
+    }
+
+    [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<AutoExposure>), PostProcessEvent.BeforeStack, "Unity/Auto Exposure")]
+    public sealed class AutoExposure : PostProcessEffectSettings
+    {
+    }
+
+    [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<Bloom>), PostProcessEvent.BeforeStack, "Unity/Bloom")]
     public sealed class Bloom : PostProcessEffectSettings
     {
         public FloatParameter intensity = new FloatParameter { value = 0f };
@@ -175,6 +195,13 @@ namespace UnityEngine.Rendering.PostProcessing
     }
 
     [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<ChromaticAberration>), PostProcessEvent.BeforeStack, "Unity/Chromatic Aberration")]
+    public sealed class ChromaticAberration : PostProcessEffectSettings
+    {
+    }
+
+    [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<ColorGrading>), PostProcessEvent.BeforeStack, "Unity/Color Grading")]
     public sealed class ColorGrading : PostProcessEffectSettings
     {
         public GradingModeParameter gradingMode = new GradingModeParameter { value = GradingMode.HighDefinitionRange };
@@ -183,7 +210,38 @@ namespace UnityEngine.Rendering.PostProcessing
     }
 
     [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<DepthOfField>), PostProcessEvent.BeforeStack, "Unity/Depth of Field")]
     public sealed class DepthOfField : PostProcessEffectSettings
+    {
+    }
+
+    [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<Grain>), PostProcessEvent.BeforeStack, "Unity/Grain")]
+    public sealed class Grain : PostProcessEffectSettings
+    {
+    }
+
+    [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<LensDistortion>), PostProcessEvent.BeforeStack, "Unity/Lens Distortion")]
+    public sealed class LensDistortion : PostProcessEffectSettings
+    {
+    }
+
+    [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<MotionBlur>), PostProcessEvent.BeforeStack, "Unity/Motion Blur")]
+    public sealed class MotionBlur : PostProcessEffectSettings
+    {
+    }
+
+    [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<ScreenSpaceReflections>), PostProcessEvent.BeforeStack, "Unity/Screen-space reflections")]
+    public sealed class ScreenSpaceReflections : PostProcessEffectSettings
+    {
+    }
+
+    [Serializable]
+    [PostProcess(typeof(BuiltinRenderer<Vignette>), PostProcessEvent.BeforeStack, "Unity/Vignette")]
+    public sealed class Vignette : PostProcessEffectSettings
     {
     }
 
@@ -437,6 +495,7 @@ namespace UnityEngine.Rendering.PostProcessing
 
         PostProcessResources m_Resources;
         Dictionary<Type, PostProcessBundle> m_Bundles;
+        readonly PostProcessRenderContext m_CurrentContext = new PostProcessRenderContext();
 
         public Dictionary<PostProcessEvent, List<SerializedBundleRef>> sortedBundles { get; private set; }
         public bool haveBundlesBeenInited { get; private set; }
@@ -616,6 +675,19 @@ namespace UnityEngine.Rendering.PostProcessing
         {
             InitBundles();
             RenderEvent(PostProcessEvent.BeforeTransparent, context);
+        }
+
+        /// <summary>Each frame before the camera culls: blends the volumes and runs the effects on the camera's image.</summary>
+        void OnPreCull()
+        {
+            m_CurrentContext.camera = GetComponent<Camera>();
+            m_CurrentContext.command = new CommandBuffer { name = "PostProcessing" };
+            m_CurrentContext.source = BuiltinRenderTextureType.CameraTarget;
+            m_CurrentContext.destination = BuiltinRenderTextureType.CameraTarget;
+            UpdateVolumeSystem(m_CurrentContext.camera, m_CurrentContext.command);
+            RenderOpaqueOnly(m_CurrentContext);
+            Render(m_CurrentContext);
+            m_CurrentContext.command.Release();
         }
 
         public void ResetHistory()

@@ -1,8 +1,10 @@
-// Stand-in for the Unity engine's Camera: its settings are kept, nothing is rendered. The view and
-// projection matrices and the world/screen/viewport conversions are Unity's maths, sized by the
-// target texture or else the screen.
+// Stand-in for the Unity engine's Camera: its settings are kept; rendering sends its scripts
+// Unity's messages and draws nothing. The view and projection matrices and the
+// world/screen/viewport conversions are Unity's maths, sized by the target texture or else the
+// screen.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -233,6 +235,56 @@ namespace UnityEngine
             this.replacementTag = replacementTag;
         }
 
-        public void Render() { }
+        /// <summary>
+        /// Sends the camera's enabled scripts OnPreCull, OnPreRender, OnRenderImage (from the
+        /// camera's image through one temporary per image effect to the target texture, null for
+        /// the screen) and OnPostRender. Nothing is drawn.
+        /// </summary>
+        public void Render()
+        {
+            SendToScripts("OnPreCull");
+            SendToScripts("OnPreRender");
+            List<KeyValuePair<MonoBehaviour, MethodInfo>> effects = new List<KeyValuePair<MonoBehaviour, MethodInfo>>();
+            foreach (MonoBehaviour mb in GetComponents<MonoBehaviour>())
+            {
+                MethodInfo m = null;
+                for (Type t = mb.GetType(); m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                {
+                    m = t.GetMethod("OnRenderImage", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly,
+                        null, new[] { typeof(RenderTexture), typeof(RenderTexture) }, null);
+                }
+                if (m != null && mb.isActiveAndEnabled)
+                {
+                    effects.Add(new KeyValuePair<MonoBehaviour, MethodInfo>(mb, m));
+                }
+            }
+            RenderTexture source = effects.Count > 0 ? RenderTexture.GetTemporary(pixelWidth, pixelHeight, 24) : null;
+            for (int i = 0; i < effects.Count; i++)
+            {
+                RenderTexture dest = i == effects.Count - 1 ? targetTexture : RenderTexture.GetTemporary(pixelWidth, pixelHeight, 24);
+                try
+                {
+                    effects[i].Value.Invoke(effects[i].Key, new object[] { source, dest });
+                }
+                catch (TargetInvocationException e)
+                {
+                    Debug.LogException(e.InnerException ?? e);
+                }
+                RenderTexture.ReleaseTemporary(source);
+                source = dest;
+            }
+            SendToScripts("OnPostRender");
+        }
+
+        void SendToScripts(string message)
+        {
+            foreach (MonoBehaviour mb in GetComponents<MonoBehaviour>())
+            {
+                if (mb.isActiveAndEnabled)
+                {
+                    mb.SendUnityMessage(message);
+                }
+            }
+        }
     }
 }

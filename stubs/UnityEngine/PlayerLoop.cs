@@ -1,7 +1,8 @@
 // Stand-in for the frame loop of the Unity player: what the host (start/ or a test) calls to run
 // frames. Each frame: queued main-thread work, Start for scripts that have not started, Update,
-// Invoke, coroutines, LateUpdate, end-of-frame coroutines, then the objects destroyed during the
-// frame; Application.Quit ends the loop with OnApplicationQuit.
+// Invoke, coroutines, LateUpdate, the enabled cameras rendered in depth order, end-of-frame
+// coroutines, then the objects destroyed during the frame; Application.Quit ends the loop with
+// OnApplicationQuit.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -165,6 +166,10 @@ namespace UnityEngine
                 {
                     mb.SendUnityMessage("LateUpdate");
                 }
+            }
+            foreach (Camera cam in Camera.allCameras.OrderBy(c => c.depth))
+            {
+                cam.Render();
             }
             RunCoroutines(true);
             RunDestroys();

@@ -128,18 +128,19 @@ namespace Program.Tests
             Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero", m.shader.name));
         }
 
-        /// <summary>A profile with the given effects ("Type intensity"), each enabled.</summary>
+        /// <summary>A profile with the given effects ("Type intensity", or "Type" without one), each enabled.</summary>
         static string Profile(params string[] effects)
         {
             return "{\"type\":\"PostProcessProfile\",\"fields\":{\"settings\":[" + string.Join(",", effects.Select(e => "{\"type\":\"" + e.Split(' ')[0]
-                + "\",\"fields\":{\"enabled\":{\"value\":true,\"overrideState\":true},\"intensity\":{\"value\":" + e.Split(' ')[1] + ",\"overrideState\":true}}}")) + "]}}";
+                + "\",\"fields\":{\"enabled\":{\"value\":true,\"overrideState\":true}"
+                + (e.Contains(' ') ? ",\"intensity\":{\"value\":" + e.Split(' ')[1] + ",\"overrideState\":true}" : "") + "}}")) + "]}}";
         }
 
         /// <summary>The layer's resources, the scene volumes' profiles and the UI model's; a camera with the controller.</summary>
         PostProcessingController PostProcessCamera()
         {
             Bundle("prefabs/postprocessing/PostProcessResources", "PostProcessResources.asset", "{\"type\":\"PostProcessResources\",\"fields\":{}}");
-            Bundle("prefabs/postprocessing/Boot_process1", "Boot_process1.asset", Profile("Bloom 2", "CustomBloom 3"));
+            Bundle("prefabs/postprocessing/Boot_process1", "Boot_process1.asset", Profile("Bloom 2", "CustomBloom 3", "Vignette"));
             Bundle("prefabs/postprocessing/Boot_process2", "Boot_process2.asset", Profile("CustomBloom 5"));
             Bundle("prefabs/postprocessing/UIModelVolume", "UIModelVolume.asset", Profile("Bloom 1"));
             new GameObject("Settings");
@@ -172,25 +173,35 @@ namespace Program.Tests
             Assert.True(PlayerLoop.RunUntil(() => scene.sharedProfile != null && ui.sharedProfile != null, 5f));
             PostProcessRenderContext context = new PostProcessRenderContext { camera = cam };
             CustomBloomSettings custom = (CustomBloomSettings)layer.GetBundle(typeof(CustomBloomSettings)).settings;
-            layer.UpdateVolumeSystem(cam, null);
-            Assert.Equal(3f, custom.intensity.value);
+            Bloom bloom = (Bloom)layer.GetBundle(typeof(Bloom)).settings;
+            Vignette vignette = (Vignette)layer.GetBundle(typeof(Vignette)).settings;
+            // Each frame the camera's layer blends the volumes on its mask: the scene's, not the UI model's.
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal(new[] { 3f, 2f }, new[] { custom.intensity.value, bloom.intensity.value });
+            Assert.True(vignette.enabled.value);
             Assert.True(layer.HasActiveEffects(PostProcessEvent.AfterStack, context));
 
             // Package effects are found by their assembly-qualified names, the project's own by namespace.
             controller.SetEffectEnable("Bloom", false);
             controller.SetEffectEnable("CustomBloom", false);
+            controller.SetEffectEnable("Vignette", false);
             Assert.False(scene.sharedProfile.GetSetting<Bloom>().active);
             Assert.False(ui.sharedProfile.GetSetting<Bloom>().active);
-            layer.UpdateVolumeSystem(cam, null);
-            Assert.Equal(0f, custom.intensity.value);
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal(new[] { 0f, 0f }, new[] { custom.intensity.value, bloom.intensity.value });
+            Assert.False(vignette.enabled.value);
             Assert.False(layer.HasActiveEffects(PostProcessEvent.AfterStack, context));
 
             controller.SetEffectEnable("CustomBloom", true);
-            layer.UpdateVolumeSystem(cam, null);
+            PlayerLoop.RunFrame(0.1f);
             Assert.Equal(3f, custom.intensity.value);
             Assert.False(scene.sharedProfile.GetSetting<Bloom>().active);
+            // A switched-off layer blends no more.
             controller.SetSwitch(false);
             Assert.False(layer.enabled);
+            controller.SetEffectEnable("CustomBloom", false);
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal(3f, custom.intensity.value);
         }
 
         [Fact]
@@ -350,6 +361,9 @@ namespace Program.Tests
             Camera bloomCam = main.transform.GetChild(0).GetComponent<Camera>();
             Assert.Equal(LayerMask.GetMask("Hero"), bloomCam.cullingMask);
             Assert.Equal(new[] { Screen.width, Screen.height, 16 }, new[] { bloomCam.targetTexture.width, bloomCam.targetTexture.height, bloomCam.targetTexture.depth });
+            // The camera runs its image effect each frame: the passes end on a bloom of half the camera's image.
+            Texture bloomTex = customBloom.material.GetTexture("_BloomTex");
+            Assert.Equal(new[] { Screen.width / 2, Screen.height / 2 }, new[] { bloomTex.width, bloomTex.height });
         }
     }
 }
