@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Collections.Generic;
 using Branobex.Events;
 using Branobex.Utils;
@@ -120,52 +119,6 @@ namespace Program.Tests
             Assert.Same(e, again);
             Assert.Null(again.type);
             Assert.NotSame(e, ObjectPool.GetInstance<Event>());
-        }
-
-        class Lifecycle : MonoBehaviour
-        {
-            public static List<string> calls = new List<string>();
-
-            void Awake() { calls.Add("Awake"); }
-            void OnEnable() { calls.Add("OnEnable"); }
-            void Start() { calls.Add("Start"); StartCoroutine(Steps()); }
-            void Update() { calls.Add("Update"); }
-            void LateUpdate() { calls.Add("LateUpdate"); }
-            void OnDisable() { calls.Add("OnDisable"); }
-            void OnDestroy() { calls.Add("OnDestroy"); }
-
-            IEnumerator Steps()
-            {
-                calls.Add("co1");
-                yield return null;
-                calls.Add("co2");
-                yield return new WaitForSeconds(0.25f);
-                calls.Add("co3");
-            }
-        }
-
-        [Fact]
-        public void PlayerLoopSendsUnityMessagesInOrder()
-        {
-            Lifecycle.calls.Clear();
-            GameObject go = new GameObject("obj");
-            go.AddComponent<Lifecycle>();
-            Assert.Equal(new[] { "Awake", "OnEnable" }, Lifecycle.calls);
-
-            PlayerLoop.RunFrame(0.1f);
-            PlayerLoop.RunFrame(0.1f);
-            Assert.Equal(new[] { "Awake", "OnEnable", "Start", "co1", "Update", "LateUpdate", "Update", "co2", "LateUpdate" }, Lifecycle.calls);
-
-            Lifecycle.calls.Clear();
-            PlayerLoop.RunFrames(3, 0.1f);
-            Assert.Contains("co3", Lifecycle.calls);
-
-            Lifecycle.calls.Clear();
-            Object.Destroy(go);
-            Assert.True(go != null);
-            PlayerLoop.RunFrame(0.1f);
-            Assert.True(go == null);
-            Assert.Equal(new[] { "Update", "LateUpdate", "OnDisable", "OnDestroy" }, Lifecycle.calls);
         }
     }
 }

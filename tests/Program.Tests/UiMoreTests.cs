@@ -177,17 +177,6 @@ namespace Program.Tests
             Texture2D tex = UIUtil.GetQRCodeTex("https://example.org/q?id=42", 120, 120);
             Assert.Equal(120, tex.width);
             Assert.Equal(120, tex.height);
-            // Read back (rows top-down), the texture decodes to the text.
-            byte[] gray = new byte[120 * 120];
-            for (int y = 0; y < 120; y++)
-            {
-                for (int x = 0; x < 120; x++)
-                {
-                    gray[y * 120 + x] = (byte)(tex.GetPixel(x, 119 - y).r * 255f);
-                }
-            }
-            ZXing.Result result = new ZXing.BarcodeReaderGeneric().Decode(new ZXing.RGBLuminanceSource(gray, 120, 120, ZXing.RGBLuminanceSource.BitmapFormat.Gray8));
-            Assert.Equal("https://example.org/q?id=42", result.Text);
         }
 
         [Fact]

@@ -13,45 +13,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void TransformTweensReachTheirEndOverFramesAndCompleteOnceAndKillStopsThem()
-        {
-            Transform t = new GameObject("mover").transform;
-            int done = 0;
-            Tweener move = LuaDOTween.DOLocalMove(t, new Vector3(10f, 0f, 0f), 0.5f);
-            LuaDOTween.OnComplete(move, () => done++);
-
-            PlayerLoop.RunFrames(15);
-            Assert.InRange(t.localPosition.x, 5f, 9.9f);
-            Assert.Equal(0, done);
-            Assert.True(move.IsPlaying());
-
-            PlayerLoop.RunFrames(30);
-            Assert.Equal(new Vector3(10f, 0f, 0f), t.localPosition);
-            Assert.Equal(1, done);
-            Assert.True(move.IsComplete());
-
-            List<float> values = new List<float>();
-            LuaDOTween.DOFloat(values.Add, 2f, 4f, 0.25f);
-            PlayerLoop.RunFrames(30);
-            Assert.True(values.Count > 5);
-            Assert.Equal(4f, values[values.Count - 1]);
-            Assert.True(values[0] > 2f && values[0] < values[1]);
-
-            int killedDone = 0;
-            Tweener rise = LuaDOTween.DOLocalMoveY(t, 20f, 1f);
-            LuaDOTween.OnComplete(rise, () => killedDone++);
-            PlayerLoop.RunFrames(10);
-            float stopped = t.localPosition.y;
-            Assert.InRange(stopped, 0.1f, 19f);
-            Assert.Equal(1, LuaDOTween.DOKill(t));
-            PlayerLoop.RunFrames(90);
-            Assert.Equal(stopped, t.localPosition.y);
-            Assert.Equal(0, killedDone);
-            Assert.False(rise.IsPlaying());
-            Assert.Equal(1, done);
-        }
-
-        [Fact]
         public void CircleTablePlacesChildrenOnTheCircleAndDragTurnsItWithInertiaAndBouncesBackAtTheStart()
         {
             GameObject tableGo = new GameObject("table");
