@@ -17,7 +17,8 @@ public static class PlayerHost
         public string platform;
         //update server and web host; the platform entry's own addresses are never contacted
         public string server = "http://127.0.0.1:8700/";
-        public bool useLocalAssets;
+        //the RuntimePlatform the player reports
+        public string player = "LinuxPlayer";
         public bool debug;
     }
 
@@ -41,7 +42,7 @@ public static class PlayerHost
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         }
         Options options = new Options();
-        for (int i = 0; i + 1 < args.Length; i += 2)
+        for (int i = 0; i + 1 < args.Length; i++)
         {
             switch (args[i])
             {
@@ -49,7 +50,7 @@ public static class PlayerHost
                 case "--server": options.server = args[i + 1]; break;
                 case "--data": options.dataDir = args[i + 1]; break;
                 case "--cache": options.cacheDir = args[i + 1]; break;
-                case "--local-assets": options.useLocalAssets = args[i + 1] == "true"; break;
+                case "--player": options.player = args[i + 1]; break;
                 case "--debug": options.debug = args[i + 1] == "true"; break;
             }
         }
@@ -61,7 +62,8 @@ public static class PlayerHost
     /// <summary>
     /// Starts a fresh player and places the boot scene's objects in the order the code needs:
     /// GameConfig, Engine (which adds the SDK kit), LogHelp, then the cameras, the NGUI root and
-    /// Core.Scene. The game then runs in the frames.
+    /// Core.Scene; LogHelp and Core.Scene sit on Engine's object, which outlives scene loads. The
+    /// game then runs in the frames.
     /// </summary>
     public static void Boot(Options options)
     {
@@ -69,7 +71,9 @@ public static class PlayerHost
         string data = options.dataDir ?? Application.dataPath;
         string cache = options.cacheDir ?? Path.Combine(Path.GetDirectoryName(Path.GetFullPath(data)), "cache");
         Application.SetPaths(data, cache);
+        Application.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), options.player);
         AssetConst.localCacheURI = Application.persistentDataPath + "/";
+        AssetConst.www_localCacheURI = AssetConst.ABSOLUTE_LOCAL_FILE + AssetConst.localCacheURI;
         PlayerLoop.RunInitializeHooks(typeof(PlayerHost).Assembly);
 
         Dictionary<string, JsonElement> settings = new Dictionary<string, JsonElement>();
@@ -82,9 +86,10 @@ public static class PlayerHost
         GameObject configGo = Inactive("GameConfig");
         GameConfig config = configGo.AddComponent<GameConfig>();
         config.platformTag = (PlatformDataEnum)Enum.Parse(typeof(PlatformDataEnum), options.platform ?? settings["platformTag"].GetString());
-        config.useLocalAssets = options.useLocalAssets;
         config.debugFlg = options.debug;
         config.useXXtea = settings["useXXtea"].GetBoolean();
+        config.useChangeSize = settings["useChangeSize"].GetBoolean();
+        config.useChangeName = settings["useChangeName"].GetBoolean();
         foreach (JsonElement line in settings["languages"].EnumerateArray())
         {
             config.LanguageStrList.Add(line.GetString());
@@ -97,15 +102,15 @@ public static class PlayerHost
         File.WriteAllText(AssetConst.localCacheURI + AssetConst.file_name_sourcesUpdateURL, server);
         GameConfig.serverGivedHost = server + "/";
 
-        Active("Engine", typeof(Engine));
-        Active("LogHelp", typeof(LogHelp));
+        GameObject engine = Active("Engine", typeof(Engine));
+        engine.AddComponent<LogHelp>();
 
         GameObject mainCamera = Inactive("Main Camera");
         mainCamera.tag = "MainCamera";
         mainCamera.AddComponent<Camera>();
         mainCamera.SetActive(true);
 
-        GameObject uiRoot = Inactive("UI Root");
+        GameObject uiRoot = Inactive("UIRootPrefab");
         uiRoot.layer = LayerMask.NameToLayer("UI");
         uiRoot.AddComponent<UIRoot>();
         uiRoot.AddComponent<UIPanel>();
@@ -119,7 +124,7 @@ public static class PlayerHost
         uiCamera.AddComponent<UICamera>();
         uiRoot.SetActive(true);
 
-        Active("Scene", typeof(Core.Scene));
+        engine.AddComponent<Core.Scene>();
     }
 
     static GameObject Inactive(string name)

@@ -292,7 +292,7 @@ namespace UnityEngine
     {
         public static string deviceModel { get { return "PC"; } }
         public static string deviceName { get { return Environment.MachineName; } }
-        public static string deviceUniqueIdentifier { get { return Environment.MachineName.GetHashCode().ToString("x8") + "-player"; } }
+        public static string deviceUniqueIdentifier { get { return Convert.ToHexStringLower(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName))); } }
         public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
         public static int systemMemorySize { get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024)); } }
         public static int graphicsMemorySize { get { return 1024; } }

@@ -67,6 +67,7 @@ namespace Program.Tests
 
         public override void Dispose()
         {
+            AssetMgr.instance.Clear();
             base.Dispose();
             if (m_Server != null)
             {
@@ -80,7 +81,8 @@ namespace Program.Tests
             string url = StartServer();
             string dll = typeof(PlayerHost).Assembly.Location;
             ProcessStartInfo info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
-            foreach (string arg in new[] { dll, "--cache", Path.Combine(CacheDir, "run"), "--server", url })
+            // A launcher's data comes first, the options after it.
+            foreach (string arg in new[] { dll, "eyJ1aWQiOiIxIn0=", "--cache", Path.Combine(CacheDir, "run"), "--server", url })
             {
                 info.ArgumentList.Add(arg);
             }
@@ -114,6 +116,8 @@ namespace Program.Tests
                 at = next;
             }
             Assert.Contains(m_Server.Requests, r => r.method == "GET" && r.path == "/win/versionData");
+            // The device keeps its id from one process to the next.
+            Assert.Contains(lines, l => l.Contains("\"udid\":\"" + SystemInfo.deviceUniqueIdentifier + "\""));
         }
 
         /// <summary>A kit that takes an account switch (IsSupportSwitchLogin 0) and records AutoLogin.</summary>
@@ -155,6 +159,37 @@ namespace Program.Tests
             Engine.instance.ReStartGame(true);
             Assert.True(RunUntilLogged("Lua: PreMain", 3));
             Assert.Equal(1, kit.autoLogins);
+        }
+
+        [Fact]
+        public void TheBootScenesObjectsOutliveASceneLoadAndTheRootIsFoundByName()
+        {
+            BootAt(StartServer());
+            Assert.True(RunUntilLogged("Lua: PreMain"));
+            LuaInterface.LuaState lua = LuaClient.GetMainState();
+            lua.DoString("Branobex.Scene.SceneManager.LoadLevel('Loading')");
+            PlayerLoop.RunFrame(1f / 60f);
+            lua.DoString("keptLog = LogHelp.instance ~= nil");
+            Assert.Equal(true, lua["keptLog"]);
+            Assert.True(Core.Scene.instance != null);
+            Assert.Same(Core.Scene.instance.uiCamera2D.GetComponent<UICamera>(), Core.Utilities.UIUtil.GetMainUICamera());
+        }
+
+        [Fact]
+        public void AfterAnAppUpgradeThePlainBundlesLoadAndCachedOnesAreReadFromTheCache()
+        {
+            // The cache holds an older app's version record: this session reads the app's own bundles.
+            File.WriteAllText(Path.Combine(CacheDir, "versionData"), "win;0;1.0;1=0;1.0.0;1;;=0;");
+            BootAt(StartServer());
+            Assert.True(RunUntilLogged("Lua: PreMain"));
+            UnityEngine.Object panel = null;
+            AssetMgr.instance.GetAssetAsync("main/ui_logpanel", AssetType.appSources, (o, ok) => panel = o);
+            Assert.True(PlayerLoop.RunUntil(() => panel != null));
+            Assert.Equal("UI_LogPanel", panel.name);
+
+            Directory.CreateDirectory(Path.Combine(CacheDir, "main"));
+            File.Copy(Path.Combine(Application.streamingAssetsPath, "win", "main", "ui_exitpanel.unity3d"), Path.Combine(CacheDir, "main", "ui_exitpanel.unity3d"));
+            Assert.Equal("file://" + CacheDir + "/main/ui_exitpanel.unity3d", BundleCreater.GetBundleFilePath("main/ui_exitpanel"));
         }
 
         [Fact]

@@ -81,9 +81,9 @@ namespace Program.Tests
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
         }
 
-        void Kit(string tag, Type kit, int reported, PlatformId platformId)
+        void Kit(string tag, Type kit, int reported, PlatformId platformId, string player = "LinuxPlayer")
         {
-            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = m_Server.Url, platform = tag });
+            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = m_Server.Url, platform = tag, player = player });
             Assert.IsType(kit, SDKHelper.instance.sdkParent);
             Assert.Same(Engine.instance.gameObject, SDKHelper.instance.sdkParent.gameObject);
             Assert.Equal(reported, SDKHelper.instance.sdkParent.GetPlatformId());
@@ -102,9 +102,7 @@ namespace Program.Tests
             try
             {
                 PlatformDataAll.all = new[] { new PlatformData { id = PlatformDataEnum.ixdevikTest, platformId = PlatformId.yl } }.Concat(all).ToArray();
-                Application.platform = RuntimePlatform.Android;
-                Kit("ixdevikTest", typeof(YLAndSDKHelper), -1, PlatformId.yl);
-                Application.platform = RuntimePlatform.LinuxPlayer;
+                Kit("ixdevikTest", typeof(YLAndSDKHelper), -1, PlatformId.yl, "Android");
                 Kit("ixdevikTest", typeof(IxdevikSDKHelper), -1, PlatformId.yl);
             }
             finally
@@ -190,10 +188,12 @@ namespace Program.Tests
             Assert.Equal("POST", check.method);
             Assert.Contains("token=chiyu-token", check.query);
 
+            // Without a "url" the check goes to the given host.
             Answer("user/YYLogin", "{\"status\":\"403\",\"message\":\"bad sign\"}");
-            Start("yy_game_pc", yy, "0");
+            Start("yy_game_pc", Base64("{\"uid\":\"22\",\"token\":\"t\"}"), "0");
             SDKHelper.instance.AutoLogin();
             Assert.True(PlayerLoop.RunUntil(() => m_Logs.Contains("Error bad sign")));
+            Assert.Contains("account=22", m_Server.Requests.Last(r => r.path == "/user/YYLogin").query);
             Answer("outapi/game_get_login", "{\"data\":\"{\\\"cod\\\":0,\\\"msg\\\":\\\"bad token\\\"}\"}");
             Start("chiyu_game_pc", "chiyu-token");
             Assert.True(PlayerLoop.RunUntil(() => m_Logs.Contains("Error bad token")));
@@ -215,7 +215,7 @@ namespace Program.Tests
         {
             Boot(m_Server.Url);
             Settle();
-            UnityEngine.Object.DestroyImmediate(LogHelp.instance.gameObject);
+            UnityEngine.Object.DestroyImmediate(LogHelp.instance);
             typeof(SDKHelper).GetField("_sdkParent", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SDKHelper.instance, Engine.instance.gameObject.AddComponent<AskingKit>());
             new GameObject("LogHelp").AddComponent<LogHelp>();
             LogHelp.instance.SendLogToServer("before", new Dictionary<string, string>());
