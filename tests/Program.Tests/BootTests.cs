@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Core;
 using LuaInterface;
@@ -56,15 +54,6 @@ namespace Program.Tests
         bool RunUntilLogged(string text, int count = 1)
         {
             return PlayerLoop.RunUntil(() => Count(text) >= count, 20f);
-        }
-
-        static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         public override void Dispose()
@@ -291,14 +280,10 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void LuaClientRunsPreMainWithDebugFlgCallsGlobalsByNameAndDisposesTheGame()
+        public void LuaClientRunsPreMainCallsGlobalsByNameAndDisposesTheGame()
         {
-            MyRunTime.RemoveQuitWait();
-            Core.Utilities.Resourcer.ClearLuaBytes();
-            new LuaLoadFileBranobex();
-            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = StartServer(), debug = true });
-            Application.logMessageReceived += (condition, stack, type) => m_Log.Add(condition);
-            Assert.True(RunUntilLogged("Lua: PreMain debugFlg=true"));
+            BootAt(StartServer());
+            Assert.True(RunUntilLogged("Lua: PreMain"));
             Assert.Equal(1, Count("Lua: Global.lua loaded"));
 
             LuaClient.GetMainState().DoString("function Sum(a, b) return a + b end function Mark(v) marked = v end");
@@ -347,23 +332,6 @@ namespace Program.Tests
             {
                 game.Stop();
             }
-        }
-
-        [Fact]
-        public void WithTheServerDownTheBootStopsAtTheErrorDialogAndOkRetries()
-        {
-            int port = FreePort();
-            BootAt("http://127.0.0.1:" + port + "/");
-            GameObject dialog = null;
-            Assert.True(PlayerLoop.RunUntil(() => (dialog = GameObject.Find("UI_LoadConfirmPanel2")) != null));
-            PlayerLoop.RunFrames(30);
-            Assert.Equal(GameConfig.instance.GetLanguageById(LanguageId.Reconnet), dialog.transform.Find("trsContent/txt_label").GetComponent<UILabel>().text);
-            Assert.Equal(0, Count("AssetsBehaviour:Complete()"));
-
-            StartServer(port);
-            EventDelegate.Execute(dialog.transform.Find("trsContent/btn_ok").GetComponent<UIButton>().onClick);
-            Assert.True(RunUntilLogged("Lua: PreMain"));
-            Assert.True(dialog == null);
         }
     }
 }

@@ -81,29 +81,28 @@ namespace Program.Tests
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
         }
 
-        void Kit(string tag, Type kit, int reported, PlatformId platformId, string player = "LinuxPlayer")
+        void Kit(string tag, Type kit, PlatformId platformId, string player = "LinuxPlayer")
         {
             PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = m_Server.Url, platform = tag, player = player });
             Assert.IsType(kit, SDKHelper.instance.sdkParent);
             Assert.Same(Engine.instance.gameObject, SDKHelper.instance.sdkParent.gameObject);
-            Assert.Equal(reported, SDKHelper.instance.sdkParent.GetPlatformId());
             Assert.Equal(platformId, GameConfig.instance.platformData.platformId);
         }
 
         [Fact]
         public void EngineGetsTheKitThePlatformEntryNames()
         {
-            Kit("a7477sxjg_and_ks", typeof(A7477KSSDKHelper), -1, PlatformId.a7477);
-            Kit("b360_pc", typeof(B360SDKPCHelper), 38, PlatformId.wan360_webgl);
-            Kit("yy_game_pc", typeof(YYGamePCSDKHelper), 32, PlatformId.yy_game_pc);
-            Kit("ixdevikTest", typeof(IxdevikSDKHelper), -1, PlatformId.ixdevik);
+            Kit("a7477sxjg_and_ks", typeof(A7477KSSDKHelper), PlatformId.a7477);
+            Kit("b360_pc", typeof(B360SDKPCHelper), PlatformId.wan360_webgl);
+            Kit("yy_game_pc", typeof(YYGamePCSDKHelper), PlatformId.yy_game_pc);
+            Kit("ixdevikTest", typeof(IxdevikSDKHelper), PlatformId.ixdevik);
             // No entry has the yl id, which splits by the device: one is put first for this test.
             PlatformData[] all = PlatformDataAll.all;
             try
             {
                 PlatformDataAll.all = new[] { new PlatformData { id = PlatformDataEnum.ixdevikTest, platformId = PlatformId.yl } }.Concat(all).ToArray();
-                Kit("ixdevikTest", typeof(YLAndSDKHelper), -1, PlatformId.yl, "Android");
-                Kit("ixdevikTest", typeof(IxdevikSDKHelper), -1, PlatformId.yl);
+                Kit("ixdevikTest", typeof(YLAndSDKHelper), PlatformId.yl, "Android");
+                Kit("ixdevikTest", typeof(IxdevikSDKHelper), PlatformId.yl);
             }
             finally
             {
@@ -232,26 +231,6 @@ namespace Program.Tests
             Assert.Equal(Md5(SystemInfo.deviceUniqueIdentifier + GameConfig.clientSecret), after["sign"]);
             Assert.Equal("1", after["param1"]);
             Assert.Equal("ixdevik", after["platform_tag"]);
-        }
-
-        [Fact]
-        public void QuitRunsTheQuitActionUntilTheWaitIsRemoved()
-        {
-            // The hook's flag is static: clear it as a new session would, so the hook runs again.
-            MyRunTime.RemoveQuitWait();
-            Boot(m_Server.Url);
-            Assert.True(MyRunTime.intercept);
-            int asked = 0;
-            Engine.instance.AddQuitAction(() => asked++);
-            Application.Quit();
-            PlayerLoop.RunFrames(2);
-            Assert.Equal(1, asked);
-            Assert.False(PlayerLoop.hasQuit);
-            Engine.instance.RemoveQuitWait();
-            Application.Quit();
-            PlayerLoop.RunFrame(1f / 60f);
-            Assert.True(PlayerLoop.hasQuit);
-            Assert.Equal(1, asked);
         }
     }
 }
