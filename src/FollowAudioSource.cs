@@ -9,12 +9,6 @@ public class FollowAudioSource : MonoBehaviour
     public GameObject target;
     public AudioSource source;
 
-    /// <summary>The instance id of the followed object, the key RemoveFollowAudio takes.</summary>
-    public int id
-    {
-        get { return target != null ? target.GetInstanceID() : 0; }
-    }
-
     public void Init(GameObject target)
     {
         this.target = target;

@@ -24,14 +24,14 @@ public static class Util
     /// </summary>
     public static string md5(string source)
     {
-        return Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(source)));
+        return BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(source))).Replace("-", "").ToLower();
     }
 
     public static string md5file(string file)
     {
         using (FileStream fs = File.OpenRead(file))
         {
-            return Convert.ToHexStringLower(MD5.HashData(fs));
+            return BitConverter.ToString(MD5.Create().ComputeHash(fs)).Replace("-", "").ToLower();
         }
     }
 
@@ -75,7 +75,7 @@ public static class Util
         return PlayerPrefs.HasKey(key);
     }
 
-    private static string LocalPath(string path)
+    public static string LocalPath(string path)
     {
         if (path.StartsWith("file://"))
         {

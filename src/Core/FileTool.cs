@@ -111,6 +111,7 @@ namespace Core
 
         public static byte[] ReadBytesFromFile(string path)
         {
+            path = Util.LocalPath(path);
             return File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
 
@@ -134,10 +135,11 @@ namespace Core
         }
 
         /// <summary>
-        /// 读取文本，不存在返回空串；subPath 同 IsExistFile
+        /// 读取文本，路径可带 file:// 前缀，不存在返回空串；subPath 同 IsExistFile
         /// </summary>
         public static string GetFileContent(string path, string subPath = "")
         {
+            path = Util.LocalPath(path);
             return File.Exists(path) ? File.ReadAllText(path, utf8) : "";
         }
 
@@ -172,7 +174,8 @@ namespace Core
                 return false;
             }
             CreateParent(dst);
-            File.Move(src, dst, true);
+            DeleteFile(dst);
+            File.Move(src, dst);
             return true;
         }
 
@@ -183,7 +186,7 @@ namespace Core
         {
             foreach (string file in GetAllFilePaths(dir, "*" + oldExt))
             {
-                File.Move(file, file.Substring(0, file.Length - oldExt.Length) + newExt, true);
+                Move(file, file.Substring(0, file.Length - oldExt.Length) + newExt);
             }
         }
 
@@ -235,10 +238,10 @@ namespace Core
             {
                 byte[] properties = new byte[5];
                 byte[] size = new byte[8];
-                input.ReadExactly(properties, 0, 5);
-                input.ReadExactly(size, 0, 8);
+                input.Read(properties, 0, 5);
+                input.Read(size, 0, 8);
                 long outSize = BitConverter.ToInt64(size, 0);
-                using (LzmaStream lzma = new LzmaStream(properties, input, input.Length - 13, outSize))
+                using (LzmaStream lzma = new LzmaStream(properties, input, -1, outSize))
                 {
                     Pump(lzma, output, outSize, progress);
                 }

@@ -89,13 +89,21 @@ namespace Core
         }
 
         /// <summary>
-        /// 读取本地版本记录与各表：缓存优先；安装包版本比缓存新时改用包内记录并读取包内资源
+        /// 读取本地版本记录与各表：缓存优先；安装包版本比缓存新时改用包内记录，删去缓存中的旧资源
         /// </summary>
         public void Init()
         {
             VersionData stream = LoadData(StreamPath(AssetConst.UPDATE_VERSION));
             VersionData cache = LoadData(CachePath(AssetConst.UPDATE_VERSION));
             _isNeedReadLocal = stream != null && cache != null && stream.appVersion > cache.appVersion;
+            if (_isNeedReadLocal)
+            {
+                //缓存中旧版本的资源作废，此后都读包内的
+                foreach (string f in FileTool.GetAllFilePaths(AssetConst.localCacheURI, "*" + AssetConst.BUNDLE_EXTENSION))
+                {
+                    File.Delete(f);
+                }
+            }
             _localData = (cache != null && !_isNeedReadLocal) ? cache : (stream ?? new VersionData());
             _serverData = null;
             _deliver = DeliverServerEnum.UnInit;
@@ -170,6 +178,8 @@ namespace Core
         private void StartPreDownload()
         {
             SetState(UpdateState.preDownload);
+            //字体、shader 与进度界面，失败提示也要等字体
+            AssetsBehaviour.instance.OnDecodeFont();
             string list = File.Exists(CachePath(AssetConst.UPDATE_VERSION)) && !_isNeedReadLocal ? "" : ReadText(StreamPath(AssetConst.APP_STREAM_FILES));
             if (list.Length == 0)
             {
@@ -193,8 +203,6 @@ namespace Core
         private void StartLoadPreCfg()
         {
             SetState(UpdateState.loadPreCfg);
-            //字体、shader 与进度界面，失败提示也要等字体
-            AssetsBehaviour.instance.OnDecodeFont();
             string versionUrl = GameConfig.instance.platformData.versionUrl;
             _versionFileURL = ReadText(CachePath(AssetConst.file_name_versionFileURL));
             if (_versionFileURL.Length == 0)

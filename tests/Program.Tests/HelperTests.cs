@@ -125,6 +125,11 @@ namespace Program.Tests
             FileTool.DeCompressedBytesAndSave(packed, back, new CodeProgress((size, done) => progress.Add(done)));
             Assert.Equal(data, File.ReadAllBytes(back));
             Assert.Equal(data.Length, progress.Last());
+
+            File.WriteAllBytes(file, new byte[0]);
+            FileTool.Compress(file, packed);
+            FileTool.DeCompressedBytesAndSave(packed, back);
+            Assert.Empty(File.ReadAllBytes(back));
         }
 
         [Fact]

@@ -18,6 +18,7 @@ namespace Program.Tests
     public class UpdateTests : PlayerTest
     {
         readonly string m_Www;
+        readonly string m_Stream = AssetConst.localStreamURI;
         readonly List<string> m_Log = new List<string>();
         UpdateServer m_Server;
 
@@ -37,6 +38,25 @@ namespace Program.Tests
             }
             base.Dispose();
             Directory.Delete(m_Www, true);
+            if (AssetConst.localStreamURI != m_Stream)
+            {
+                Directory.Delete(CacheDir + "-app", true);
+                AssetConst.localStreamURI = m_Stream;
+                AssetConst.www_localStreamURI = AssetConst.ABSOLUTE_LOCAL_FILE + m_Stream;
+            }
+        }
+
+        /// <summary>The app's streaming assets copied to a folder of the test's own, read as a player started with --data there reads them.</summary>
+        string OwnStreamingAssets()
+        {
+            string dir = CacheDir + "-app/win/";
+            foreach (string f in Directory.GetFiles(m_Stream, "*", SearchOption.AllDirectories))
+            {
+                Write(dir + Path.GetRelativePath(m_Stream, f), File.ReadAllBytes(f));
+            }
+            AssetConst.localStreamURI = dir;
+            AssetConst.www_localStreamURI = AssetConst.ABSOLUTE_LOCAL_FILE + dir;
+            return dir;
         }
 
         string Serve(int port = 0)
@@ -212,6 +232,7 @@ namespace Program.Tests
         public void AssetsLoadFromTheCacheElseStreamingAssetsAreCountedPooledAndLuaIsGivenOnce()
         {
             File.Copy(Application.streamingAssetsPath + "/win/versionData", m_Www + "win/versionData");
+            string app = OwnStreamingAssets();
             Start(Serve());
             RunUntilLogged("AssetsBehaviour:Complete()");
             Write(CacheDir + "/main/ui_exitpanel.unity3d", Bundle("UI_ExitPanel.prefab", "{\"name\":\"UI_ExitPanel\",\"layer\":7}"));
@@ -247,6 +268,39 @@ namespace Program.Tests
             Assert.Equal("return 'a'", Encoding.UTF8.GetString(Resourcer.GetLua(lua, "A.lua")));
             Assert.Null(Resourcer.GetLua(lua, "A.lua"));
             Assert.Equal("return 'b'", Encoding.UTF8.GetString(Resourcer.GetLua(lua, "B.lua")));
+
+            // An app built with random bundle names finds them through its map, read as GameConfig.Awake reads it.
+            File.WriteAllText(app + AssetConst.RandomBundelMapFileName, "{\"main/ui_random\":\"r/a1b2.unity3d\"}");
+            Write(app + "r/a1b2.unity3d", Bundle("UI_Random.prefab", "{\"name\":\"UI_Random\",\"layer\":9}"));
+            GameConfig.instance.isRandomBundelFilePathAndName = true;
+            RandomBundlePathAndNameX.GetRandomBudelMapFile(false);
+            Assert.Equal(9, ((GameObject)am.GetAsset("main/ui_random", AssetType.appSources)).layer);
+        }
+
+        [Fact]
+        public void AnAppNewerThanTheCacheHasItsBundlesWinOverAnOldPatchThenAndLater()
+        {
+            File.Copy(Application.streamingAssetsPath + "/win/versionData", m_Www + "win/versionData");
+            File.WriteAllText(CacheDir + "/versionData", "win;0;0.9;1=0,2=10;0.9.2;2;;=0;");
+            Write(CacheDir + "/main/ui_exitpanel.unity3d", Bundle("UI_ExitPanel.prefab", "{\"name\":\"UI_ExitPanel\",\"layer\":7}"));
+            string url = Serve();
+            for (int run = 0; run < 2; run++)
+            {
+                m_Log.Clear();
+                Start(url);
+                RunUntilLogged("AssetsBehaviour:Complete()");
+                Assert.Equal(5, ((GameObject)AssetMgr.instance.GetAsset("main/ui_exitpanel", AssetType.appSources)).layer);
+            }
+        }
+
+        [Fact]
+        public void AFirstRunThatCannotCopyAStreamingFileShowsTheErrorDialog()
+        {
+            string app = OwnStreamingAssets();
+            File.WriteAllText(app + AssetConst.APP_STREAM_FILES, "versionData:1,main/gone.unity3d:1");
+            Start(Serve());
+            RunUntilLogged("AssetsBehaviour.Error() type:io");
+            Dialog(GameConfig.instance.GetLanguageById(LanguageId.NotEnough));
         }
 
         class Host : MonoBehaviour

@@ -13,7 +13,7 @@ namespace Core.Net
 
         protected override bool ValidateCertificate(byte[] certificateData)
         {
-            X509Certificate2 certificate = X509CertificateLoader.LoadCertificate(certificateData);
+            X509Certificate2 certificate = new X509Certificate2(certificateData);
             if (!string.IsNullOrEmpty(PUB_KEY))
             {
                 return certificate.GetPublicKeyString().Equals(PUB_KEY, System.StringComparison.OrdinalIgnoreCase);

@@ -1,4 +1,4 @@
-using System.Buffers.Binary;
+using System;
 using System.IO;
 using System.Text;
 
@@ -58,37 +58,27 @@ namespace Core.Net
 
         public void WriteInt(int v)
         {
-            byte[] b = new byte[4];
-            BinaryPrimitives.WriteInt32BigEndian(b, v);
-            writer.Write(b);
+            writer.Write(Swap(BitConverter.GetBytes(v)));
         }
 
         public void WriteShort(ushort v)
         {
-            byte[] b = new byte[2];
-            BinaryPrimitives.WriteUInt16BigEndian(b, v);
-            writer.Write(b);
+            writer.Write(Swap(BitConverter.GetBytes(v)));
         }
 
         public void WriteLong(long v)
         {
-            byte[] b = new byte[8];
-            BinaryPrimitives.WriteInt64BigEndian(b, v);
-            writer.Write(b);
+            writer.Write(Swap(BitConverter.GetBytes(v)));
         }
 
         public void WriteFloat(float v)
         {
-            byte[] b = new byte[4];
-            BinaryPrimitives.WriteSingleBigEndian(b, v);
-            writer.Write(b);
+            writer.Write(Swap(BitConverter.GetBytes(v)));
         }
 
         public void WriteDouble(double v)
         {
-            byte[] b = new byte[8];
-            BinaryPrimitives.WriteDoubleBigEndian(b, v);
-            writer.Write(b);
+            writer.Write(Swap(BitConverter.GetBytes(v)));
         }
 
         public void WriteString(string v)
@@ -117,27 +107,27 @@ namespace Core.Net
 
         public int ReadInt()
         {
-            return BinaryPrimitives.ReadInt32BigEndian(Read(4));
+            return BitConverter.ToInt32(Swap(Read(4)), 0);
         }
 
         public ushort ReadShort()
         {
-            return BinaryPrimitives.ReadUInt16BigEndian(Read(2));
+            return BitConverter.ToUInt16(Swap(Read(2)), 0);
         }
 
         public long ReadLong()
         {
-            return BinaryPrimitives.ReadInt64BigEndian(Read(8));
+            return BitConverter.ToInt64(Swap(Read(8)), 0);
         }
 
         public float ReadFloat()
         {
-            return BinaryPrimitives.ReadSingleBigEndian(Read(4));
+            return BitConverter.ToSingle(Swap(Read(4)), 0);
         }
 
         public double ReadDouble()
         {
-            return BinaryPrimitives.ReadDoubleBigEndian(Read(8));
+            return BitConverter.ToDouble(Swap(Read(8)), 0);
         }
 
         public string ReadString()
@@ -174,6 +164,13 @@ namespace Core.Net
             {
                 throw new EndOfStreamException();
             }
+            return b;
+        }
+
+        /// <summary>Big-endian (network order) bytes to the machine's little-endian order, and back.</summary>
+        static byte[] Swap(byte[] b)
+        {
+            Array.Reverse(b);
             return b;
         }
     }
