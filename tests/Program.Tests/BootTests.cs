@@ -316,9 +316,12 @@ namespace Program.Tests
                 Assert.True(PlayerLoop.RunUntil(client.GetIsConnectSuccess));
                 Assert.Equal(VersionMgr.UpdateState.done, VersionMgr.instance.state);
 
+                int asked = 0;
+                Engine.instance.AddQuitAction(() => asked++);
                 Application.Quit();
                 PlayerLoop.RunFrames(2);
                 Assert.False(PlayerLoop.hasQuit);
+                Assert.Equal(1, asked);
 
                 Engine.instance.RemoveQuitWait();
                 Application.Quit();
@@ -326,7 +329,8 @@ namespace Program.Tests
                 Assert.Equal(1, Count("Engine OnApplicationQuit"));
                 Assert.Equal(1, Count("Lua: quit"));
                 Assert.False(client.GetIsConnectSuccess());
-                Assert.Equal(VersionMgr.UpdateState.none, VersionMgr.instance.state);
+                Assert.Equal(1, asked);
+                Assert.True(VersionMgr.UpdateState.none == VersionMgr.instance.state, string.Join("\n", m_Log));
             }
             finally
             {
