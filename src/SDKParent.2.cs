@@ -197,7 +197,7 @@ public class SDKParent : MonoBehaviour
 
     /// <summary>
     /// Acts as a toggle on SDKHelper.showExitPanel: the first call loads the panel and the next
-    /// destroys it. The flag is never reset here, so later calls only try to destroy the panel.
+    /// destroys it. ExitPanel.OnDestroy resets the flag, so the next call loads the panel again.
     /// </summary>
     public virtual void GetExitPanel()
     {

@@ -533,10 +533,6 @@ namespace UnityEngine
             {
                 return;
             }
-            foreach (Transform child in m_Transform.m_Children.ToArray())
-            {
-                child.gameObject.DestroyNow();
-            }
             bool wasActive = activeInHierarchy;
             for (int i = m_Components.Count - 1; i >= 0; i--)
             {
@@ -544,6 +540,10 @@ namespace UnityEngine
                 {
                     m_Components[i].DestroyComponent(wasActive);
                 }
+            }
+            foreach (Transform child in m_Transform.m_Children.ToArray())
+            {
+                child.gameObject.DestroyNow();
             }
             m_Transform.SetParentRaw(null);
             m_Destroyed = true;

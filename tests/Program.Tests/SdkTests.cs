@@ -235,6 +235,24 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void TheExitPanelOpensAgainAfterCancel()
+        {
+            Boot(m_Server.Url);
+            Settle();
+            for (int i = 0; i < 2; i++)
+            {
+                SDKHelper.instance.GetExitPanel();
+                Assert.True(PlayerLoop.RunUntil(() => SDKHelper.exitPanel != null));
+                GameObject panel = SDKHelper.exitPanel;
+                PlayerLoop.RunFrame(1f / 60f);
+                UICamera.Notify(panel.transform.Find("trsContent/btn_cancel").gameObject, "OnClick", null);
+                PlayerLoop.RunFrame(1f / 60f);
+                Assert.True(panel == null);
+                Assert.False(SDKHelper.showExitPanel);
+            }
+        }
+
+        [Fact]
         public void QuitRunsTheQuitActionUntilTheWaitIsRemoved()
         {
             // The hook's flag is static: clear it as a new session would, so the hook runs again.
