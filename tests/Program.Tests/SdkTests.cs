@@ -237,6 +237,8 @@ namespace Program.Tests
         [Fact]
         public void TheExitPanelOpensAgainAfterCancel()
         {
+            // The asset manager keeps, for the process, the bundles it found in the cache folder; each test has its own.
+            ((List<string>)typeof(Core.AssetMgr).GetField("_localFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Core.AssetMgr.instance)).Clear();
             Boot(m_Server.Url);
             Settle();
             for (int i = 0; i < 2; i++)
