@@ -2,10 +2,14 @@
 // Application.dataPath + "/Resources/") and AssetBundle (a zip archive of named entries).
 // An asset's kind comes from its file extension (the AssetFiles table): .png/.jpg a Texture2D,
 // .prefab a GameObject template (plain JSON form, see Prefab.cs), .shader a Shader (named by its
-// `Shader "Name"` line, else by its file name), .ogg/.wav/.mp3 an AudioClip (a WAV file gives its
+// `Shader "Name"` line, else by its file name; its tags from its first SubShader's
+// `Tags { "Key"="Value" ... }`), .ogg/.wav/.mp3 an AudioClip (a WAV file gives its
 // length, the others stay at 0), .anim an AnimationClip (its length from the
 // m_StartTime and m_StopTime lines of Unity's text form), .asset a ScriptableObject (Prefab.cs's
-// JSON form: { "type": "TypeName", "fields": { ... } }), .unity a scene (the bundle becomes a
+// JSON form: { "type": "TypeName", "fields": { ... } }), .mesh a Mesh and .mat a Material (their
+// members in Prefab.cs's "fields" form: { "vertices": [[x, y, z], ...], "triangles": [...], ... },
+// { "shader": "Name", "renderQueue": 2450 }), .controller a RuntimeAnimatorController (its states,
+// each playing a clip of its name: { "states": ["idle", "run"] }), .unity a scene (the bundle becomes a
 // streamed scene bundle), anything else (.txt, .bytes, .json, .lua, .xml, .csv...) a TextAsset.
 // Assets other than shaders are named by their file name without the last extension; LoadAsset
 // and Resources.Load match names case-insensitively, with or without extension and folder.
@@ -19,6 +23,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Text.Json;
 using System.Text.RegularExpressions;
 
 namespace UnityEngine
@@ -114,6 +119,9 @@ namespace UnityEngine
             { ".mp3", new Kind(typeof(AudioClip), LoadAudio) },
             { ".anim", new Kind(typeof(AnimationClip), LoadClip) },
             { ".asset", new Kind(typeof(ScriptableObject), (name, data) => Prefabs.ReadAsset(Encoding.UTF8.GetString(data), name)) },
+            { ".mesh", new Kind(typeof(Mesh), (name, data) => Prefabs.ReadAsset(Encoding.UTF8.GetString(data), name, new Mesh())) },
+            { ".mat", new Kind(typeof(Material), (name, data) => Prefabs.ReadAsset(Encoding.UTF8.GetString(data), name, new Material((Shader)null))) },
+            { ".controller", new Kind(typeof(RuntimeAnimatorController), LoadController) },
             { ".unity", new Kind(null, null) }
         };
 
@@ -176,8 +184,28 @@ namespace UnityEngine
 
         static Object LoadShader(string name, byte[] data)
         {
-            Match m = Regex.Match(Encoding.UTF8.GetString(data), "Shader\\s+\"([^\"]+)\"");
-            return Shader.Find(m.Success ? m.Groups[1].Value : name);
+            string text = Encoding.UTF8.GetString(data);
+            Match m = Regex.Match(text, "Shader\\s+\"([^\"]+)\"");
+            Shader shader = Shader.Find(m.Success ? m.Groups[1].Value : name);
+            string tags = Regex.Match(text, "SubShader\\s*\\{[^{}]*Tags\\s*\\{([^}]*)\\}").Groups[1].Value;
+            foreach (Match tag in Regex.Matches(tags, "\"([^\"]*)\"\\s*=\\s*\"([^\"]*)\""))
+            {
+                shader.m_Tags[tag.Groups[1].Value] = tag.Groups[2].Value;
+            }
+            return shader;
+        }
+
+        static Object LoadController(string name, byte[] data)
+        {
+            RuntimeAnimatorController controller = new RuntimeAnimatorController();
+            using (JsonDocument doc = JsonDocument.Parse(data))
+            {
+                foreach (JsonElement state in doc.RootElement.GetProperty("states").EnumerateArray())
+                {
+                    controller.m_Clips.Add(new AnimationClip { name = state.GetString() });
+                }
+            }
+            return controller;
         }
 
         /// <summary>A clip that plays nothing; a RIFF WAVE file's length is its data size over its byte rate.</summary>
@@ -456,7 +484,10 @@ namespace UnityEngine
             Object asset;
             if (!m_Assets.TryGetValue(entry.Key, out asset) || asset == null)
             {
+                AssetBundle outer = Prefabs.s_Bundle;
+                Prefabs.s_Bundle = this;
                 asset = AssetFiles.Load(entry.Key, entry.Value);
+                Prefabs.s_Bundle = outer;
                 m_Assets[entry.Key] = asset;
             }
             return asset;

@@ -18,7 +18,8 @@
 // [Serializable] class or struct (or a ScriptableObject, of a derived type with { "type": "TypeName",
 // "fields": { ... } }); null; and references into the same prefab: { "ref": "child/path" } for a
 // GameObject, Transform or Component field, with "component": "TypeName" to pick a component of
-// another type ("" or "." is the prefab's root).
+// another type ("" or "." is the prefab's root). A string gives a Shader field the shader of that
+// name, and a Mesh or Material field the entry of that name in the bundle being read.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,6 +34,9 @@ namespace UnityEngine
     {
         static GameObject s_Root;
         static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
+
+        /// <summary>The bundle whose entry is being read; null outside a bundle.</summary>
+        [ThreadStatic] internal static AssetBundle s_Bundle;
 
         /// <summary>The hidden, inactive parent of every template.</summary>
         static Transform Root
@@ -75,14 +79,20 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Reads a ScriptableObject asset's JSON ({ "type": ..., "fields": ... }); null, with an error logged, when it cannot.</summary>
-        internal static Object ReadAsset(string json, string defaultName)
+        /// <summary>Reads a ScriptableObject asset's JSON ({ "type": ..., "fields": ... }), or the given asset's fields ({ ... });
+        /// null, with an error logged, when it cannot.</summary>
+        internal static Object ReadAsset(string json, string defaultName, Object asset = null)
         {
             try
             {
                 using (JsonDocument doc = JsonDocument.Parse(json, new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip }))
                 {
-                    return (Object)Value(doc.RootElement, typeof(ScriptableObject), null);
+                    if (asset == null)
+                    {
+                        return (Object)Value(doc.RootElement, typeof(ScriptableObject), null);
+                    }
+                    Fill(asset, doc.RootElement, null);
+                    return asset;
                 }
             }
             catch (Exception e) when (e is JsonException || e is FormatException || e is InvalidOperationException)
@@ -300,6 +310,11 @@ namespace UnityEngine
             if (v.ValueKind == JsonValueKind.Object && typeof(Object).IsAssignableFrom(t) && v.TryGetProperty("ref", out JsonElement path))
             {
                 return Ref(path.GetString(), v, t, root);
+            }
+            if (v.ValueKind == JsonValueKind.String && (t == typeof(Shader) || t == typeof(Mesh) || t == typeof(Material)))
+            {
+                Object asset = t == typeof(Shader) ? Shader.Find(v.GetString()) : s_Bundle?.LoadAsset(v.GetString(), t);
+                return asset ?? throw new FormatException("no " + t.Name + " \"" + v.GetString() + "\" in the bundle");
             }
             if (v.ValueKind == JsonValueKind.Object && (!typeof(Object).IsAssignableFrom(t) || typeof(ScriptableObject).IsAssignableFrom(t)))
             {

@@ -56,21 +56,16 @@ namespace Program.Tests
             return t;
         }
 
-        /// <summary>A part as a prefab holds it: a triangle skinned to its own copies of the named bones.</summary>
-        static GameObject Part(string name, params string[] boneNames)
+        /// <summary>A part's bundle: a prefab whose renderer names its mesh (a triangle skinned to the prefab's copies of the named bones) and material.</summary>
+        void Part(string name, params string[] boneNames)
         {
-            GameObject part = new GameObject(name);
-            Transform[] bones = boneNames.Select(b => Child(part.transform, b)).ToArray();
-            Mesh mesh = new Mesh();
-            mesh.vertices = new[] { Vector3.zero, Vector3.up, Vector3.right };
-            mesh.triangles = new[] { 0, 1, 2 };
-            mesh.boneWeights = Enumerable.Range(0, 3).Select(i => new BoneWeight { boneIndex0 = i % bones.Length, weight0 = 1f }).ToArray();
-            mesh.bindposes = bones.Select(b => Matrix4x4.identity).ToArray();
-            SkinnedMeshRenderer r = part.AddComponent<SkinnedMeshRenderer>();
-            r.sharedMesh = mesh;
-            r.bones = bones;
-            r.sharedMaterial = new Material(Shader.Find("GameX/Hero")) { name = name };
-            return part;
+            string bones = string.Join(",", boneNames.Select(b => "{\"ref\":\"" + b + "\"}"));
+            string weights = string.Join(",", Enumerable.Range(0, 3).Select(i => "{\"boneIndex0\":" + i % boneNames.Length + ",\"weight0\":1}"));
+            Bundle("roles/" + name, name + ".prefab", "{\"components\":[{\"type\":\"SkinnedMeshRenderer\",\"fields\":{\"sharedMesh\":\"" + name + "_mesh\",\"sharedMaterials\":[\"" + name
+                + "_mat\"],\"bones\":[" + bones + "]}}],\"children\":[" + string.Join(",", boneNames.Select(b => "{\"name\":\"" + b + "\"}")) + "]}",
+                name + "_mesh.mesh", "{\"vertices\":[[0,0,0],[0,1,0],[1,0,0]],\"triangles\":[0,1,2],\"boneWeights\":[" + weights + "],\"bindposes\":["
+                + string.Join(",", boneNames.Select(b => "{\"m00\":1,\"m11\":1,\"m22\":1,\"m33\":1}")) + "]}",
+                name + "_mat.mat", "{\"shader\":\"GameX/Hero\"}");
         }
 
         const string Clip = "AnimationClip:\n  m_AnimationClipSettings:\n    m_StartTime: 0\n    m_StopTime: ";
@@ -81,7 +76,12 @@ namespace Program.Tests
             Bundle("animations/m1/animation/idle", "idle.anim", Clip + "1.5");
             Bundle("animations/m1/animation/run", "run.anim", Clip + "0.75");
             string[] shaders = { "GameX/Hero", "GameX/Hero_X", "WZRYCharacter_PBR_UI", "GameX/Hero_creatShow_alone" };
-            Bundle("shader/shader", shaders.SelectMany(s => new[] { s.Replace('/', '-') + ".shader", "Shader \"" + s + "\" { }" }).ToArray());
+            Bundle("shader/shader", shaders.SelectMany(s => new[] { s.Replace('/', '-') + ".shader",
+                "Shader \"" + s + "\" { SubShader { Tags { \"RenderType\"=\"Opaque\" \"RoleShadow\"=\"Role\" } Pass { } } }" }).ToArray());
+            Part("body", "hip", "head");
+            Part("arm", "hand");
+            Bundle("animations/m1/m1", "m1.controller", "{\"states\":[\"idle\",\"run\"]}");
+            Bundle("prefabs/materials/glow", "glow.mat", "{\"shader\":\"GameX/Glow\",\"renderQueue\":3100}");
             GameObject host = new GameObject("Engine");
             host.SetActive(false);
             host.AddComponent<GameConfig>().platformTag = PlatformDataEnum.ixdevikTest;
@@ -96,22 +96,19 @@ namespace Program.Tests
             Transform skeleton = Child(role.transform, "skeleton");
             Transform hip = Child(skeleton, "hip"), head = Child(hip, "head"), hand = Child(hip, "hand");
             avtar.SetSkeleton(skeleton.gameObject);
-            avtar.ChangeSkinnedMesh("body", Part("body", "hip", "head"), false);
-            avtar.ChangeSkinnedMesh("arm", Part("arm", "hand"), true);
+            avtar.ChangeSkinnedMesh("body", Resourcer.GetPrefab("roles", "body"), false);
+            avtar.ChangeSkinnedMesh("arm", Resourcer.GetPrefab("roles", "arm"), true);
 
             SkinnedMeshRenderer combined = skeleton.GetComponent<SkinnedMeshRenderer>();
             Assert.Equal(new[] { hip, head, hand }, combined.bones);
             Assert.Equal(6, combined.sharedMesh.vertexCount);
             Assert.Equal(2, combined.sharedMesh.subMeshCount);
-            Assert.Equal(new[] { "body", "arm" }, combined.sharedMaterials.Select(m => m.name));
+            Assert.Equal(new[] { "body_mat", "arm_mat" }, combined.sharedMaterials.Select(m => m.name));
             // The arm's vertices are weighted past the body's two bones, to the hand.
             Assert.Equal(2, combined.sharedMesh.boneWeights[5].boneIndex0);
 
             Animator animator = role.AddComponent<Animator>();
-            RuntimeAnimatorController states = new RuntimeAnimatorController();
-            states.m_Clips.Add(new AnimationClip { name = "idle" });
-            states.m_Clips.Add(new AnimationClip { name = "run" });
-            animator.runtimeAnimatorController = states;
+            Avtar.SetAnimatorController(animator, "animations/m1/m1");
             avtar.SetAnimation(animator, "m1", "");
             AnimatorOverrideController clips = (AnimatorOverrideController)animator.runtimeAnimatorController;
             Assert.True(avtar.PlayAnimation("idle"));
@@ -126,6 +123,25 @@ namespace Program.Tests
             Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero_X", m.shader.name));
             Avtar.ResetShader(role);
             Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero", m.shader.name));
+
+            // The role's shadow camera takes the renderers whose shader is tagged RoleShadow.
+            new GameObject("sun").tag = "MainLight";
+            skeleton.gameObject.layer = LayerMask.NameToLayer("UIModel");
+            RoleSelfShadowMapCamera roleShadow = new GameObject("role shadow", typeof(Camera)).AddComponent<RoleSelfShadowMapCamera>();
+            Camera roleCam = roleShadow.GetComponent<Camera>();
+            Assert.Equal(RenderTextureFormat.Depth, roleCam.targetTexture.format);
+            roleShadow.cullingMask = LayerMask.GetMask("UIModel");
+            roleShadow.followTarget = role;
+            roleShadow.CollectRenderer();
+            roleShadow.shadowOn = true;
+            PlayerLoop.RunFrames(2, 0.1f);
+            Assert.True(roleCam.enabled);
+            Assert.All(combined.sharedMaterials, m => Assert.True(m.IsKeywordEnabled("USE_ROLE_SHADOW_MAP")));
+            Assert.Same(roleCam.targetTexture, combined.sharedMaterial.GetTexture("_RoleShadowTexture"));
+
+            avtar.AddExtraMat("glow");
+            Assert.True(PlayerLoop.RunUntil(() => combined.sharedMaterials[1].shader.name == "GameX/Glow", 5f));
+            Assert.Equal(3100, combined.sharedMaterials[1].renderQueue);
         }
 
         /// <summary>A profile with the given effects ("Type intensity"), each enabled.</summary>
@@ -325,22 +341,6 @@ namespace Program.Tests
             Assert.True(Shader.IsKeywordEnabled("USE_SCENE_SHADOW_MAP"));
             Assert.Equal(LayerMask.GetMask("Hero"), sceneCam.cullingMask);
             Assert.Equal(light.transform.rotation, sceneShadow.transform.rotation);
-
-            GameObject model = Part("model", "hip");
-            model.layer = LayerMask.NameToLayer("UIModel");
-            Shader.Find("GameX/Hero").m_Tags["RoleShadow"] = "Role";
-            RoleSelfShadowMapCamera roleShadow = new GameObject("role shadow", typeof(Camera)).AddComponent<RoleSelfShadowMapCamera>();
-            Camera roleCam = roleShadow.GetComponent<Camera>();
-            Assert.Equal(RenderTextureFormat.Depth, roleCam.targetTexture.format);
-            roleShadow.cullingMask = LayerMask.GetMask("UIModel");
-            roleShadow.followTarget = model;
-            roleShadow.CollectRenderer();
-            roleShadow.shadowOn = true;
-            PlayerLoop.RunFrames(2, 0.1f);
-            Assert.True(roleCam.enabled);
-            Material modelMat = model.GetComponent<Renderer>().sharedMaterial;
-            Assert.True(modelMat.IsKeywordEnabled("USE_ROLE_SHADOW_MAP"));
-            Assert.Same(roleCam.targetTexture, modelMat.GetTexture("_RoleShadowTexture"));
 
             GameObject main = new GameObject("main", typeof(Camera));
             CustomBloom customBloom = main.AddComponent<CustomBloom>();
