@@ -232,5 +232,25 @@ namespace Program.Tests
             Assert.Equal("1", after["param1"]);
             Assert.Equal("ixdevik", after["platform_tag"]);
         }
+
+        [Fact]
+        public void TheExitPanelOpensAgainAfterCancel()
+        {
+            // The asset manager keeps, for the process, the bundles it found in the cache folder; each test has its own.
+            ((List<string>)typeof(Core.AssetMgr).GetField("_localFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Core.AssetMgr.instance)).Clear();
+            Boot(m_Server.Url);
+            Settle();
+            for (int i = 0; i < 2; i++)
+            {
+                SDKHelper.instance.GetExitPanel();
+                Assert.True(PlayerLoop.RunUntil(() => SDKHelper.exitPanel != null));
+                GameObject panel = SDKHelper.exitPanel;
+                PlayerLoop.RunFrame(1f / 60f);
+                UICamera.Notify(panel.transform.Find("trsContent/btn_cancel").gameObject, "OnClick", null);
+                PlayerLoop.RunFrame(1f / 60f);
+                Assert.True(panel == null);
+                Assert.False(SDKHelper.showExitPanel);
+            }
+        }
     }
 }
