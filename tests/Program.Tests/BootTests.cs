@@ -313,7 +313,8 @@ namespace Program.Tests
 
                 TcpGameClientForLua client = new TcpGameClientForLua();
                 client.Connect("127.0.0.1", game.Port);
-                Assert.True(PlayerLoop.RunUntil(client.GetIsConnectSuccess));
+                // The status reaches Lua once the client is fully connected (its receive thread started).
+                Assert.True(RunUntilLogged("Lua: game status"));
                 Assert.Equal(VersionMgr.UpdateState.done, VersionMgr.instance.state);
 
                 int asked = 0;
@@ -330,7 +331,7 @@ namespace Program.Tests
                 Assert.Equal(1, Count("Lua: quit"));
                 Assert.False(client.GetIsConnectSuccess());
                 Assert.Equal(1, asked);
-                Assert.True(VersionMgr.UpdateState.none == VersionMgr.instance.state, string.Join("\n", m_Log));
+                Assert.Equal(VersionMgr.UpdateState.none, VersionMgr.instance.state);
             }
             finally
             {

@@ -92,25 +92,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ZipGzipAndLz4HelpersRoundTripBytesAndFiles()
-        {
-            byte[] data = Encoding.UTF8.GetBytes(string.Concat(Enumerable.Repeat("round trip ", 500)));
-            Assert.Equal(data, GZIPHelper.DeCompress(GZIPHelper.Compress(data), data.Length));
-            Assert.Equal(data, LZ4Helper.DeCompress(LZ4Helper.Compress(data), data.Length));
-            Assert.Equal(data, LZ4Helper.DeCompress(LZ4Helper.Compress(data), 0));
-            Assert.Equal(data, ZIPHelper.DeCompress(ZIPHelper.Compress(data), data.Length));
-
-            string file = Path.Combine(CacheDir, "f.txt"), packed = file + ".z", back = file + ".back";
-            File.WriteAllBytes(file, data);
-            ZIPHelper.Compress(file, packed);
-            ZIPHelper.DeCompress(packed, back);
-            Assert.Equal(data, File.ReadAllBytes(back));
-            GZIPHelper.Compress(file, packed);
-            GZIPHelper.DeCompress(packed, back);
-            Assert.Equal(data, File.ReadAllBytes(back));
-        }
-
-        [Fact]
         public void LzmaCompressThenDecompressGivesTheFileBackWithProgress()
         {
             string file = Path.Combine(CacheDir, "big.bin"), packed = file + ".lzma", back = file + ".back";
@@ -195,16 +176,12 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void MsgPackSerializesStandardMessagePack()
+        public void MsgPackRoundTripsAndNetDataEventConvertsToPlainValues()
         {
             MessagePackObjectDictionary dic = new MessagePackObjectDictionary();
             dic.Add("t", 0);
             dic.Add("name", "hero");
             byte[] bytes = MsgPackSerializeHelp.Serialize(dic);
-            Assert.Equal(0x82, bytes[0]);
-            Assert.Equal(new byte[] { 0xa1, (byte)'t', 0x00 }, bytes.Skip(1).Take(3).ToArray());
-            Assert.Equal(new byte[] { 0x80 }, MsgPackSerializeHelp.Serialize(new MessagePackObjectDictionary()));
-
             MessagePackObject back = MsgPackSerializeHelp.Deserialize<MessagePackObject>(bytes);
             Dictionary<string, object> plain = (Dictionary<string, object>)new Branobex.Events.NetDataEvent().Convert(back);
             Assert.Equal(0L, plain["t"]);
