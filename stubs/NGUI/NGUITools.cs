@@ -73,17 +73,6 @@ public static class NGUITools
         return null;
     }
 
-    public static GameObject AddChild(GameObject parent)
-    {
-        GameObject go = new GameObject();
-        if (parent != null)
-        {
-            go.transform.SetParent(parent.transform, false);
-            go.layer = parent.layer;
-        }
-        return go;
-    }
-
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
         GameObject go = Object.Instantiate(prefab);
@@ -190,25 +179,6 @@ public static class NGUIMath
         return offset;
     }
 
-    /// <summary>World-space bounds of the widgets under trans.</summary>
-    public static Bounds CalculateAbsoluteWidgetBounds(Transform trans)
-    {
-        UIWidget[] widgets = trans.GetComponentsInChildren<UIWidget>();
-        if (widgets.Length == 0)
-        {
-            return new Bounds(trans.position, Vector3.zero);
-        }
-        Bounds b = new Bounds(widgets[0].worldCorners[0], Vector3.zero);
-        foreach (UIWidget w in widgets)
-        {
-            foreach (Vector3 c in w.worldCorners)
-            {
-                b.Encapsulate(c);
-            }
-        }
-        return b;
-    }
-
     public static Bounds CalculateRelativeWidgetBounds(Transform trans)
     {
         return CalculateRelativeWidgetBounds(trans, trans, false);
@@ -308,12 +278,6 @@ public class BetterList<T> : IEnumerable<T>
 
     public delegate int CompareFunc(T left, T right);
 
-    public T this[int i]
-    {
-        get { return buffer[i]; }
-        set { buffer[i] = value; }
-    }
-
     public IEnumerator<T> GetEnumerator()
     {
         for (int i = 0; i < size; i++)
@@ -334,16 +298,6 @@ public class BetterList<T> : IEnumerable<T>
             Array.Resize(ref buffer, buffer == null ? 32 : Math.Max(buffer.Length << 1, 32));
         }
         buffer[size++] = item;
-    }
-
-    public void Insert(int index, T item)
-    {
-        Add(item);
-        if (index >= 0 && index < size - 1)
-        {
-            Array.Copy(buffer, index, buffer, index + 1, size - 1 - index);
-            buffer[index] = item;
-        }
     }
 
     public int IndexOf(T item)
@@ -380,12 +334,6 @@ public class BetterList<T> : IEnumerable<T>
     public void Clear()
     {
         size = 0;
-    }
-
-    public void Release()
-    {
-        size = 0;
-        buffer = null;
     }
 
     public T[] ToArray()
@@ -483,11 +431,6 @@ public class EventDelegate
             }
             i++;
         }
-    }
-
-    public static bool IsValid(List<EventDelegate> list)
-    {
-        return list != null && list.Exists(d => d != null && d.isValid);
     }
 
     public static EventDelegate Set(List<EventDelegate> list, Callback callback)

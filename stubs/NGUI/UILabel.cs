@@ -174,24 +174,11 @@ public class UILabel : UIWidget
     public int fontSize { get { return mFontSize; } set { if (mFontSize != value) { mFontSize = value; ProcessText(); MarkAsChanged(); } } }
     public int spacingX { get { return mSpacingX; } set { if (mSpacingX != value) { mSpacingX = value; ProcessText(); MarkAsChanged(); } } }
     public int spacingY { get { return mSpacingY; } set { if (mSpacingY != value) { mSpacingY = value; ProcessText(); MarkAsChanged(); } } }
-    public Overflow overflowMethod { get { return mOverflow; } set { if (mOverflow != value) { mOverflow = value; ProcessText(); MarkAsChanged(); } } }
-    public bool supportEncoding { get { return mEncoding; } set { mEncoding = value; ProcessText(); } }
-    public int maxLineCount { get { return mMaxLineCount; } set { mMaxLineCount = value; ProcessText(); } }
-    public UIFont bitmapFont { get { return mFont; } set { mFont = value; MarkAsChanged(); } }
 
     public override Material material
     {
         get { return mMat; }
         set { if (mMat != value) { RemoveFromPanel(); mMat = value; CreatePanel(); MarkAsChanged(); } }
-    }
-
-    public Vector2 printedSize
-    {
-        get
-        {
-            ProcessText();
-            return mCalculatedSize;
-        }
     }
 
     /// <summary>Sets NGUIText's layout values from this label.</summary>
@@ -233,12 +220,5 @@ public class UILabel : UIWidget
             verts[i] = new Vector3(verts[i].x + fx, verts[i].y + fy, verts[i].z);
         }
         return new Vector2(fx, fy);
-    }
-
-    public override void MakePixelPerfect()
-    {
-        base.MakePixelPerfect();
-        Vector2 size = printedSize;
-        SetDimensions(Mathf.Max(2, Mathf.CeilToInt(size.x)), Mathf.Max(2, Mathf.CeilToInt(size.y)));
     }
 }

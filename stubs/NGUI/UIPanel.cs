@@ -22,7 +22,6 @@ public class UIPanel : UIRect
 
     public OnGeometryUpdated onGeometryUpdated;
     public OnClippingMoved onClipMove;
-    public OnCreateMaterial onCreateMaterial;
 
     public RenderQueue renderQueue = RenderQueue.Automatic;
     public int startingRenderQueue = 3000;
@@ -31,23 +30,15 @@ public class UIPanel : UIRect
     [NonSerialized] public List<UIWidget> widgets = new List<UIWidget>();
     [NonSerialized] public List<UIDrawCall> drawCalls = new List<UIDrawCall>();
 
-    [SerializeField] float mAlpha = 1f;
     [SerializeField] UIDrawCall.Clipping mClipping = UIDrawCall.Clipping.None;
     [SerializeField] Vector4 mClipRange = new Vector4(0f, 0f, 300f, 200f);
     [SerializeField] Vector2 mClipSoftness = new Vector2(4f, 4f);
     [SerializeField] Vector2 mClipOffset = Vector2.zero;
     [SerializeField] int mDepth = 0;
-    [SerializeField] int mSortingOrder = 0;
 
     /// <summary>The fork's effect anchors, whose render queues follow this panel's draw calls.</summary>
     readonly List<EffectUIDepthAnchor> mEffectDepths = new List<EffectUIDepthAnchor>();
     bool mRebuild = true;
-
-    public override float alpha
-    {
-        get { return mAlpha; }
-        set { mAlpha = Mathf.Clamp01(value); SetDirty(); }
-    }
 
     public int depth
     {
@@ -62,19 +53,11 @@ public class UIPanel : UIRect
         }
     }
 
-    public int sortingOrder
-    {
-        get { return mSortingOrder; }
-        set { mSortingOrder = value; }
-    }
-
     public UIDrawCall.Clipping clipping
     {
         get { return mClipping; }
         set { mClipping = value; }
     }
-
-    public bool hasClipping { get { return mClipping == UIDrawCall.Clipping.SoftClip || mClipping == UIDrawCall.Clipping.TextureMask; } }
 
     /// <summary>Centre x, y and size z, w of the clip region before the offset.</summary>
     public Vector4 baseClipRegion
@@ -120,9 +103,6 @@ public class UIPanel : UIRect
         set { mClipSoftness = value; }
     }
 
-    public float width { get { return GetViewSize().x; } }
-    public float height { get { return GetViewSize().y; } }
-
     /// <summary>The clip region with its offset; without clipping, the screen around the panel.</summary>
     public Vector4 finalClipRegion
     {
@@ -152,7 +132,7 @@ public class UIPanel : UIRect
         return size;
     }
 
-    public override Vector3[] localCorners
+    public Vector3[] localCorners
     {
         get
         {
@@ -190,11 +170,6 @@ public class UIPanel : UIRect
         return NGUIMath.ConstrainRect(min, max, minArea, maxArea);
     }
 
-    public static UIPanel Find(Transform trans)
-    {
-        return NGUITools.FindInParents<UIPanel>(trans);
-    }
-
     public static int CompareFunc(UIPanel a, UIPanel b)
     {
         if (a == b) return 0;
@@ -230,11 +205,6 @@ public class UIPanel : UIRect
     }
 
     public void SetDirty()
-    {
-        mRebuild = true;
-    }
-
-    public void Refresh()
     {
         mRebuild = true;
     }
@@ -386,7 +356,6 @@ public class UIRoot : MonoBehaviour
     public int maximumHeight = 1536;
     public bool fitWidth = false;
     public bool fitHeight = true;
-    public bool shrinkPortraitUI = false;
 
     public Scaling activeScaling
     {
@@ -431,12 +400,6 @@ public class UIRoot : MonoBehaviour
     {
         height = Mathf.Max(2, height);
         return (float)activeHeight / height;
-    }
-
-    public static float GetPixelSizeAdjustment(GameObject go)
-    {
-        UIRoot root = NGUITools.FindInParents<UIRoot>(go);
-        return root != null ? root.pixelSizeAdjustment : 1f;
     }
 
     /// <summary>Sends the message to every object under each root.</summary>

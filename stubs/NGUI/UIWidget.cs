@@ -51,8 +51,6 @@ public abstract class UIRect : MonoBehaviour
     public GameObject cachedGameObject { get { return gameObject; } }
     public Transform cachedTransform { get { return transform; } }
 
-    public abstract float alpha { get; set; }
-    public abstract Vector3[] localCorners { get; }
     public abstract Vector3[] worldCorners { get; }
 
     public bool isAnchored
@@ -175,8 +173,6 @@ public class UIWidget : UIRect
     [SerializeField] protected int mDepth = 0;
 
     public OnDimensionsChanged onChange;
-    public OnPostFillCallback onPostFill;
-    public HitCheck hitCheck;
 
     /// <summary>The panel that holds the widget: the nearest UIPanel above it.</summary>
     [NonSerialized] public UIPanel panel;
@@ -197,7 +193,7 @@ public class UIWidget : UIRect
         }
     }
 
-    public override float alpha
+    public float alpha
     {
         get { return mColor.a; }
         set
@@ -254,8 +250,6 @@ public class UIWidget : UIRect
         set { SetDimensions(mWidth, value); }
     }
 
-    public Vector2 localSize { get { return new Vector2(mWidth, mHeight); } }
-
     public void SetDimensions(int w, int h)
     {
         if (mWidth != w || mHeight != h)
@@ -282,12 +276,6 @@ public class UIWidget : UIRect
         set { throw new NotImplementedException(GetType() + " has no mainTexture setter"); }
     }
 
-    public virtual Shader shader
-    {
-        get { Material mat = material; return mat != null ? mat.shader : null; }
-        set { throw new NotImplementedException(GetType() + " has no shader setter"); }
-    }
-
     /// <summary>Left, bottom, right, top in local space.</summary>
     public virtual Vector4 drawingDimensions
     {
@@ -300,7 +288,7 @@ public class UIWidget : UIRect
     }
 
     /// <summary>Bottom-left, top-left, top-right, bottom-right.</summary>
-    public override Vector3[] localCorners
+    public Vector3[] localCorners
     {
         get
         {
@@ -329,12 +317,6 @@ public class UIWidget : UIRect
         {
             panel.SetDirty();
         }
-    }
-
-    public virtual void MakePixelPerfect()
-    {
-        Vector3 pos = transform.localPosition;
-        transform.localPosition = new Vector3(Mathf.Round(pos.x), Mathf.Round(pos.y), Mathf.Round(pos.z));
     }
 
     /// <summary>Finds the panel above the widget and joins it.</summary>
@@ -417,19 +399,11 @@ public class UIWidget : UIRect
 public abstract class UIBasicSprite : UIWidget
 {
     public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
-    public enum FillDirection { Horizontal, Vertical, Radial90, Radial180, Radial360 }
-    public enum Flip { Nothing, Horizontally, Vertically, Both }
 
     [SerializeField] protected Type mType = Type.Simple;
-    [SerializeField] protected FillDirection mFillDirection = FillDirection.Radial360;
     [SerializeField] [Range(0f, 1f)] protected float mFillAmount = 1.0f;
-    [SerializeField] protected bool mInvert = false;
-    [SerializeField] protected Flip mFlip = Flip.Nothing;
 
     public virtual Type type { get { return mType; } set { if (mType != value) { mType = value; MarkAsChanged(); } } }
-    public Flip flip { get { return mFlip; } set { if (mFlip != value) { mFlip = value; MarkAsChanged(); } } }
-    public FillDirection fillDirection { get { return mFillDirection; } set { if (mFillDirection != value) { mFillDirection = value; MarkAsChanged(); } } }
-    public bool invert { get { return mInvert; } set { if (mInvert != value) { mInvert = value; MarkAsChanged(); } } }
 
     public float fillAmount
     {
@@ -477,8 +451,6 @@ public class UISprite : UIBasicSprite
         }
     }
 
-    public bool isValid { get { return GetAtlasSprite() != null; } }
-
     public UISpriteData GetAtlasSprite()
     {
         INGUIAtlas a = atlas;
@@ -490,17 +462,6 @@ public class UISprite : UIBasicSprite
         get { INGUIAtlas a = atlas; return a != null ? a.spriteMaterial : null; }
         set { throw new NotImplementedException("UISprite takes its material from the atlas"); }
     }
-
-    /// <summary>Sizes the sprite to its atlas rectangle plus paddings.</summary>
-    public override void MakePixelPerfect()
-    {
-        base.MakePixelPerfect();
-        UISpriteData sp = GetAtlasSprite();
-        if (sp != null && (mType == Type.Simple || mType == Type.Filled))
-        {
-            SetDimensions(sp.width + sp.paddingLeft + sp.paddingRight, sp.height + sp.paddingTop + sp.paddingBottom);
-        }
-    }
 }
 
 public class UITexture : UIBasicSprite
@@ -508,7 +469,6 @@ public class UITexture : UIBasicSprite
     [SerializeField] Rect mRect = new Rect(0f, 0f, 1f, 1f);
     [SerializeField] Texture mTexture;
     [SerializeField] Material mMat;
-    [SerializeField] Shader mShader;
 
     public override Texture mainTexture
     {
@@ -540,12 +500,6 @@ public class UITexture : UIBasicSprite
         }
     }
 
-    public override Shader shader
-    {
-        get { return mMat != null ? mMat.shader : mShader; }
-        set { mShader = value; MarkAsChanged(); }
-    }
-
     public Rect uvRect
     {
         get { return mRect; }
@@ -558,46 +512,14 @@ public class UITexture : UIBasicSprite
             }
         }
     }
-
-    /// <summary>Sizes the widget to the texture's pixels.</summary>
-    public override void MakePixelPerfect()
-    {
-        base.MakePixelPerfect();
-        Texture tex = mainTexture;
-        if (tex != null && mType == Type.Simple)
-        {
-            SetDimensions(Mathf.RoundToInt(tex.width * mRect.width), Mathf.RoundToInt(tex.height * mRect.height));
-        }
-    }
 }
 
 [Serializable]
 public class UISpriteData
 {
     public string name = "Sprite";
-    public int x = 0;
-    public int y = 0;
     public int width = 0;
     public int height = 0;
-    public int borderLeft = 0;
-    public int borderRight = 0;
-    public int borderTop = 0;
-    public int borderBottom = 0;
-    public int paddingLeft = 0;
-    public int paddingRight = 0;
-    public int paddingTop = 0;
-    public int paddingBottom = 0;
-
-    public bool hasBorder { get { return (borderLeft | borderRight | borderTop | borderBottom) != 0; } }
-    public bool hasPadding { get { return (paddingLeft | paddingRight | paddingTop | paddingBottom) != 0; } }
-
-    public void SetRect(int x, int y, int width, int height)
-    {
-        this.x = x;
-        this.y = y;
-        this.width = width;
-        this.height = height;
-    }
 }
 
 /// <summary>A sprite sheet: a material (with its texture) and the named rectangles on it.</summary>
@@ -771,9 +693,6 @@ public class UIDrawCall : MonoBehaviour
 
     public delegate void OnRenderCallback(Material mat);
     public delegate void OnCreateDrawCall(UIDrawCall dc, MeshFilter filter, MeshRenderer ren);
-
-    public OnRenderCallback onRender;
-    public OnCreateDrawCall onCreateDrawCall;
 
     [NonSerialized] public UIPanel manager;
     [NonSerialized] public Material baseMaterial;

@@ -68,7 +68,6 @@ namespace UnityEngine.Rendering.PostProcessing
         public T value;
 
         public ParameterOverride() : this(default(T), false) { }
-        public ParameterOverride(T value) : this(value, false) { }
 
         public ParameterOverride(T value, bool overrideState)
         {
@@ -78,7 +77,6 @@ namespace UnityEngine.Rendering.PostProcessing
 
         /// <summary>Blends from..to by t; a value that cannot be blended switches as soon as t is above 0.</summary>
         public virtual void Interp(T from, T to, float t) { value = t > 0f ? to : from; }
-        public void Override(T x) { overrideState = true; value = x; }
 
         internal override void InterpFrom(ParameterOverride to, float t) { Interp(value, ((ParameterOverride<T>)to).value, t); }
         internal override void CopyFrom(ParameterOverride other) { value = ((ParameterOverride<T>)other).value; }
@@ -93,12 +91,6 @@ namespace UnityEngine.Rendering.PostProcessing
     }
 
     [Serializable]
-    public sealed class IntParameter : ParameterOverride<int>
-    {
-        public override void Interp(int from, int to, float t) { value = (int)(from + (to - from) * t); }
-    }
-
-    [Serializable]
     public sealed class BoolParameter : ParameterOverride<bool>
     {
     }
@@ -107,25 +99,6 @@ namespace UnityEngine.Rendering.PostProcessing
     public sealed class ColorParameter : ParameterOverride<Color>
     {
         public override void Interp(Color from, Color to, float t) { value = Color.Lerp(from, to, t); }
-        public static implicit operator Vector4(ColorParameter prop) { return prop.value; }
-    }
-
-    [Serializable]
-    public sealed class Vector2Parameter : ParameterOverride<Vector2>
-    {
-        public override void Interp(Vector2 from, Vector2 to, float t) { value = from + (to - from) * t; }
-    }
-
-    [Serializable]
-    public sealed class Vector3Parameter : ParameterOverride<Vector3>
-    {
-        public override void Interp(Vector3 from, Vector3 to, float t) { value = from + (to - from) * t; }
-    }
-
-    [Serializable]
-    public sealed class Vector4Parameter : ParameterOverride<Vector4>
-    {
-        public override void Interp(Vector4 from, Vector4 to, float t) { value = from + (to - from) * t; }
     }
 
     [Serializable]
@@ -250,31 +223,7 @@ namespace UnityEngine.Rendering.PostProcessing
     {
         public List<PostProcessEffectSettings> settings = new List<PostProcessEffectSettings>();
 
-        public T AddSettings<T>() where T : PostProcessEffectSettings, new()
-        {
-            return (T)AddSettings(new T());
-        }
-
-        public PostProcessEffectSettings AddSettings(PostProcessEffectSettings effect)
-        {
-            if (HasSettings(effect.GetType()))
-            {
-                throw new InvalidOperationException("An effect of this type already exists in the stack");
-            }
-            effect.name = effect.GetType().Name;
-            settings.Add(effect);
-            return effect;
-        }
-
-        public bool HasSettings<T>() where T : PostProcessEffectSettings { return HasSettings(typeof(T)); }
-        public bool HasSettings(Type type) { return settings.Exists(s => s != null && s.GetType() == type); }
         public T GetSetting<T>() where T : PostProcessEffectSettings { return (T)settings.Find(s => s is T); }
-
-        public bool TryGetSettings<T>(out T outSetting) where T : PostProcessEffectSettings
-        {
-            outSetting = GetSetting<T>();
-            return outSetting != null;
-        }
     }
 
     /// <summary>The package's shader and texture list. In the package a ScriptableObject.</summary>
@@ -353,7 +302,6 @@ namespace UnityEngine.Rendering.PostProcessing
         public virtual void Init() { }
         public virtual DepthTextureMode GetCameraFlags() { return DepthTextureMode.None; }
         public virtual void ResetHistory() { }
-        public virtual void Release() { ResetHistory(); }
         public abstract void Render(PostProcessRenderContext context);
     }
 

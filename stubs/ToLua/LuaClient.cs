@@ -20,11 +20,6 @@ public class LuaClient : MonoBehaviour
         return Instance.luaState;
     }
 
-    public LuaLooper GetLooper()
-    {
-        return loop;
-    }
-
     protected virtual LuaFileUtils InitLoader()
     {
         return LuaFileUtils.Instance;

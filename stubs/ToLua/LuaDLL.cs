@@ -25,18 +25,6 @@ namespace LuaInterface
     [StructLayout(LayoutKind.Sequential)]
     public struct Lua_Debug
     {
-        public int eventcode;
-        public IntPtr name;
-        public IntPtr namewhat;
-        public IntPtr what;
-        public IntPtr source;
-        public int currentline;
-        public int nups;
-        public int linedefined;
-        public int lastlinedefined;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 60)]
-        public byte[] short_src;
-        public int i_ci;
     }
 
     public class LuaDLL
@@ -45,7 +33,6 @@ namespace LuaInterface
         public const int LUA_REGISTRYINDEX = -10000;
         public const int LUA_GLOBALSINDEX = -10002;
         public const int LUA_MULTRET = -1;
-        public const int LUA_GCCOLLECT = 2;
         // The mark a C# function leaves under its error message; it is a light userdata no Lua code can make.
         internal static readonly IntPtr ErrorMark = (IntPtr)0x7e4a11;
 
@@ -86,8 +73,6 @@ namespace LuaInterface
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern IntPtr lua_topointer(IntPtr L, int idx);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_rawequal(IntPtr L, int idx1, int idx2);
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void lua_pushnil(IntPtr L);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void lua_pushnumber(IntPtr L, double number);
@@ -112,15 +97,11 @@ namespace LuaInterface
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern IntPtr lua_newuserdata(IntPtr L, IntPtr size);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_getmetatable(IntPtr L, int idx);
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern int lua_setmetatable(IntPtr L, int idx);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern int lua_next(IntPtr L, int idx);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern int lua_pcall(IntPtr L, int nArgs, int nResults, int errfunc);
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int lua_gc(IntPtr L, int what, int data);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern int luaL_loadbuffer(IntPtr L, byte[] buff, IntPtr size, string name);
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]

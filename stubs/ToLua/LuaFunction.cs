@@ -36,11 +36,6 @@ namespace LuaInterface
             return luaState;
         }
 
-        public void AddRef()
-        {
-            ++count;
-        }
-
         public virtual void Dispose()
         {
             if (--count > 0)
@@ -199,25 +194,6 @@ namespace LuaInterface
         {
             BeginPCall();
             Push(arg1);
-            PCall();
-            EndPCall();
-        }
-
-        public void Call<T1, T2>(T1 arg1, T2 arg2)
-        {
-            BeginPCall();
-            Push(arg1);
-            Push(arg2);
-            PCall();
-            EndPCall();
-        }
-
-        public void Call<T1, T2, T3>(T1 arg1, T2 arg2, T3 arg3)
-        {
-            BeginPCall();
-            Push(arg1);
-            Push(arg2);
-            Push(arg3);
             PCall();
             EndPCall();
         }

@@ -146,16 +146,6 @@ return mk, class, getpath, setpath, debug.traceback, { __index = mk(objindex), _
             Run(buffer, "@" + fileName);
         }
 
-        public void Require(string fileName)
-        {
-            int top = LuaDLL.lua_gettop(L);
-            LuaDLL.lua_pushstring(L, "require");
-            LuaDLL.lua_rawget(L, LuaDLL.LUA_GLOBALSINDEX);
-            LuaDLL.lua_pushstring(L, fileName);
-            Call(1, 0);
-            LuaDLL.lua_settop(L, top);
-        }
-
         public LuaFunction GetFunction(string name)
         {
             return PushPath(name) == LuaTypes.LUA_TFUNCTION ? new LuaFunction(LuaDLL.luaL_ref(L, LuaDLL.LUA_REGISTRYINDEX), this) : PopNull<LuaFunction>();
@@ -181,20 +171,6 @@ return mk, class, getpath, setpath, debug.traceback, { __index = mk(objindex), _
                 LuaDLL.lua_pushstring(L, name);
                 ToLua.Push(L, value);
                 Call(2, 0);
-            }
-        }
-
-        public void Collect()
-        {
-            LuaDLL.lua_gc(L, LuaDLL.LUA_GCCOLLECT, 0);
-        }
-
-        public void CheckTop()
-        {
-            int n = LuaDLL.lua_gettop(L);
-            if (n != 0)
-            {
-                Debugger.LogWarning("Lua stack top is " + n);
             }
         }
 

@@ -563,11 +563,6 @@ namespace LuaInterface
             return CheckTypes<T1, T2>(L, pos) && TypeTraits<T3>.Check(L, pos + 2);
         }
 
-        public static bool CheckTypes<T1, T2, T3, T4>(IntPtr L, int pos)
-        {
-            return CheckTypes<T1, T2, T3>(L, pos) && TypeTraits<T4>.Check(L, pos + 3);
-        }
-
         public static bool CheckParamsType<T>(IntPtr L, int begin, int count)
         {
             for (int i = 0; i < count; i++)
@@ -651,7 +646,6 @@ namespace LuaInterface
     {
         public static Action<IntPtr, T> Push = (L, value) => ToLua.Push(L, value);
         public static Func<IntPtr, int, T> Check = (L, pos) => (T)ToLua.CheckValue(L, pos, typeof(T));
-        public static Func<IntPtr, int, T> To = (L, pos) => Check(L, pos);
     }
 
     public static class DelegateTraits<T>

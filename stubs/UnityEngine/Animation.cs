@@ -23,14 +23,6 @@ namespace UnityEngine
         PlayNow = 4
     }
 
-    public enum AnimatorCullingMode
-    {
-        AlwaysAnimate = 0,
-        CullUpdateTransforms = 1,
-        CullCompletely = 2,
-        BasedOnRenderers = 1
-    }
-
     [Serializable]
     public struct Keyframe
     {
@@ -82,8 +74,6 @@ namespace UnityEngine
                 m_Keys.Sort((a, b) => a.time.CompareTo(b.time));
             }
         }
-
-        public int length { get { return m_Keys.Count; } }
 
         /// <summary>Inserts the key in time order; returns its index, or -1 when a key already has that time.</summary>
         public int AddKey(Keyframe key)
@@ -161,8 +151,6 @@ namespace UnityEngine
     {
         internal readonly List<AnimationClip> m_Clips = new List<AnimationClip>();
 
-        public virtual AnimationClip[] animationClips { get { return m_Clips.ToArray(); } }
-
         /// <summary>The clip that plays for the state of that name, or null when there is no such state.</summary>
         internal virtual AnimationClip ClipOfState(string state)
         {
@@ -208,22 +196,6 @@ namespace UnityEngine
             }
         }
 
-        public override AnimationClip[] animationClips
-        {
-            get
-            {
-                List<AnimationClip> result = new List<AnimationClip>();
-                if (runtimeAnimatorController != null)
-                {
-                    foreach (AnimationClip c in runtimeAnimatorController.animationClips)
-                    {
-                        result.Add(c != null ? this[c.name] : null);
-                    }
-                }
-                return result.ToArray();
-            }
-        }
-
         internal override AnimationClip ClipOfState(string state)
         {
             return runtimeAnimatorController != null && runtimeAnimatorController.ClipOfState(state) != null ? this[state] : null;
@@ -239,8 +211,6 @@ namespace UnityEngine
 
         public bool IsName(string name) { return m_Name != null && (m_Name == name || "Base Layer." + m_Name == name); }
         public float normalizedTime { get { return m_NormalizedTime; } }
-        public float length { get { return m_Length; } }
-        public float speed { get { return m_Speed; } }
     }
 
     public class Animator : Behaviour
@@ -251,7 +221,6 @@ namespace UnityEngine
         float m_Speed = 1f;
 
         [field: SerializeField] public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        [field: SerializeField] public AnimatorCullingMode cullingMode { get; set; }
 
         public float speed
         {

@@ -15,11 +15,7 @@ namespace UnityEngine
         public static float deltaTime { get; private set; }
         public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
-        public static float timeSinceLevelLoad { get { return time - s_LevelLoadTime; } }
-        public static float smoothDeltaTime { get { return deltaTime; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime { get { return time; } }
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         public static float realtimeSinceStartup { get { return (float)s_Watch.Elapsed.TotalSeconds; } }
@@ -89,18 +85,6 @@ namespace UnityEngine
         Exception = 4
     }
 
-    public enum SystemLanguage
-    {
-        Chinese = 6,
-        English = 10,
-        Korean = 23,
-        Thai = 36,
-        Vietnamese = 39,
-        ChineseSimplified = 40,
-        ChineseTraditional = 41,
-        Unknown = 42
-    }
-
     public static class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
@@ -151,8 +135,6 @@ namespace UnityEngine
             internal set { s_PersistentDataPath = value; }
         }
 
-        public static string temporaryCachePath { get { return persistentDataPath + "/temp"; } }
-
         /// <summary>Points the player at its data folder and its writable folder, as a host does before the first frame.</summary>
         public static void SetPaths(string data, string persistent)
         {
@@ -170,16 +152,9 @@ namespace UnityEngine
         public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
         public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isFocused { get; internal set; } = true;
-        public static bool runInBackground { get; set; }
         public static string unityVersion { get { return "2020.3.48f1"; } }
-        public static string version { get; internal set; } = "1.0.0";
-        public static string identifier { get; internal set; } = "com.branobex.game";
-        public static string productName { get; internal set; } = "Program";
-        public static string companyName { get; internal set; } = "Branobex";
         public static int targetFrameRate { get; set; } = -1;
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static SystemLanguage systemLanguage { get { return SystemLanguage.ChineseSimplified; } }
         public static NetworkReachability internetReachability { get; internal set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
         /// <summary>The last address OpenURL was asked to open; a player without a browser only records it.</summary>
@@ -232,14 +207,6 @@ namespace UnityEngine
             }
         }
 
-        internal static void RaiseLowMemory()
-        {
-            if (lowMemory != null)
-            {
-                lowMemory();
-            }
-        }
-
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
             LogCallback threaded = logMessageReceivedThreaded;
@@ -259,27 +226,8 @@ namespace UnityEngine
     {
         public static int width { get; internal set; } = 1280;
         public static int height { get; internal set; } = 720;
-        public static float dpi { get { return 96f; } }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        public static bool fullScreen { get; set; }
         public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-
-        public static void SetResolution(int w, int h, bool fullscreen)
-        {
-            width = w;
-            height = h;
-            fullScreen = fullscreen;
-        }
-    }
-
-    public enum ScreenOrientation
-    {
-        Portrait = 1,
-        PortraitUpsideDown = 2,
-        LandscapeLeft = 3,
-        LandscapeRight = 4,
-        AutoRotation = 5
     }
 
     public static class SleepTimeout
@@ -291,15 +239,10 @@ namespace UnityEngine
     public static class SystemInfo
     {
         public static string deviceModel { get { return "PC"; } }
-        public static string deviceName { get { return Environment.MachineName; } }
         public static string deviceUniqueIdentifier { get { return Convert.ToHexStringLower(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName))); } }
         public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
         public static int systemMemorySize { get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024)); } }
-        public static int graphicsMemorySize { get { return 1024; } }
-        public static int processorCount { get { return Environment.ProcessorCount; } }
-        public static string processorType { get { return System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture.ToString(); } }
         public static bool supportsImageEffects { get { return true; } }
-        public static string graphicsDeviceName { get { return "Null Device"; } }
 
         public static bool SupportsRenderTextureFormat(RenderTextureFormat format)
         {

@@ -108,8 +108,6 @@ namespace UnityEngine
             set { m_Aspect = value; }
         }
 
-        public void ResetAspect() { m_Aspect = -1f; }
-
         Vector2 TargetSize
         {
             get
@@ -200,19 +198,6 @@ namespace UnityEngine
         {
             Rect p = pixelRect;
             return new Vector3((position.x - p.x) / p.width, (position.y - p.y) / p.height, position.z);
-        }
-
-        /// <summary>A ray from the near plane through the viewport point.</summary>
-        public Ray ViewportPointToRay(Vector3 position)
-        {
-            Vector3 from = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
-            Vector3 to = ViewportToWorldPoint(new Vector3(position.x, position.y, farClipPlane));
-            return new Ray(from, to - from);
-        }
-
-        public Ray ScreenPointToRay(Vector3 position)
-        {
-            return ViewportPointToRay(ScreenToViewportPoint(position));
         }
 
         /// <summary>Takes the other camera's settings, position, rotation and layer.</summary>

@@ -39,12 +39,6 @@ namespace UnityEngine
         public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
         public static implicit operator LayerMask(int intVal) { LayerMask m; m.m_Mask = intVal; return m; }
 
-        /// <summary>Names a layer, as the project's Tag Manager does in the editor.</summary>
-        public static void SetLayerName(int layer, string name)
-        {
-            s_Names[layer] = name;
-        }
-
         public static string LayerToName(int layer)
         {
             return layer >= 0 && layer < 32 ? s_Names[layer] ?? "" : "";

@@ -65,12 +65,6 @@ namespace UnityEngine
             if (value <= 0.04045f) { return value / 12.92f; }
             return Pow((value + 0.055f) / 1.055f, 2.4f);
         }
-
-        public static float LinearToGammaSpace(float value)
-        {
-            if (value <= 0.0031308f) { return value * 12.92f; }
-            return 1.055f * Pow(value, 1f / 2.4f) - 0.055f;
-        }
     }
 
     public static class Random

@@ -149,9 +149,6 @@ namespace UnityEngine
             }
         }
 
-        public void CombineMeshes(CombineInstance[] combine) { CombineMeshes(combine, true, true); }
-        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes) { CombineMeshes(combine, mergeSubMeshes, true); }
-
         /// <summary>
         /// Replaces this mesh's data by the instances' sub-meshes one after the other (moved by each
         /// instance's matrix when useMatrices), in one sub-mesh or one per instance. Bind poses are
@@ -255,37 +252,15 @@ namespace UnityEngine
                 m_Owned = false;
             }
         }
-
-        /// <summary>This filter's own copy of the shared mesh, made at the first use.</summary>
-        public Mesh mesh
-        {
-            get
-            {
-                if (m_Mesh != null && !m_Owned)
-                {
-                    m_Mesh = m_Mesh.Copy(m_Mesh.name + " Instance");
-                    m_Owned = true;
-                }
-                return m_Mesh;
-            }
-            set { sharedMesh = value; }
-        }
     }
 
     public class Renderer : Component
     {
         [SerializeField] Material[] m_Materials = new Material[0];
-        [SerializeField] bool m_Enabled = true;
         [SerializeField] Bounds m_LocalBounds;
         [SerializeField] bool m_HasLocalBounds;
         readonly MaterialPropertyBlock m_Block = new MaterialPropertyBlock();
         readonly HashSet<Material> m_Instances = new HashSet<Material>();
-
-        public bool enabled
-        {
-            get { return m_Enabled; }
-            set { m_Enabled = value; }
-        }
 
         [field: SerializeField] public ShadowCastingMode shadowCastingMode { get; set; } = ShadowCastingMode.On;
         [field: SerializeField] public bool receiveShadows { get; set; } = true;

@@ -1,8 +1,7 @@
 // Stand-in for the Unity engine's audio, immediate-mode GUI, input, gizmos, profiler, video and
 // uGUI types. Nothing plays, shows or is read from a device: audio sources keep their state, GUI
-// controls are never clicked, keys are up unless the host presses them (Input.SetKey).
+// controls are never clicked, keys are never pressed.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -58,15 +57,12 @@ namespace UnityEngine
         }
 
         public void Play() { m_StartedAt = Time.time; }
-        public void PlayDelayed(float delay) { m_StartedAt = Time.time + delay; }
 
         public void Pause()
         {
             m_PausedTime = time;
             m_StartedAt = -1f;
         }
-
-        public void UnPause() { m_StartedAt = Time.time - m_PausedTime / Rate; }
 
         public void Stop()
         {
@@ -75,23 +71,12 @@ namespace UnityEngine
         }
 
         public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
-    }
-
-    public enum TouchPhase
-    {
-        Began = 0,
-        Moved = 1,
-        Stationary = 2,
-        Ended = 3,
-        Canceled = 4
     }
 
     /// <summary>Plays nothing: keeps the pause switch and the master volume.</summary>
     public sealed class AudioListener : Behaviour
     {
         public static bool pause { get; set; }
-        public static float volume { get; set; } = 1f;
     }
 
     public enum KeyCode
@@ -105,44 +90,9 @@ namespace UnityEngine
 
     public static class Input
     {
-        static readonly Dictionary<KeyCode, int> s_Down = new Dictionary<KeyCode, int>();
-        static readonly Dictionary<KeyCode, int> s_Up = new Dictionary<KeyCode, int>();
-
         public static bool multiTouchEnabled { get; set; } = true;
-        public static Vector3 mousePosition { get; internal set; }
-        public static int touchCount { get { return 0; } }
 
-        /// <summary>Presses or releases a key, as the host's devices would, in the current frame.</summary>
-        internal static void SetKey(KeyCode key, bool down)
-        {
-            if (down && !s_Down.ContainsKey(key))
-            {
-                s_Down[key] = Time.frameCount;
-                s_Up.Remove(key);
-            }
-            else if (!down && s_Down.Remove(key))
-            {
-                s_Up[key] = Time.frameCount;
-            }
-        }
-
-        public static bool GetKey(KeyCode key) { return s_Down.ContainsKey(key); }
-
-        public static bool GetKeyDown(KeyCode key)
-        {
-            int frame;
-            return s_Down.TryGetValue(key, out frame) && frame == Time.frameCount;
-        }
-
-        public static bool GetKeyUp(KeyCode key)
-        {
-            int frame;
-            return s_Up.TryGetValue(key, out frame) && frame == Time.frameCount;
-        }
-
-        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
+        public static bool GetKeyDown(KeyCode key) { return false; }
     }
 
     public sealed class GUILayoutOption
@@ -173,19 +123,6 @@ namespace UnityEngine
         public RectOffset()
         {
         }
-
-        public RectOffset(int left, int right, int top, int bottom)
-        {
-            this.left = left;
-            this.right = right;
-            this.top = top;
-            this.bottom = bottom;
-        }
-
-        public int left { get; set; }
-        public int right { get; set; }
-        public int top { get; set; }
-        public int bottom { get; set; }
     }
 
     public static class Gizmos
@@ -235,14 +172,8 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.SocialPlatforms
 {
-    public interface ISocialPlatform
-    {
-    }
 }
 
 namespace UnityEngine.Playables
 {
-    public interface IPlayable
-    {
-    }
 }

@@ -45,10 +45,8 @@ namespace UnityEngine
             }
 
             public ParticleSystemCurveMode mode { get { return m_Mode; } set { m_Mode = value; } }
-            public float constant { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
             public float constantMin { get { return m_ConstantMin; } set { m_ConstantMin = value; } }
             public float constantMax { get { return m_ConstantMax; } set { m_ConstantMax = value; } }
-            public float curveMultiplier { get { return m_CurveMultiplier; } set { m_CurveMultiplier = value; } }
 
             /// <summary>The scalar a module's "...Multiplier" reads and writes: the constant, or the curve's multiplier.</summary>
             internal float multiplier
@@ -97,9 +95,7 @@ namespace UnityEngine
             public float duration { get { return m_System.m_Duration; } set { m_System.m_Duration = value; } }
             public bool loop { get { return m_System.m_Loop; } set { m_System.m_Loop = value; } }
             public ParticleSystemScalingMode scalingMode { get { return m_System.m_ScalingMode; } set { m_System.m_ScalingMode = value; } }
-            public MinMaxCurve startDelay { get { return m_System.m_StartDelay; } set { m_System.m_StartDelay = value; } }
             public float startDelayMultiplier { get { return m_System.m_StartDelay.multiplier; } set { m_System.m_StartDelay.multiplier = value; } }
-            public MinMaxCurve startLifetime { get { return m_System.m_StartLifetime; } set { m_System.m_StartLifetime = value; } }
             public float startLifetimeMultiplier { get { return m_System.m_StartLifetime.multiplier; } set { m_System.m_StartLifetime.multiplier = value; } }
             public bool startSize3D { get { return m_System.m_StartSize3D; } set { m_System.m_StartSize3D = value; } }
             public MinMaxCurve startSize { get { return m_System.m_StartSize[0]; } set { m_System.m_StartSize[0] = value; } }
@@ -119,7 +115,6 @@ namespace UnityEngine
             internal EmissionModule(ParticleSystem system) { m_System = system; }
 
             public bool enabled { get { return m_System.m_EmissionEnabled; } set { m_System.m_EmissionEnabled = value; } }
-            public MinMaxCurve rateOverTime { get { return m_System.m_RateOverTime; } set { m_System.m_RateOverTime = value; } }
             public float rateOverTimeMultiplier { get { return m_System.m_RateOverTime.multiplier; } set { m_System.m_RateOverTime.multiplier = value; } }
         }
 
@@ -267,8 +262,6 @@ namespace UnityEngine
             m_Particles.CopyTo(0, particles, 0, n);
             return n;
         }
-
-        public void SetParticles(Particle[] particles) { SetParticles(particles, particles.Length); }
 
         public void SetParticles(Particle[] particles, int size)
         {

@@ -136,9 +136,7 @@ namespace UnityEngine
         public static bool IsKeywordEnabled(string keyword) { return s_Keywords.Contains(keyword); }
 
         public static void SetGlobalFloat(int nameID, float value) { s_Globals.Set(nameID, value); }
-        public static float GetGlobalFloat(int nameID) { return s_Globals.Get(nameID, 0f); }
         public static void SetGlobalMatrix(int nameID, Matrix4x4 value) { s_Globals.Set(nameID, value); }
-        public static Matrix4x4 GetGlobalMatrix(int nameID) { return s_Globals.Get(nameID, Matrix4x4.identity); }
         public static void SetGlobalTexture(int nameID, Texture value) { s_Globals.Set(nameID, value); }
         public static Texture GetGlobalTexture(int nameID) { return s_Globals.Get<Texture>(nameID, null); }
     }
@@ -177,12 +175,6 @@ namespace UnityEngine
             set { m_RenderQueue = value; }
         }
 
-        public Color color
-        {
-            get { return GetColor("_Color"); }
-            set { SetColor("_Color", value); }
-        }
-
         public Texture mainTexture
         {
             get { return GetTexture("_MainTex"); }
@@ -193,12 +185,6 @@ namespace UnityEngine
         {
             get { return GetTextureOffset("_MainTex"); }
             set { SetTextureOffset("_MainTex", value); }
-        }
-
-        public Vector2 mainTextureScale
-        {
-            get { return GetTextureScale("_MainTex"); }
-            set { SetTextureScale("_MainTex", value); }
         }
 
         public void EnableKeyword(string keyword)
@@ -226,12 +212,8 @@ namespace UnityEngine
         public Color GetColor(int nameID) { return m_Props.Get(nameID, Vector4.zero); }
         public void SetVector(string name, Vector4 value) { SetVector(Shader.PropertyToID(name), value); }
         public void SetVector(int nameID, Vector4 value) { m_Props.Set(nameID, value); }
-        public Vector4 GetVector(string name) { return GetVector(Shader.PropertyToID(name)); }
-        public Vector4 GetVector(int nameID) { return m_Props.Get(nameID, Vector4.zero); }
         public void SetMatrix(string name, Matrix4x4 value) { SetMatrix(Shader.PropertyToID(name), value); }
         public void SetMatrix(int nameID, Matrix4x4 value) { m_Props.Set(nameID, value); }
-        public Matrix4x4 GetMatrix(string name) { return GetMatrix(Shader.PropertyToID(name)); }
-        public Matrix4x4 GetMatrix(int nameID) { return m_Props.Get(nameID, Matrix4x4.identity); }
         public void SetTexture(string name, Texture value) { SetTexture(Shader.PropertyToID(name), value); }
         public void SetTexture(int nameID, Texture value) { m_Props.Set(nameID, value); }
         public Texture GetTexture(string name) { return GetTexture(Shader.PropertyToID(name)); }
@@ -241,18 +223,11 @@ namespace UnityEngine
         Vector4 GetST(string name) { return m_Props.Get(Shader.PropertyToID(name + "_ST"), new Vector4(1f, 1f, 0f, 0f)); }
 
         public Vector2 GetTextureOffset(string name) { Vector4 st = GetST(name); return new Vector2(st.z, st.w); }
-        public Vector2 GetTextureScale(string name) { Vector4 st = GetST(name); return new Vector2(st.x, st.y); }
 
         public void SetTextureOffset(string name, Vector2 value)
         {
             Vector4 st = GetST(name);
             SetVector(name + "_ST", new Vector4(st.x, st.y, value.x, value.y));
-        }
-
-        public void SetTextureScale(string name, Vector2 value)
-        {
-            Vector4 st = GetST(name);
-            SetVector(name + "_ST", new Vector4(value.x, value.y, st.z, st.w));
         }
 
         public string GetTag(string tag, bool searchFallbacks) { return GetTag(tag, searchFallbacks, ""); }
@@ -271,21 +246,14 @@ namespace UnityEngine
     {
         internal readonly ShaderProperties m_Props = new ShaderProperties();
 
-        public bool isEmpty { get { return m_Props.m_Values.Count == 0; } }
         public void Clear() { m_Props.m_Values.Clear(); }
 
         public void SetFloat(string name, float value) { SetFloat(Shader.PropertyToID(name), value); }
         public void SetFloat(int nameID, float value) { m_Props.Set(nameID, value); }
-        public float GetFloat(string name) { return GetFloat(Shader.PropertyToID(name)); }
-        public float GetFloat(int nameID) { return m_Props.Get(nameID, 0f); }
         public void SetColor(string name, Color value) { SetColor(Shader.PropertyToID(name), value); }
         public void SetColor(int nameID, Color value) { m_Props.Set(nameID, (Vector4)value); }
-        public Color GetColor(int nameID) { return m_Props.Get(nameID, Vector4.zero); }
-        public void SetVector(string name, Vector4 value) { SetVector(Shader.PropertyToID(name), value); }
         public void SetVector(int nameID, Vector4 value) { m_Props.Set(nameID, value); }
-        public Vector4 GetVector(int nameID) { return m_Props.Get(nameID, Vector4.zero); }
         public void SetMatrix(int nameID, Matrix4x4 value) { m_Props.Set(nameID, value); }
-        public Matrix4x4 GetMatrix(int nameID) { return m_Props.Get(nameID, Matrix4x4.identity); }
     }
 
     public class RenderTexture : Texture
@@ -293,16 +261,6 @@ namespace UnityEngine
         static readonly List<RenderTexture> s_Free = new List<RenderTexture>();
         bool m_Created;
         bool m_Temporary;
-
-        public RenderTexture(int width, int height, int depth)
-            : this(width, height, depth, RenderTextureFormat.Default, RenderTextureReadWrite.Default)
-        {
-        }
-
-        public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
-            : this(width, height, depth, format, RenderTextureReadWrite.Default)
-        {
-        }
 
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite)
         {
@@ -328,9 +286,6 @@ namespace UnityEngine
             m_Created = true;
             return true;
         }
-
-        public void Release() { m_Created = false; }
-        public bool IsCreated() { return m_Created; }
 
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0,
             RenderTextureFormat format = RenderTextureFormat.Default, RenderTextureReadWrite readWrite = RenderTextureReadWrite.Default,
@@ -413,10 +368,6 @@ namespace UnityEngine
         public static int shadowCascades { get; set; } = 4;
         public static ShadowProjection shadowProjection { get; set; } = ShadowProjection.StableFit;
 
-        public static int GetQualityLevel() { return s_Level; }
-
-        public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
-
         /// <summary>Switches level and takes that level's settings.</summary>
         public static void SetQualityLevel(int index, bool applyExpensiveChanges)
         {
@@ -429,14 +380,7 @@ namespace UnityEngine
 
     public static class RenderSettings
     {
-        public static bool fog { get; set; }
         public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
-        public static Color fogColor { get; set; } = new Color(0.5f, 0.5f, 0.5f, 1f);
-        public static float fogDensity { get; set; } = 0.01f;
-        public static float fogStartDistance { get; set; }
-        public static float fogEndDistance { get; set; } = 300f;
-        public static Color ambientLight { get; set; } = new Color(0.212f, 0.227f, 0.259f, 1f);
-        public static Material skybox { get; set; }
     }
 }
 
@@ -471,20 +415,16 @@ namespace UnityEngine.Rendering
 
         public RenderTargetIdentifier(BuiltinRenderTextureType type) { m_Type = type; m_NameID = -1; m_Texture = null; }
         public RenderTargetIdentifier(int nameID) { m_Type = BuiltinRenderTextureType.PropertyName; m_NameID = nameID; m_Texture = null; }
-        public RenderTargetIdentifier(Texture tex) { m_Type = BuiltinRenderTextureType.RenderTexture; m_NameID = -1; m_Texture = tex; }
 
         internal int nameID { get { return m_NameID; } }
         internal Texture texture { get { return m_Texture; } }
 
         public static implicit operator RenderTargetIdentifier(BuiltinRenderTextureType type) { return new RenderTargetIdentifier(type); }
         public static implicit operator RenderTargetIdentifier(int nameID) { return new RenderTargetIdentifier(nameID); }
-        public static implicit operator RenderTargetIdentifier(Texture tex) { return new RenderTargetIdentifier(tex); }
 
         public bool Equals(RenderTargetIdentifier other) { return m_Type == other.m_Type && m_NameID == other.m_NameID && ReferenceEquals(m_Texture, other.m_Texture); }
         public override bool Equals(object obj) { return obj is RenderTargetIdentifier && Equals((RenderTargetIdentifier)obj); }
         public override int GetHashCode() { return (int)m_Type * 31 + m_NameID; }
-        public static bool operator ==(RenderTargetIdentifier a, RenderTargetIdentifier b) { return a.Equals(b); }
-        public static bool operator !=(RenderTargetIdentifier a, RenderTargetIdentifier b) { return !a.Equals(b); }
     }
 
     /// <summary>

@@ -45,7 +45,6 @@ namespace UnityEngine.SceneManagement
 
         public string name { get { return SceneManager.NameOf(m_Handle); } }
         public string path { get { return name == null ? null : "Assets/Scenes/" + name + ".unity"; } }
-        public bool isLoaded { get { return SceneManager.IsLoaded(m_Handle); } }
         public int buildIndex { get { return -1; } }
 
         public GameObject[] GetRootGameObjects()
@@ -82,24 +81,7 @@ namespace UnityEngine.SceneManagement
             return s_Scenes.TryGetValue(handle, out name) ? name : null;
         }
 
-        internal static bool IsLoaded(int handle)
-        {
-            return s_Scenes.ContainsKey(handle);
-        }
-
         public static Scene GetActiveScene() { return new Scene(s_Active); }
-
-        public static Scene GetSceneByName(string name)
-        {
-            foreach (KeyValuePair<int, string> pair in s_Scenes)
-            {
-                if (pair.Value == name)
-                {
-                    return new Scene(pair.Key);
-                }
-            }
-            return new Scene(0);
-        }
 
         public static void LoadScene(string sceneName)
         {

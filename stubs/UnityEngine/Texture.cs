@@ -65,21 +65,6 @@ namespace UnityEngine
             m_Pixels = new Color32[width * height];
         }
 
-        public Color GetPixel(int x, int y)
-        {
-            x = Mathf.Clamp(x, 0, m_Width - 1);
-            y = Mathf.Clamp(y, 0, m_Height - 1);
-            return m_Pixels[y * m_Width + x];
-        }
-
-        public void SetPixel(int x, int y, Color color)
-        {
-            if (x >= 0 && y >= 0 && x < m_Width && y < m_Height)
-            {
-                m_Pixels[y * m_Width + x] = color;
-            }
-        }
-
         public void SetPixels32(Color32[] colors)
         {
             if (colors.Length != m_Pixels.Length)

@@ -195,9 +195,8 @@ namespace Program.Tests
         public void RequestsGoToTheServerAndCallBackWithStatusAndBody()
         {
             File.WriteAllText(Path.Combine(m_Www, "notice.json"), "{\"info\":\"hello\"}");
-            Texture2D picture = new Texture2D(2, 2);
-            picture.SetPixel(1, 0, Color.red);
-            File.WriteAllBytes(Path.Combine(m_Www, "picture.png"), picture.EncodeToPNG());
+            byte[] picture = new Texture2D(2, 2).EncodeToPNG();
+            File.WriteAllBytes(Path.Combine(m_Www, "picture.png"), picture);
             string url = StartServer();
             BootAt(url);
             Assert.True(RunUntilLogged("Lua: PreMain"));
@@ -231,10 +230,7 @@ namespace Program.Tests
             Assert.Contains(m_Server.Requests, r => r.method == "POST" && r.path == "/api/bind" && r.text == "type=bind");
             Assert.Equal(3, m_Server.Requests.FindAll(r => r.path == "/missing.bin").Count);
             Assert.Equal(3, m_Server.Requests.FindAll(r => r.path == "/missing.txt").Count);
-            Texture2D loaded = new Texture2D(1, 1);
-            Assert.True(loaded.LoadImage(File.ReadAllBytes(saved)));
-            Assert.Equal(2, loaded.width);
-            Assert.Equal(Color.red, loaded.GetPixel(1, 0));
+            Assert.Equal(picture, File.ReadAllBytes(saved));
         }
 
         [Fact]

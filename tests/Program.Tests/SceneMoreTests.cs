@@ -84,7 +84,6 @@ namespace Program.Tests
             Assert.Equal(7, mapId);
             Assert.Equal("7_2", Branobex.Scene.SceneManager.GetIns().curMapSceneId);
             Assert.Equal(new[] { "Loading", "map7" }, loaded);
-            Assert.True(EngineScenes.GetSceneByName("map7").isLoaded);
             Assert.True(AssetMgr.instance.CheckAssetCache("scenes/map7"));
             Assert.Equal(0f, progress[0]);
             Assert.Equal(1f, progress[progress.Count - 1]);
