@@ -41,14 +41,6 @@ public static class NGUITools
         return go && go.activeInHierarchy;
     }
 
-    public static void SetActive(GameObject go, bool state)
-    {
-        if (go)
-        {
-            go.SetActive(state);
-        }
-    }
-
     public static T AddMissingComponent<T>(GameObject go) where T : Component
     {
         T comp = go.GetComponent<T>();
@@ -276,8 +268,6 @@ public class BetterList<T> : IEnumerable<T>
     public T[] buffer;
     public int size = 0;
 
-    public delegate int CompareFunc(T left, T right);
-
     public IEnumerator<T> GetEnumerator()
     {
         for (int i = 0; i < size; i++)
@@ -331,11 +321,6 @@ public class BetterList<T> : IEnumerable<T>
         }
     }
 
-    public void Clear()
-    {
-        size = 0;
-    }
-
     public T[] ToArray()
     {
         T[] result = new T[size];
@@ -344,14 +329,6 @@ public class BetterList<T> : IEnumerable<T>
             Array.Copy(buffer, result, size);
         }
         return result;
-    }
-
-    public void Sort(CompareFunc comparer)
-    {
-        if (size > 0)
-        {
-            Array.Sort(buffer, 0, size, Comparer<T>.Create((a, b) => comparer(a, b)));
-        }
     }
 }
 
@@ -433,18 +410,6 @@ public class EventDelegate
         }
     }
 
-    public static EventDelegate Set(List<EventDelegate> list, Callback callback)
-    {
-        if (list == null)
-        {
-            return null;
-        }
-        list.Clear();
-        EventDelegate del = new EventDelegate(callback);
-        list.Add(del);
-        return del;
-    }
-
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
         return Add(list, callback, false);
@@ -473,16 +438,11 @@ public class EventDelegate
             list.Add(ev);
         }
     }
-
-    public static bool Remove(List<EventDelegate> list, Callback callback)
-    {
-        return list != null && list.RemoveAll(d => d != null && d.mCachedCallback == callback) > 0;
-    }
 }
 
 /// <summary>
-/// NGUI's localization: a CSV table (KEY,Language1,Language2...) read through loadFunction, one
-/// column per known language.
+/// NGUI's localization: the known languages, from the header of a CSV table (KEY,Language1,Language2...)
+/// read through loadFunction, and the current one.
 /// </summary>
 public static class Localization
 {
@@ -495,20 +455,6 @@ public static class Localization
 
     static string[] mLanguages;
     static string mLanguage;
-    static int mLanguageIndex = -1;
-    static Dictionary<string, string[]> mDictionary = new Dictionary<string, string[]>();
-
-    public static Dictionary<string, string[]> dictionary
-    {
-        get
-        {
-            if (!localizationHasBeenSet)
-            {
-                LoadDictionary();
-            }
-            return mDictionary;
-        }
-    }
 
     public static string[] knownLanguages
     {
@@ -529,7 +475,6 @@ public static class Localization
             if (string.IsNullOrEmpty(mLanguage) && knownLanguages != null && mLanguages.Length > 0)
             {
                 mLanguage = mLanguages[0];
-                mLanguageIndex = 0;
             }
             return mLanguage;
         }
@@ -539,9 +484,7 @@ public static class Localization
             {
                 return;
             }
-            string[] langs = knownLanguages;
             mLanguage = value;
-            mLanguageIndex = langs == null ? -1 : Array.IndexOf(langs, value);
             if (onLocalize != null)
             {
                 onLocalize();
@@ -559,7 +502,7 @@ public static class Localization
         }
     }
 
-    /// <summary>Reads a table whose first row is KEY and the language names.</summary>
+    /// <summary>Reads the languages of a table whose first row is KEY and the language names.</summary>
     public static bool LoadCSV(byte[] bytes)
     {
         string[] lines = System.Text.Encoding.UTF8.GetString(bytes).Replace("\r", "").Split('\n');
@@ -570,38 +513,7 @@ public static class Localization
         string[] header = lines[0].Split(',');
         mLanguages = new string[header.Length - 1];
         Array.Copy(header, 1, mLanguages, 0, mLanguages.Length);
-        mDictionary.Clear();
-        for (int i = 1; i < lines.Length; i++)
-        {
-            string[] cells = lines[i].Split(',');
-            if (cells.Length > 1 && cells[0].Length > 0)
-            {
-                string[] values = new string[mLanguages.Length];
-                Array.Copy(cells, 1, values, 0, Math.Min(values.Length, cells.Length - 1));
-                mDictionary[cells[0]] = values;
-            }
-        }
         localizationHasBeenSet = true;
-        mLanguageIndex = mLanguage == null ? -1 : Array.IndexOf(mLanguages, mLanguage);
         return true;
-    }
-
-    public static string Get(string key)
-    {
-        string[] vals;
-        if (key != null && dictionary.TryGetValue(key, out vals))
-        {
-            int index = mLanguageIndex < 0 && language != null ? Array.IndexOf(mLanguages, mLanguage) : mLanguageIndex;
-            if (index >= 0 && index < vals.Length && !string.IsNullOrEmpty(vals[index]))
-            {
-                return vals[index];
-            }
-        }
-        return key;
-    }
-
-    public static bool Exists(string key)
-    {
-        return key != null && dictionary.ContainsKey(key);
     }
 }

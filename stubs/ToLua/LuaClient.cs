@@ -245,14 +245,6 @@ namespace LuaInterface
             }
         }
 
-        public static void LogWarning(string str)
-        {
-            if (useLog)
-            {
-                Debug.LogWarning(str);
-            }
-        }
-
         public static void LogError(string str)
         {
             Debug.LogError(str);

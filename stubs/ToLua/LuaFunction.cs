@@ -209,30 +209,6 @@ namespace LuaInterface
             return results;
         }
 
-        public R Invoke<R>()
-        {
-            BeginPCall();
-            PCall();
-            return End<R>();
-        }
-
-        public R Invoke<T1, R>(T1 arg1)
-        {
-            BeginPCall();
-            Push(arg1);
-            PCall();
-            return End<R>();
-        }
-
-        public R Invoke<T1, T2, R>(T1 arg1, T2 arg2)
-        {
-            BeginPCall();
-            Push(arg1);
-            Push(arg2);
-            PCall();
-            return End<R>();
-        }
-
         public R Invoke<T1, T2, T3, R>(T1 arg1, T2 arg2, T3 arg3)
         {
             BeginPCall();

@@ -184,11 +184,6 @@ namespace UnityEngine
             PlayerLoop.quitRequested = true;
         }
 
-        public static void Quit(int exitCode)
-        {
-            Quit();
-        }
-
         /// <summary>A fresh player has no handlers from an earlier one.</summary>
         internal static void ResetEvents()
         {

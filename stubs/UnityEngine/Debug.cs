@@ -99,12 +99,9 @@ namespace UnityEngine
         public static bool isDebugBuild { get { return true; } }
 
         public static void Log(object message) { s_Logger.Log(LogType.Log, message); }
-        public static void Log(object message, Object context) { s_Logger.Log(LogType.Log, message); }
         public static void LogFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Log, null, format, args); }
         public static void LogWarning(object message) { s_Logger.Log(LogType.Warning, message); }
-        public static void LogWarning(object message, Object context) { s_Logger.Log(LogType.Warning, message); }
         public static void LogError(object message) { s_Logger.Log(LogType.Error, message); }
-        public static void LogError(object message, Object context) { s_Logger.Log(LogType.Error, message); }
         public static void LogException(Exception exception) { s_Logger.LogException(exception, null); }
 
         public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }

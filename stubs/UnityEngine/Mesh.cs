@@ -50,15 +50,6 @@ namespace UnityEngine
         {
         }
 
-        /// <summary>A copy of all the data, as Instantiate and MeshFilter.mesh make.</summary>
-        internal Mesh Copy(string newName)
-        {
-            Mesh m = (Mesh)MemberwiseCloneObject();
-            m.m_SubMeshes = (int[][])m_SubMeshes.Clone();
-            m.name = newName;
-            return m;
-        }
-
         public bool isReadable { get; private set; } = true;
         public Bounds bounds { get; set; }
         public int vertexCount { get { return m_Vertices.Length; } }

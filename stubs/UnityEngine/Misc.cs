@@ -16,7 +16,6 @@ namespace UnityEngine
     public sealed class AudioSource : Behaviour
     {
         float m_StartedAt = -1f;
-        float m_PausedTime;
 
         [field: SerializeField] public AudioClip clip { get; set; }
         [field: SerializeField] public float volume { get; set; } = 1f;
@@ -34,20 +33,6 @@ namespace UnityEngine
             get { return m_StartedAt >= 0f && clip != null && (loop || (Time.time - m_StartedAt) * Rate < clip.length); }
         }
 
-        /// <summary>The play position in seconds.</summary>
-        public float time
-        {
-            get { return m_StartedAt >= 0f ? (Time.time - m_StartedAt) * Rate : m_PausedTime; }
-            set
-            {
-                m_PausedTime = value;
-                if (m_StartedAt >= 0f)
-                {
-                    m_StartedAt = Time.time - value / Rate;
-                }
-            }
-        }
-
         internal override void OnActivated()
         {
             if (playOnAwake && enabled)
@@ -58,16 +43,9 @@ namespace UnityEngine
 
         public void Play() { m_StartedAt = Time.time; }
 
-        public void Pause()
-        {
-            m_PausedTime = time;
-            m_StartedAt = -1f;
-        }
-
         public void Stop()
         {
             m_StartedAt = -1f;
-            m_PausedTime = 0f;
         }
 
         public void PlayOneShot(AudioClip clip) { }

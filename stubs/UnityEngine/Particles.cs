@@ -205,37 +205,12 @@ namespace UnityEngine
             }
         }
 
-        public void Pause() { Pause(true); }
-
         public void Pause(bool withChildren)
         {
             foreach (ParticleSystem ps in Targets(withChildren))
             {
                 ps.Sync();
                 ps.m_Paused = ps.m_Playing;
-            }
-        }
-
-        public void Stop() { Stop(true); }
-
-        public void Stop(bool withChildren)
-        {
-            foreach (ParticleSystem ps in Targets(withChildren))
-            {
-                ps.Sync();
-                ps.m_Playing = false;
-                ps.m_Paused = false;
-                ps.m_Time = 0f;
-            }
-        }
-
-        public void Clear() { Clear(true); }
-
-        public void Clear(bool withChildren)
-        {
-            foreach (ParticleSystem ps in Targets(withChildren))
-            {
-                ps.m_Particles.Clear();
             }
         }
 

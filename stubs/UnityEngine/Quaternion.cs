@@ -16,8 +16,6 @@ namespace UnityEngine
 
         public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
-        public void Set(float newX, float newY, float newZ, float newW) { x = newX; y = newY; z = newZ; w = newW; }
-
         public static Quaternion operator *(Quaternion a, Quaternion b)
         {
             return new Quaternion(
