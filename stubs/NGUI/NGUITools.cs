@@ -41,14 +41,6 @@ public static class NGUITools
         return go && go.activeInHierarchy;
     }
 
-    public static void SetActive(GameObject go, bool state)
-    {
-        if (go)
-        {
-            go.SetActive(state);
-        }
-    }
-
     public static T AddMissingComponent<T>(GameObject go) where T : Component
     {
         T comp = go.GetComponent<T>();
@@ -71,17 +63,6 @@ public static class NGUITools
             }
         }
         return null;
-    }
-
-    public static GameObject AddChild(GameObject parent)
-    {
-        GameObject go = new GameObject();
-        if (parent != null)
-        {
-            go.transform.SetParent(parent.transform, false);
-            go.layer = parent.layer;
-        }
-        return go;
     }
 
     public static GameObject AddChild(GameObject parent, GameObject prefab)
@@ -190,25 +171,6 @@ public static class NGUIMath
         return offset;
     }
 
-    /// <summary>World-space bounds of the widgets under trans.</summary>
-    public static Bounds CalculateAbsoluteWidgetBounds(Transform trans)
-    {
-        UIWidget[] widgets = trans.GetComponentsInChildren<UIWidget>();
-        if (widgets.Length == 0)
-        {
-            return new Bounds(trans.position, Vector3.zero);
-        }
-        Bounds b = new Bounds(widgets[0].worldCorners[0], Vector3.zero);
-        foreach (UIWidget w in widgets)
-        {
-            foreach (Vector3 c in w.worldCorners)
-            {
-                b.Encapsulate(c);
-            }
-        }
-        return b;
-    }
-
     public static Bounds CalculateRelativeWidgetBounds(Transform trans)
     {
         return CalculateRelativeWidgetBounds(trans, trans, false);
@@ -306,14 +268,6 @@ public class BetterList<T> : IEnumerable<T>
     public T[] buffer;
     public int size = 0;
 
-    public delegate int CompareFunc(T left, T right);
-
-    public T this[int i]
-    {
-        get { return buffer[i]; }
-        set { buffer[i] = value; }
-    }
-
     public IEnumerator<T> GetEnumerator()
     {
         for (int i = 0; i < size; i++)
@@ -334,16 +288,6 @@ public class BetterList<T> : IEnumerable<T>
             Array.Resize(ref buffer, buffer == null ? 32 : Math.Max(buffer.Length << 1, 32));
         }
         buffer[size++] = item;
-    }
-
-    public void Insert(int index, T item)
-    {
-        Add(item);
-        if (index >= 0 && index < size - 1)
-        {
-            Array.Copy(buffer, index, buffer, index + 1, size - 1 - index);
-            buffer[index] = item;
-        }
     }
 
     public int IndexOf(T item)
@@ -377,17 +321,6 @@ public class BetterList<T> : IEnumerable<T>
         }
     }
 
-    public void Clear()
-    {
-        size = 0;
-    }
-
-    public void Release()
-    {
-        size = 0;
-        buffer = null;
-    }
-
     public T[] ToArray()
     {
         T[] result = new T[size];
@@ -396,14 +329,6 @@ public class BetterList<T> : IEnumerable<T>
             Array.Copy(buffer, result, size);
         }
         return result;
-    }
-
-    public void Sort(CompareFunc comparer)
-    {
-        if (size > 0)
-        {
-            Array.Sort(buffer, 0, size, Comparer<T>.Create((a, b) => comparer(a, b)));
-        }
     }
 }
 
@@ -485,23 +410,6 @@ public class EventDelegate
         }
     }
 
-    public static bool IsValid(List<EventDelegate> list)
-    {
-        return list != null && list.Exists(d => d != null && d.isValid);
-    }
-
-    public static EventDelegate Set(List<EventDelegate> list, Callback callback)
-    {
-        if (list == null)
-        {
-            return null;
-        }
-        list.Clear();
-        EventDelegate del = new EventDelegate(callback);
-        list.Add(del);
-        return del;
-    }
-
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
         return Add(list, callback, false);
@@ -530,16 +438,11 @@ public class EventDelegate
             list.Add(ev);
         }
     }
-
-    public static bool Remove(List<EventDelegate> list, Callback callback)
-    {
-        return list != null && list.RemoveAll(d => d != null && d.mCachedCallback == callback) > 0;
-    }
 }
 
 /// <summary>
-/// NGUI's localization: a CSV table (KEY,Language1,Language2...) read through loadFunction, one
-/// column per known language.
+/// NGUI's localization: the known languages, from the header of a CSV table (KEY,Language1,Language2...)
+/// read through loadFunction, and the current one.
 /// </summary>
 public static class Localization
 {
@@ -552,20 +455,6 @@ public static class Localization
 
     static string[] mLanguages;
     static string mLanguage;
-    static int mLanguageIndex = -1;
-    static Dictionary<string, string[]> mDictionary = new Dictionary<string, string[]>();
-
-    public static Dictionary<string, string[]> dictionary
-    {
-        get
-        {
-            if (!localizationHasBeenSet)
-            {
-                LoadDictionary();
-            }
-            return mDictionary;
-        }
-    }
 
     public static string[] knownLanguages
     {
@@ -586,7 +475,6 @@ public static class Localization
             if (string.IsNullOrEmpty(mLanguage) && knownLanguages != null && mLanguages.Length > 0)
             {
                 mLanguage = mLanguages[0];
-                mLanguageIndex = 0;
             }
             return mLanguage;
         }
@@ -596,9 +484,7 @@ public static class Localization
             {
                 return;
             }
-            string[] langs = knownLanguages;
             mLanguage = value;
-            mLanguageIndex = langs == null ? -1 : Array.IndexOf(langs, value);
             if (onLocalize != null)
             {
                 onLocalize();
@@ -616,7 +502,7 @@ public static class Localization
         }
     }
 
-    /// <summary>Reads a table whose first row is KEY and the language names.</summary>
+    /// <summary>Reads the languages of a table whose first row is KEY and the language names.</summary>
     public static bool LoadCSV(byte[] bytes)
     {
         string[] lines = System.Text.Encoding.UTF8.GetString(bytes).Replace("\r", "").Split('\n');
@@ -627,38 +513,7 @@ public static class Localization
         string[] header = lines[0].Split(',');
         mLanguages = new string[header.Length - 1];
         Array.Copy(header, 1, mLanguages, 0, mLanguages.Length);
-        mDictionary.Clear();
-        for (int i = 1; i < lines.Length; i++)
-        {
-            string[] cells = lines[i].Split(',');
-            if (cells.Length > 1 && cells[0].Length > 0)
-            {
-                string[] values = new string[mLanguages.Length];
-                Array.Copy(cells, 1, values, 0, Math.Min(values.Length, cells.Length - 1));
-                mDictionary[cells[0]] = values;
-            }
-        }
         localizationHasBeenSet = true;
-        mLanguageIndex = mLanguage == null ? -1 : Array.IndexOf(mLanguages, mLanguage);
         return true;
-    }
-
-    public static string Get(string key)
-    {
-        string[] vals;
-        if (key != null && dictionary.TryGetValue(key, out vals))
-        {
-            int index = mLanguageIndex < 0 && language != null ? Array.IndexOf(mLanguages, mLanguage) : mLanguageIndex;
-            if (index >= 0 && index < vals.Length && !string.IsNullOrEmpty(vals[index]))
-            {
-                return vals[index];
-            }
-        }
-        return key;
-    }
-
-    public static bool Exists(string key)
-    {
-        return key != null && dictionary.ContainsKey(key);
     }
 }

@@ -20,11 +20,6 @@ public class LuaClient : MonoBehaviour
         return Instance.luaState;
     }
 
-    public LuaLooper GetLooper()
-    {
-        return loop;
-    }
-
     protected virtual LuaFileUtils InitLoader()
     {
         return LuaFileUtils.Instance;
@@ -247,14 +242,6 @@ namespace LuaInterface
             if (useLog)
             {
                 Debug.Log(str);
-            }
-        }
-
-        public static void LogWarning(string str)
-        {
-            if (useLog)
-            {
-                Debug.LogWarning(str);
             }
         }
 

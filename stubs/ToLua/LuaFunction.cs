@@ -36,11 +36,6 @@ namespace LuaInterface
             return luaState;
         }
 
-        public void AddRef()
-        {
-            ++count;
-        }
-
         public virtual void Dispose()
         {
             if (--count > 0)
@@ -203,25 +198,6 @@ namespace LuaInterface
             EndPCall();
         }
 
-        public void Call<T1, T2>(T1 arg1, T2 arg2)
-        {
-            BeginPCall();
-            Push(arg1);
-            Push(arg2);
-            PCall();
-            EndPCall();
-        }
-
-        public void Call<T1, T2, T3>(T1 arg1, T2 arg2, T3 arg3)
-        {
-            BeginPCall();
-            Push(arg1);
-            Push(arg2);
-            Push(arg3);
-            PCall();
-            EndPCall();
-        }
-
         /// <summary>Calls with the arguments and returns every result.</summary>
         public object[] Call(params object[] args)
         {
@@ -231,30 +207,6 @@ namespace LuaInterface
             object[] results = ToLua.ToParamsObject(L, result, LuaDLL.lua_gettop(L) - result + 1);
             EndPCall();
             return results;
-        }
-
-        public R Invoke<R>()
-        {
-            BeginPCall();
-            PCall();
-            return End<R>();
-        }
-
-        public R Invoke<T1, R>(T1 arg1)
-        {
-            BeginPCall();
-            Push(arg1);
-            PCall();
-            return End<R>();
-        }
-
-        public R Invoke<T1, T2, R>(T1 arg1, T2 arg2)
-        {
-            BeginPCall();
-            Push(arg1);
-            Push(arg2);
-            PCall();
-            return End<R>();
         }
 
         public R Invoke<T1, T2, T3, R>(T1 arg1, T2 arg2, T3 arg3)
