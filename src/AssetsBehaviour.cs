@@ -205,7 +205,7 @@ using DG.Tweening;
             // Both forced and optional updates quit on cancel. The only difference is the message
             // text.
             Action cancel = ()=>{
-                Application.Quit();
+                QuitApp();
             };
 
             Confirm(GameConfig.instance.GetLanguageById(LanguageId.Notice), msg, GameConfig.instance.GetLanguageById(LanguageId.SuggestDownload), _AppUpdate,cancel, true, GameConfig.instance.GetLanguageById(LanguageId.Confirm), GameConfig.instance.GetLanguageById(LanguageId.Cancel));
@@ -214,6 +214,14 @@ using DG.Tweening;
         private void _AppUpdate()
         {
             SDKHelper.instance.UpdateApp(vm.GetAppUpdateURL());
+            QuitApp();
+        }
+
+        // MyRunTime's quit wait holds every quit until Lua removes it, and Lua has not started
+        // while the boot's dialogs show: they release it to quit.
+        void QuitApp()
+        {
+            MyRunTime.RemoveQuitWait();
             Application.Quit();
         }
 
@@ -574,7 +582,7 @@ using DG.Tweening;
             }
 
             // OK restarts the whole update check, and cancel quits the app.
-            Confirm(GameConfig.instance.GetLanguageById(LanguageId.Notice), msg, "", StartUpdate, Application.Quit, true, GameConfig.instance.GetLanguageById(LanguageId.Confirm), GameConfig.instance.GetLanguageById(LanguageId.ExitGame));
+            Confirm(GameConfig.instance.GetLanguageById(LanguageId.Notice), msg, "", StartUpdate, QuitApp, true, GameConfig.instance.GetLanguageById(LanguageId.Confirm), GameConfig.instance.GetLanguageById(LanguageId.ExitGame));
 
         }
 

@@ -199,18 +199,19 @@ public abstract class DecodeApp
 		}
 	}
 
-	public class DecodeAppAndroid : DecodeApp
+	/// <summary>
+	/// Unity reads an APK's streaming assets through UnityWebRequest, so the copy is DecodeAppUnity's.
+	/// </summary>
+	public class DecodeAppAndroid : DecodeAppUnity
 		{
 
 		protected override void OnStart()
 		{
-
+			base.OnStart();
 		}
        
 		protected override void OnUpdate()
 		{
-           
-                
-                
+			base.OnUpdate();
 		}
 	}

@@ -12,6 +12,7 @@ public class UICamera : MonoBehaviour
     /// <summary>One pointer: its movement, and how its click is notified.</summary>
     public class MouseOrTouch
     {
+        public Vector2 delta;
         public Vector2 totalDelta;
         public ClickNotification clickNotification = ClickNotification.Always;
     }
@@ -103,6 +104,7 @@ public class UICamera : MonoBehaviour
         {
             if (funcName == "OnDrag" && obj is Vector2)
             {
+                currentTouch.delta = (Vector2)obj;
                 currentTouch.totalDelta += (Vector2)obj;
             }
             switch (funcName)

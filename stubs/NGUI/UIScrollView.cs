@@ -1,6 +1,6 @@
 // Stand-in for NGUI's scrolling and layout: UIScrollView (moves its panel's transform and clip
-// offset, momentum, spring back within bounds), SpringPanel, UICenterOnChild, UIGrid, UITable,
-// UIWrapContent and UIDragDropItem.
+// offset, drag momentum, spring back within bounds), UIDragScrollView, SpringPanel, UICenterOnChild,
+// UIGrid, UITable, UIWrapContent and UIDragDropItem.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -29,6 +29,8 @@ public class UIScrollView : MonoBehaviour
 
     protected Transform mTrans;
     protected UIPanel mPanel;
+    protected bool mPressed = false;
+    protected bool mDragStarted = false;
     protected Vector3 mMomentum = Vector3.zero;
     protected Bounds mBounds;
     protected bool mCalculatedBounds = false;
@@ -211,9 +213,71 @@ public class UIScrollView : MonoBehaviour
         UpdateScrollbars(false);
     }
 
+    /// <summary>A press on the content (from its UIDragScrollView) starts or ends a drag.</summary>
+    public void Press(bool pressed)
+    {
+        if (!enabled || !NGUITools.GetActive(gameObject))
+        {
+            return;
+        }
+        if (pressed)
+        {
+            mPressed = true;
+            mDragStarted = false;
+            mMomentum = Vector3.zero;
+            DisableSpring();
+            return;
+        }
+        mPressed = false;
+        if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None)
+        {
+            RestrictWithinBounds(dragEffect == DragEffect.None, canMoveHorizontally, canMoveVertically);
+        }
+        if (mDragStarted)
+        {
+            mDragStarted = false;
+            if (onDragFinished != null)
+            {
+                onDragFinished();
+            }
+        }
+    }
+
+    /// <summary>Drags the content by UICamera's current touch delta (screen pixels).</summary>
+    public void Drag()
+    {
+        if (!mPressed || !enabled || !NGUITools.GetActive(gameObject))
+        {
+            return;
+        }
+        if (!mDragStarted)
+        {
+            mDragStarted = true;
+            if (onDragStarted != null)
+            {
+                onDragStarted();
+            }
+        }
+        UIRoot rt = NGUITools.FindInParents<UIRoot>(gameObject);
+        Vector3 offset = (Vector3)UICamera.currentTouch.delta * (rt != null ? rt.pixelSizeAdjustment : 1f);
+        if (movement == Movement.Horizontal) offset.y = 0f;
+        else if (movement == Movement.Vertical) offset.x = 0f;
+        else if (movement == Movement.Custom) offset = new Vector3(offset.x * customMovement.x, offset.y * customMovement.y, 0f);
+        offset.z = 0f;
+        if (dragEffect != DragEffect.None)
+        {
+            mMomentum = Vector3.Lerp(mMomentum, mMomentum + offset * (0.01f * momentumAmount), 0.67f);
+        }
+        MoveRelative(offset);
+        if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None && dragEffect != DragEffect.MomentumAndSpring)
+        {
+            RestrictWithinBounds(true, canMoveHorizontally, canMoveVertically);
+        }
+    }
+
     void LateUpdate()
     {
-        if (mPanel == null)
+        if (mPressed || mPanel == null)
         {
             return;
         }
@@ -237,6 +301,32 @@ public class UIScrollView : MonoBehaviour
                     onStoppedMoving();
                 }
             }
+        }
+    }
+}
+
+/// <summary>On a list item: a press and a drag on it reach the scroll view it sits in.</summary>
+public class UIDragScrollView : MonoBehaviour
+{
+    public UIScrollView scrollView;
+
+    void OnPress(bool pressed)
+    {
+        if (scrollView == null)
+        {
+            scrollView = NGUITools.FindInParents<UIScrollView>(gameObject);
+        }
+        if (scrollView != null && enabled)
+        {
+            scrollView.Press(pressed);
+        }
+    }
+
+    void OnDrag(Vector2 delta)
+    {
+        if (scrollView != null && enabled)
+        {
+            scrollView.Drag();
         }
     }
 }

@@ -533,6 +533,7 @@ namespace UnityEngine
             {
                 return;
             }
+            SendDestroyMessages();
             bool wasActive = activeInHierarchy;
             for (int i = m_Components.Count - 1; i >= 0; i--)
             {
@@ -549,6 +550,23 @@ namespace UnityEngine
             m_Destroyed = true;
             m_Transform.m_Destroyed = true;
             PlayerLoop.Unregister(this);
+        }
+
+        /// <summary>OnDisable and OnDestroy to the whole hierarchy, parent first, before any of it is taken away.</summary>
+        void SendDestroyMessages()
+        {
+            for (int i = m_Components.Count - 1; i >= 0; i--)
+            {
+                MonoBehaviour mb = m_Components[i] as MonoBehaviour;
+                if (mb != null)
+                {
+                    mb.SendDestroyMessages();
+                }
+            }
+            foreach (Transform child in m_Transform.m_Children.ToArray())
+            {
+                child.gameObject.SendDestroyMessages();
+            }
         }
     }
 

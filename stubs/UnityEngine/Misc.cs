@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's audio, immediate-mode GUI, input, gizmos, profiler, video and
 // uGUI types. Nothing plays, shows or is read from a device: audio sources keep their state, GUI
-// controls are never clicked, keys are never pressed.
+// controls are never clicked, a key is down only in the frame the host presses it.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -70,7 +71,9 @@ namespace UnityEngine
     {
         public static bool multiTouchEnabled { get; set; } = true;
 
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        internal static readonly HashSet<KeyCode> s_Down = new HashSet<KeyCode>();
+
+        public static bool GetKeyDown(KeyCode key) { return s_Down.Contains(key); }
     }
 
     public sealed class GUILayoutOption

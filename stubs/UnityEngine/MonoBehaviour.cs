@@ -13,6 +13,7 @@ namespace UnityEngine
         internal bool m_Awoken;
         internal bool m_Started;
         internal bool m_EnableSent;
+        internal bool m_DestroySent;
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
         internal readonly List<PlayerLoop.InvokeEntry> m_Invokes = new List<PlayerLoop.InvokeEntry>();
 
@@ -120,7 +121,7 @@ namespace UnityEngine
             }
         }
 
-        internal override void DestroyComponent(bool wasActive)
+        internal void SendDestroyMessages()
         {
             StopAllCoroutines();
             CancelInvoke();
@@ -129,10 +130,16 @@ namespace UnityEngine
                 m_EnableSent = false;
                 SendUnityMessage("OnDisable");
             }
-            if (m_Awoken)
+            if (m_Awoken && !m_DestroySent)
             {
+                m_DestroySent = true;
                 SendUnityMessage("OnDestroy");
             }
+        }
+
+        internal override void DestroyComponent(bool wasActive)
+        {
+            SendDestroyMessages();
             base.DestroyComponent(wasActive);
             PlayerLoop.Unregister(this);
         }

@@ -39,6 +39,7 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
         static readonly List<PendingDestroy> s_Destroy = new List<PendingDestroy>();
         static readonly ConcurrentQueue<Action> s_MainThread = new ConcurrentQueue<Action>();
+        static readonly List<KeyCode> s_Pressed = new List<KeyCode>();
         static int s_MainThreadId = Thread.CurrentThread.ManagedThreadId;
 
         /// <summary>Set once Application.Quit went through and OnApplicationQuit has run.</summary>
@@ -128,6 +129,9 @@ namespace UnityEngine
         {
             s_MainThreadId = Thread.CurrentThread.ManagedThreadId;
             Time.Advance(deltaTime);
+            Input.s_Down.Clear();
+            Input.s_Down.UnionWith(s_Pressed);
+            s_Pressed.Clear();
 
             Action action;
             while (s_MainThread.TryDequeue(out action))
@@ -281,6 +285,12 @@ namespace UnityEngine
             Broadcast("OnApplicationFocus", focused);
         }
 
+        /// <summary>Presses a key for one frame, as a player's input does: Input.GetKeyDown reports it in the next frame.</summary>
+        public static void PressKey(KeyCode key)
+        {
+            s_Pressed.Add(key);
+        }
+
         static void Broadcast(string message, object arg)
         {
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
@@ -356,6 +366,8 @@ namespace UnityEngine
             }
             s_Behaviours.Clear();
             s_Destroy.Clear();
+            s_Pressed.Clear();
+            Input.s_Down.Clear();
             Action ignored;
             while (s_MainThread.TryDequeue(out ignored))
             {

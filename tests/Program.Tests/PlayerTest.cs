@@ -22,14 +22,15 @@ namespace Program.Tests
         }
 
         /// <summary>Places the boot scene as the start does, with the update server and web host at url.</summary>
-        protected void Boot(string url)
+        protected void Boot(string url, string player = "LinuxPlayer")
         {
-            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = url });
+            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = url, player = player });
         }
 
         public virtual void Dispose()
         {
             PlayerLoop.Reset();
+            Application.platform = RuntimePlatform.LinuxPlayer;
             try
             {
                 System.IO.Directory.Delete(CacheDir, true);

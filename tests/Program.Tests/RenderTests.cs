@@ -341,6 +341,11 @@ namespace Program.Tests
             first.gameObject.SetActive(false);
             HeroAnimationCamera third = ModelView("third");
             Assert.Equal(100000f, third.heroCamera.transform.localPosition.x);
+            // A destroyed view's camera, while its parent's widget still stands, lets go of the texture.
+            UITexture secondTexture = second.transform.parent.GetComponent<UITexture>();
+            Object.Destroy(secondTexture.gameObject);
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Null(secondTexture.mainTexture);
 
             GameObject light = new GameObject("sun");
             light.tag = "MainLight";

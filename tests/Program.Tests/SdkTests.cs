@@ -32,11 +32,15 @@ namespace Program.Tests
             }
             m_Server = new UpdateServer(Path.Combine(CacheDir, "www"));
             m_Server.Start();
+            // The asset manager keeps, for the process, the bundles it found in the cache folder; each test has its own.
+            ((List<string>)typeof(Core.AssetMgr).GetField("_localFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Core.AssetMgr.instance)).Clear();
         }
 
         public override void Dispose()
         {
             s_CommandLine.SetValue(null, s_Ours);
+            // The asset cache outlives the player; the views loaded here are gone with it.
+            Core.AssetMgr.instance.Clear();
             base.Dispose();
             m_Server.Stop();
         }
@@ -236,8 +240,6 @@ namespace Program.Tests
         [Fact]
         public void TheExitPanelOpensAgainAfterCancel()
         {
-            // The asset manager keeps, for the process, the bundles it found in the cache folder; each test has its own.
-            ((List<string>)typeof(Core.AssetMgr).GetField("_localFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Core.AssetMgr.instance)).Clear();
             Boot(m_Server.Url);
             Settle();
             for (int i = 0; i < 2; i++)
@@ -251,6 +253,17 @@ namespace Program.Tests
                 Assert.True(panel == null);
                 Assert.False(SDKHelper.showExitPanel);
             }
+        }
+
+        [Fact]
+        public void TheBackKeyOnAndroidOpensTheExitPanelBeforeLuaStarts()
+        {
+            // Nothing answers on port 1: the boot stops at its error dialog, before Lua.
+            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = "http://127.0.0.1:1/", player = "Android" });
+            PlayerLoop.RunFrames(2);
+            PlayerLoop.PressKey(KeyCode.Escape);
+            Assert.True(PlayerLoop.RunUntil(() => SDKHelper.exitPanel != null));
+            Assert.True(LuaClient.Instance == null);
         }
     }
 }

@@ -122,6 +122,7 @@ namespace Program.Tests
             sort.scrollView = scroll;
             sort.centerPosDiffer = 200;
             sort.canScale = true;
+            sort.isAutoMoving = true;
             // Straight lines: down by half (scale) and by one curveValueScale (offset) at 200 away.
             sort.scaleCurve = new AnimationCurve(new Keyframe(-1f, -0.5f, 0.5f, 0.5f), new Keyframe(0f, 0f, 0.5f, -0.5f), new Keyframe(1f, -0.5f, -0.5f, -0.5f));
             sort.positionCurve = new AnimationCurve(new Keyframe(-1f, -1f, 1f, 1f), new Keyframe(0f, 0f, 1f, -1f), new Keyframe(1f, -1f, -1f, -1f));
@@ -147,6 +148,18 @@ namespace Program.Tests
             Assert.Equal(0f, children[4].localPosition.y, 2);
             Assert.Equal(0.5f, children[2].localScale.x, 2);
             Assert.Equal(-100f, children[2].localPosition.y, 2);
+
+            // A press and drag on an item move the list through its UIDragScrollView; on release the
+            // list snaps to the nearest item on the side it was dragged from.
+            GameObject item = children[3].gameObject;
+            item.AddComponent<UIDragScrollView>();
+            UICamera.Notify(item, "OnPress", true);
+            UICamera.Notify(item, "OnDrag", new Vector2(60f, 0f));
+            Assert.Equal(-140f, view.transform.localPosition.x, 2);
+            UICamera.Notify(item, "OnPress", false);
+            Spring(view);
+            Assert.Equal(4, centred);
+            Assert.Equal(-100f, view.transform.localPosition.x, 2);
         }
 
         [Fact]

@@ -67,12 +67,12 @@ namespace Program.Tests
         }
 
         /// <summary>Starts the player on this cache, the game's assets and dialogs cleared as a restart clears them.</summary>
-        void Start(string url)
+        void Start(string url, string player = "LinuxPlayer")
         {
             AssetMgr.instance.Clear();
             AssetsBehaviour.instance.DestroyLoadPanel();
             AssetsBehaviour.ClearWindow();
-            Boot(url);
+            Boot(url, player);
             Application.logMessageReceived += (msg, stack, type) => m_Log.Add(msg);
         }
 
@@ -228,6 +228,8 @@ namespace Program.Tests
             Assert.Equal(GameConfig.instance.GetLanguageById(LanguageId.Cancel), update.Find("trsContent/btn_cancel/Label").GetComponent<UILabel>().text);
             EventDelegate.Execute(update.Find("trsContent/btn_ok").GetComponent<UIButton>().onClick);
             Assert.Equal(appUrl, Application.lastOpenedURL);
+            // Lua, which would release the quit wait, has not started: the dialog releases it to quit.
+            Assert.True(PlayerLoop.RunUntil(() => PlayerLoop.hasQuit));
         }
 
         [Fact]
@@ -296,11 +298,11 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void AFirstRunThatCannotCopyAStreamingFileShowsTheErrorDialog()
+        public void AFirstRunOnAndroidThatCannotCopyAStreamingFileShowsTheErrorDialog()
         {
             string app = OwnStreamingAssets();
             File.WriteAllText(app + AssetConst.APP_STREAM_FILES, "versionData:1,main/gone.unity3d:1");
-            Start(Serve());
+            Start(Serve(), "Android");
             RunUntilLogged("AssetsBehaviour.Error() type:io");
             Dialog(GameConfig.instance.GetLanguageById(LanguageId.NotEnough));
         }
