@@ -259,7 +259,7 @@ namespace Program.Tests
         public void TheBackKeyOnAndroidOpensTheExitPanelBeforeLuaStarts()
         {
             // Nothing answers on port 1: the boot stops at its error dialog, before Lua.
-            PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = "http://127.0.0.1:1/", player = "Android" });
+            Boot("http://127.0.0.1:1/", "Android");
             PlayerLoop.RunFrames(2);
             PlayerLoop.PressKey(KeyCode.Escape);
             Assert.True(PlayerLoop.RunUntil(() => SDKHelper.exitPanel != null));
