@@ -48,6 +48,11 @@ public class ExitPanel : MonoBehaviour {
     }
     private void _OnClickBtnOk(GameObject go)
     {
+        // Before Lua starts no quit action is set, and MyRunTime's quit wait would hold the quit.
+        if (LuaClient.Instance == null)
+        {
+            MyRunTime.RemoveQuitWait();
+        }
         // Application.Quit is ignored in the Unity editor.
         Application.Quit();
     }

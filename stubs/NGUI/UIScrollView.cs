@@ -26,6 +26,7 @@ public class UIScrollView : MonoBehaviour
     public OnDragNotification onDragFinished;
     public OnDragNotification onMomentumMove;
     public OnDragNotification onStoppedMoving;
+    public UICenterOnChild centerOnChild;
 
     protected Transform mTrans;
     protected UIPanel mPanel;
@@ -220,6 +221,7 @@ public class UIScrollView : MonoBehaviour
         {
             return;
         }
+        mCalculatedBounds = false;
         if (pressed)
         {
             mPressed = true;
@@ -277,8 +279,13 @@ public class UIScrollView : MonoBehaviour
 
     void LateUpdate()
     {
-        if (mPressed || mPanel == null)
+        if (mPanel == null)
         {
+            return;
+        }
+        if (mPressed)
+        {
+            NGUIMath.SpringDampen(ref mMomentum, 9f, RealTime.deltaTime);
             return;
         }
         if (mMomentum.sqrMagnitude > 0.0001f)
@@ -287,7 +294,14 @@ public class UIScrollView : MonoBehaviour
             MoveRelative(offset);
             if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None)
             {
-                RestrictWithinBounds(false, canMoveHorizontally, canMoveVertically);
+                if (NGUITools.GetActive(centerOnChild))
+                {
+                    centerOnChild.Recenter();
+                }
+                else
+                {
+                    RestrictWithinBounds(false, canMoveHorizontally, canMoveVertically);
+                }
             }
             if (onMomentumMove != null)
             {
@@ -439,6 +453,7 @@ public class UICenterOnChild : MonoBehaviour
                 enabled = false;
                 return;
             }
+            mScrollView.centerOnChild = this;
             mScrollView.onDragFinished += OnDragFinished;
         }
         if (mScrollView.panel == null || transform.childCount == 0)
@@ -448,7 +463,9 @@ public class UICenterOnChild : MonoBehaviour
         Vector3[] corners = mScrollView.panel.worldCorners;
         Vector3 panelCenter = (corners[2] + corners[0]) * 0.5f;
         Vector3 momentum = mScrollView.currentMomentum * mScrollView.momentumAmount;
-        Vector3 pickingPoint = panelCenter - NGUIMath.SpringDampen(ref momentum, 9f, 2f) * 0.01f;
+        // The momentum is in the scroll view's units: the picking point moves by it in world space.
+        Transform viewTrans = mScrollView.panel.cachedTransform;
+        Vector3 pickingPoint = panelCenter - (viewTrans.TransformPoint(NGUIMath.SpringDampen(ref momentum, 9f, 2f) * 0.01f) - viewTrans.position);
         float min = float.MaxValue;
         Transform closest = null;
         for (int i = 0; i < transform.childCount; i++)

@@ -479,7 +479,6 @@ public class UITexture : UIBasicSprite
             {
                 RemoveFromPanel();
                 mTexture = value;
-                CreatePanel();
                 MarkAsChanged();
             }
         }

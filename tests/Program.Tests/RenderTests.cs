@@ -341,11 +341,17 @@ namespace Program.Tests
             first.gameObject.SetActive(false);
             HeroAnimationCamera third = ModelView("third");
             Assert.Equal(100000f, third.heroCamera.transform.localPosition.x);
-            // A destroyed view's camera, while its parent's widget still stands, lets go of the texture.
+            // A destroyed view's camera, while its parent's widget still stands, lets go of the texture,
+            // and the widget leaves its panel for good.
             UITexture secondTexture = second.transform.parent.GetComponent<UITexture>();
+            UIPanel panel = new GameObject("panel").AddComponent<UIPanel>();
+            secondTexture.transform.SetParent(panel.transform, false);
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Single(panel.widgets);
             Object.Destroy(secondTexture.gameObject);
             PlayerLoop.RunFrame(0.1f);
             Assert.Null(secondTexture.mainTexture);
+            Assert.Empty(panel.widgets);
 
             GameObject light = new GameObject("sun");
             light.tag = "MainLight";

@@ -256,7 +256,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void TheBackKeyOnAndroidOpensTheExitPanelBeforeLuaStarts()
+        public void TheBackKeyOnAndroidOpensTheExitPanelBeforeLuaStartsAndItsOkQuits()
         {
             // Nothing answers on port 1: the boot stops at its error dialog, before Lua.
             Boot("http://127.0.0.1:1/", "Android");
@@ -264,6 +264,10 @@ namespace Program.Tests
             PlayerLoop.PressKey(KeyCode.Escape);
             Assert.True(PlayerLoop.RunUntil(() => SDKHelper.exitPanel != null));
             Assert.True(LuaClient.Instance == null);
+            // No quit action is set before Lua: its OK quits.
+            PlayerLoop.RunFrame(1f / 60f);
+            UICamera.Notify(SDKHelper.exitPanel.transform.Find("trsContent/btn_ok").gameObject, "OnClick", null);
+            Assert.True(PlayerLoop.RunUntil(() => PlayerLoop.hasQuit));
         }
     }
 }

@@ -37,6 +37,19 @@ namespace Program.Tests
             PlayerLoop.RunFrames(2);
         }
 
+        /// <summary>A press on the item, a drag of total over frames, held still for hold frames, and the release.</summary>
+        static void Drag(GameObject item, Vector2 total, int frames, int hold)
+        {
+            UICamera.Notify(item, "OnPress", true);
+            for (int i = 0; i < frames; i++)
+            {
+                UICamera.Notify(item, "OnDrag", total * (1f / frames));
+                PlayerLoop.RunFrames(1);
+            }
+            PlayerLoop.RunFrames(hold);
+            UICamera.Notify(item, "OnPress", false);
+        }
+
         [Fact]
         public void ScrollViewExFillsVisibleIndexesReusesItemsWhenScrolledAndGoesToAnIndex()
         {
@@ -53,6 +66,7 @@ namespace Program.Tests
             cell.width = 100;
             cell.height = 50;
             GameObject prefab = cell.gameObject;
+            prefab.AddComponent<UIDragScrollView>();
 
             List<int> filled = new List<int>();
             Dictionary<GameObject, int> shown = new Dictionary<GameObject, int>();
@@ -91,6 +105,55 @@ namespace Program.Tests
             Vector4 clip = panel.finalClipRegion;
             float y = view.transform.InverseTransformPoint(tenth.transform.position).y;
             Assert.Equal(clip.y + clip.w / 2f - 25f, y, 1);
+
+            // Dragged on past the pool it showed when the list was laid out, the list stays there.
+            float before = view.transform.localPosition.y;
+            Drag(root.GetChild(0).gameObject, new Vector2(0f, 240f), 4, 30);
+            PlayerLoop.RunFrames(60);
+            Assert.InRange(view.transform.localPosition.y, before + 240f, before + 245f);
+        }
+
+        [Fact]
+        public void MyCenterOnChildCentresTheChildNearestTheCentreAfterADragAndReportsItsName()
+        {
+            GameObject root = new GameObject("UIRootPrefab");
+            root.AddComponent<UIRoot>();
+            GameObject view = new GameObject("view");
+            view.transform.SetParent(root.transform, false);
+            UIPanel panel = view.AddComponent<UIPanel>();
+            panel.clipping = UIDrawCall.Clipping.SoftClip;
+            panel.baseClipRegion = new Vector4(0f, 0f, 300f, 200f);
+            view.AddComponent<UIScrollView>();
+            GameObject list = new GameObject("grid");
+            list.transform.SetParent(view.transform, false);
+            for (int i = 0; i < 6; i++)
+            {
+                UIWidget child = new GameObject("C" + i).AddComponent<UIWidget>();
+                child.transform.SetParent(list.transform, false);
+                child.transform.localPosition = new Vector3(100f * i, 0f, 0f);
+                child.width = 80;
+                child.height = 80;
+                child.gameObject.AddComponent<UIDragScrollView>();
+            }
+            MyUICenterOnChild centre = list.AddComponent<MyUICenterOnChild>();
+            List<string> finished = new List<string>();
+            centre.onFinishedHandler = finished.Add;
+            PlayerLoop.RunFrames(2);
+            Assert.Equal(new[] { "C0" }, finished);
+
+            // A throw left from C0 let go halfway between C1 and C2 carries on to C3; the next one
+            // runs out at the last child, which is centred, not left at the content's edge.
+            Drag(list.transform.GetChild(2).gameObject, new Vector2(-150f, 0f), 5, 0);
+            Assert.True(PlayerLoop.RunUntil(() => finished.Count == 2));
+            Assert.Equal(-300f, view.transform.localPosition.x, 1);
+            Drag(list.transform.GetChild(4).gameObject, new Vector2(-150f, 0f), 5, 0);
+            Assert.True(PlayerLoop.RunUntil(() => finished.Count == 3));
+            Assert.Equal(-500f, view.transform.localPosition.x, 1);
+            // A drag held still before the release has lost its throw: the child nearest the centre.
+            Drag(list.transform.GetChild(4).gameObject, new Vector2(130f, 0f), 5, 30);
+            Assert.True(PlayerLoop.RunUntil(() => finished.Count == 4));
+            Assert.Equal(-400f, view.transform.localPosition.x, 1);
+            Assert.Equal(new[] { "C0", "C3", "C5", "C4" }, finished);
         }
 
         [Fact]
