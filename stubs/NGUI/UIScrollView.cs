@@ -233,7 +233,14 @@ public class UIScrollView : MonoBehaviour
         mPressed = false;
         if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None)
         {
-            RestrictWithinBounds(dragEffect == DragEffect.None, canMoveHorizontally, canMoveVertically);
+            if (NGUITools.GetActive(centerOnChild))
+            {
+                centerOnChild.Recenter();
+            }
+            else
+            {
+                RestrictWithinBounds(dragEffect == DragEffect.None, canMoveHorizontally, canMoveVertically);
+            }
         }
         if (mDragStarted)
         {
@@ -277,6 +284,12 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
+    /// <summary>Whether the throw (kept in the view's units) is still over NGUI's stop, which measures it in world space.</summary>
+    bool isThrown
+    {
+        get { return (mTrans.TransformPoint(mMomentum) - mTrans.position).magnitude > 0.0001f; }
+    }
+
     void LateUpdate()
     {
         if (mPanel == null)
@@ -288,7 +301,7 @@ public class UIScrollView : MonoBehaviour
             NGUIMath.SpringDampen(ref mMomentum, 9f, RealTime.deltaTime);
             return;
         }
-        if (mMomentum.sqrMagnitude > 0.0001f)
+        if (isThrown)
         {
             Vector3 offset = NGUIMath.SpringDampen(ref mMomentum, dampenStrength, RealTime.deltaTime);
             MoveRelative(offset);
@@ -307,7 +320,7 @@ public class UIScrollView : MonoBehaviour
             {
                 onMomentumMove();
             }
-            if (mMomentum.sqrMagnitude <= 0.0001f)
+            if (!isThrown)
             {
                 mMomentum = Vector3.zero;
                 if (onStoppedMoving != null)

@@ -477,8 +477,11 @@ public class UITexture : UIBasicSprite
         {
             if (mTexture != value)
             {
+                // Only a widget that was in a panel joins one again: one being destroyed stays out.
+                bool joined = panel != null;
                 RemoveFromPanel();
                 mTexture = value;
+                if (joined) CreatePanel();
                 MarkAsChanged();
             }
         }

@@ -352,6 +352,15 @@ namespace Program.Tests
             PlayerLoop.RunFrame(0.1f);
             Assert.Null(secondTexture.mainTexture);
             Assert.Empty(panel.widgets);
+            // A view opened after two of its size went takes their textures in turn, and is drawn each frame.
+            Object.Destroy(third.transform.parent.gameObject);
+            UITexture fourth = ModelView("fourth").transform.parent.GetComponent<UITexture>();
+            fourth.transform.SetParent(panel.transform, false);
+            for (int i = 0; i < 3; i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+                Assert.NotNull(fourth.drawCall);
+            }
 
             GameObject light = new GameObject("sun");
             light.tag = "MainLight";

@@ -136,6 +136,7 @@ namespace Program.Tests
                 child.gameObject.AddComponent<UIDragScrollView>();
             }
             MyUICenterOnChild centre = list.AddComponent<MyUICenterOnChild>();
+            centre.springStrength = 20f;
             List<string> finished = new List<string>();
             centre.onFinishedHandler = finished.Add;
             PlayerLoop.RunFrames(2);
@@ -144,22 +145,27 @@ namespace Program.Tests
             // A throw left from C0 let go halfway between C1 and C2 carries on to C3; the next one
             // runs out at the last child, which is centred, not left at the content's edge.
             Drag(list.transform.GetChild(2).gameObject, new Vector2(-150f, 0f), 5, 0);
-            Assert.True(PlayerLoop.RunUntil(() => finished.Count == 2));
+            PlayerLoop.RunFrames(60);
             Assert.Equal(-300f, view.transform.localPosition.x, 1);
             Drag(list.transform.GetChild(4).gameObject, new Vector2(-150f, 0f), 5, 0);
-            Assert.True(PlayerLoop.RunUntil(() => finished.Count == 3));
+            PlayerLoop.RunFrames(60);
             Assert.Equal(-500f, view.transform.localPosition.x, 1);
             // A drag held still before the release has lost its throw: the child nearest the centre.
             Drag(list.transform.GetChild(4).gameObject, new Vector2(130f, 0f), 5, 30);
-            Assert.True(PlayerLoop.RunUntil(() => finished.Count == 4));
+            PlayerLoop.RunFrames(60);
             Assert.Equal(-400f, view.transform.localPosition.x, 1);
-            Assert.Equal(new[] { "C0", "C3", "C5", "C4" }, finished);
+            // A tap leaves the centred child where it is. Each drag and the tap report once.
+            Drag(list.transform.GetChild(4).gameObject, Vector2.zero, 0, 1);
+            PlayerLoop.RunFrames(60);
+            Assert.Equal(-400f, view.transform.localPosition.x, 1);
+            Assert.Equal(new[] { "C0", "C3", "C5", "C4", "C4" }, finished);
         }
 
         [Fact]
         public void CurvesSortScalesAndOffsetsChildrenByTheirDistanceToTheMiddleAndCentresTheTarget()
         {
             GameObject root = new GameObject("UIRootPrefab");
+            root.AddComponent<UIRoot>();
             GameObject view = new GameObject("view");
             view.transform.SetParent(root.transform, false);
             view.AddComponent<UIPanel>();
