@@ -231,17 +231,7 @@ public class UIScrollView : MonoBehaviour
             return;
         }
         mPressed = false;
-        if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None)
-        {
-            if (NGUITools.GetActive(centerOnChild))
-            {
-                centerOnChild.Recenter();
-            }
-            else
-            {
-                RestrictWithinBounds(dragEffect == DragEffect.None, canMoveHorizontally, canMoveVertically);
-            }
-        }
+        RecenterOrRestrict(dragEffect == DragEffect.None);
         if (mDragStarted)
         {
             mDragStarted = false;
@@ -284,6 +274,22 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
+    /// <summary>After a release or a step of the throw: the active centring child recentres, else the content is kept within bounds.</summary>
+    void RecenterOrRestrict(bool instant)
+    {
+        if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None)
+        {
+            if (NGUITools.GetActive(centerOnChild))
+            {
+                centerOnChild.Recenter();
+            }
+            else
+            {
+                RestrictWithinBounds(instant, canMoveHorizontally, canMoveVertically);
+            }
+        }
+    }
+
     /// <summary>Whether the throw (kept in the view's units) is still over NGUI's stop, which measures it in world space.</summary>
     bool isThrown
     {
@@ -305,17 +311,7 @@ public class UIScrollView : MonoBehaviour
         {
             Vector3 offset = NGUIMath.SpringDampen(ref mMomentum, dampenStrength, RealTime.deltaTime);
             MoveRelative(offset);
-            if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None)
-            {
-                if (NGUITools.GetActive(centerOnChild))
-                {
-                    centerOnChild.Recenter();
-                }
-                else
-                {
-                    RestrictWithinBounds(false, canMoveHorizontally, canMoveVertically);
-                }
-            }
+            RecenterOrRestrict(false);
             if (onMomentumMove != null)
             {
                 onMomentumMove();
