@@ -135,7 +135,7 @@ namespace Addons.PostProcessingExtend.Scripts
                 effectType = Type.GetType(strEffectTypeFormat);
             }
 
-            if (_uiModelVolumeRoot != null && _volumes is {Count: > 0})
+            if (_volumes is {Count: > 0})
             {
                 // An unresolved type leaves every volume untouched, but the switch table above has
                 // already been updated.
@@ -452,7 +452,7 @@ namespace Addons.PostProcessingExtend.Scripts
         public void CreateUIModelVolume()
         {
             // Without a "Settings" object, _uiModelVolumeRoot stays null and SetEffectEnable
-            // changes only the switch table.
+            // changes only the switch table and the scene volumes.
             var settings = GameObject.Find("Settings");
             if (settings == null) return;
             var uiModelVolumeTrans = settings.transform.Find("UIModelVolume");
