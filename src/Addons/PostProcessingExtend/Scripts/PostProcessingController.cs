@@ -217,17 +217,17 @@ namespace Addons.PostProcessingExtend.Scripts
                     switch (propertyInfos[j].PropertyType.Name)
                     {
                         case "Boolean":
-                            propertyInfos[j].SetValue(tempObject.GetType().GetProperty(propertyInfos[j].Name).GetValue(tempObject, null),
+                            propertyInfos[j].SetValue(tempObject,
                                 bool.Parse(SearchTree(propertyInfos[j].Name, postEffectDatas, i)), null);
                             break;
 
                         case "Single":
-                            propertyInfos[j].SetValue(tempObject.GetType().GetProperty(propertyInfos[j].Name).GetValue(tempObject, null),
+                            propertyInfos[j].SetValue(tempObject,
                                 float.Parse(SearchTree(propertyInfos[j].Name, postEffectDatas, i)), null);
                             break;
 
                         case "Int32":
-                            propertyInfos[j].SetValue(tempObject.GetType().GetProperty(propertyInfos[j].Name).GetValue(tempObject, null),
+                            propertyInfos[j].SetValue(tempObject,
                                 int.Parse(SearchTree(propertyInfos[j].Name, postEffectDatas, i)), null);
                             break;
 
@@ -242,7 +242,7 @@ namespace Addons.PostProcessingExtend.Scripts
                                 }
                                 else
                                 {
-                                    propertyInfos[j].SetValue(tempObject.GetType().GetProperty(propertyInfos[j].Name), tempTarget, null);
+                                    propertyInfos[j].SetValue(tempObject, tempTarget, null);
                                 }
                             }
                             break;
