@@ -16,7 +16,7 @@ public class AnimatedDepth : MonoBehaviour
     {
         var sr = GetComponent<SpriteRenderer>();
         // Sprites lower on screen sort in front. For example, y = 1.5 with offset 100 gives -150,
-        // plus the sorting layer ID.
-        sr.sortingOrder = (int)(transform.position.y * -depthOffset) + sr.sortingLayerID;
+        // within the sprite's own sorting layer.
+        sr.sortingOrder = (int)(transform.position.y * -depthOffset);
     }
 }
