@@ -19,18 +19,31 @@ public class AssetConst
     public const string RES_DIR = "/res/";
     public const string assetsBundle_Dir = "aysncres/";
     static private string _localCacheURI = "";
+    static private Mutex _cacheSlotMutex;
     static public string localCacheURI {
         get {
             if (string.IsNullOrEmpty(_localCacheURI))
             {
-                // Counts running processes that share this executable's name, so each concurrently
-                // running client gets its own cache folder.
-                System.Diagnostics.Process [] L = System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName);
+                // Claims the first free slot number among running processes that share this
+                // executable's name, so each concurrently running client gets its own cache folder.
+                int slot;
+                for (int i = 1; ; i++)
+                {
+                    bool createdNew;
+                    Mutex m = new Mutex(false, "AssetConstCacheSlot_" + System.Diagnostics.Process.GetCurrentProcess().ProcessName + "_" + i, out createdNew);
+                    if (createdNew)
+                    {
+                        _cacheSlotMutex = m;
+                        slot = i;
+                        break;
+                    }
+                    m.Close();
+                }
              
-                // Cache sits beside the data folder, keyed by the process count, e.g. the second
+                // Cache sits beside the data folder, keyed by the claimed slot, e.g. the second
                 // running copy uses "<parent>/cache/2/". The value is computed once and kept until
                 // the setter replaces it.
-                _localCacheURI = dataPath.Substring(0, dataPath.LastIndexOf("/")) + "/cache/" + L.Length + "/";
+                _localCacheURI = dataPath.Substring(0, dataPath.LastIndexOf("/")) + "/cache/" + slot + "/";
             }
             return _localCacheURI;
         }
@@ -40,7 +53,7 @@ public class AssetConst
         }
     }
     /// <summary>
-    /// This is read during static initialisation, so it triggers the process-count lookup then.
+    /// This is read during static initialisation, so it triggers the cache slot lookup then.
     /// ABSOLUTE_LOCAL_FILE is a const, so it is already set at this point.
     /// </summary>
     static public string www_localCacheURI = ABSOLUTE_LOCAL_FILE + localCacheURI;
