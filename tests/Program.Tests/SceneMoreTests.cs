@@ -116,13 +116,15 @@ namespace Program.Tests
         [Fact]
         public void AutoLoadSceneLoadsTheCellsAroundItsTargetAndUnloadsThoseItLeft()
         {
-            foreach (string asset in new[] { "rock", "tree" })
+            foreach (string asset in new[] { "rock", "tree", "stone" })
             {
                 Bundle("prefabs/scene/" + asset, asset + ".prefab", "{\"name\":\"" + asset + "\"}");
                 Bundle("prefabs/mat/" + asset + "_mat", asset + "_mat.txt", asset);
             }
             // Cells are 8 units: the rock lies in cell (0, 0), the tree in cell (12, 12).
-            List<AutoLoadScene.CutObject> cuts = new List<AutoLoadScene.CutObject> { Cut("rock", "Rock", 4f, 5f, 0, 0), Cut("tree", "Tree", 100f, 101f, 12, 12) };
+            List<AutoLoadScene.CutObject> cuts = new List<AutoLoadScene.CutObject> { Cut("rock", "Rock", 4f, 5f, 0, 0), Cut("tree", "Tree", 100f, 101f, 12, 12), Cut("stone", "Stone", 6f, 2f, 0, 0) };
+            // A prop without materials is placed as well.
+            cuts[2].rendererDatas.Clear();
             MemoryStream data = new MemoryStream();
             new BinaryFormatter().Serialize(data, cuts);
             Transform props = new GameObject("Props").transform;
@@ -132,11 +134,11 @@ namespace Program.Tests
             streamer.tagObj = target;
             bool chunkLoaded = false;
             streamer.SetCurChunkLoadDelegate(() => chunkLoaded = true);
-            Func<string> children = () => string.Join(",", Enumerable.Range(0, props.childCount).Select(i => props.GetChild(i).name));
+            Func<string> children = () => string.Join(",", Enumerable.Range(0, props.childCount).Select(i => props.GetChild(i).name).OrderBy(n => n));
 
             Assert.True(PlayerLoop.RunUntil(() => chunkLoaded));
-            Assert.Equal("Rock", children());
-            Assert.Equal(new Vector3(4f, 0f, 5f), props.GetChild(0).position);
+            Assert.Equal("Rock,Stone", children());
+            Assert.Equal(new Vector3(4f, 0f, 5f), props.Find("Rock").position);
 
             target.transform.position = new Vector3(98f, 0f, 97f);
             Assert.True(PlayerLoop.RunUntil(() => children() == "Tree"));

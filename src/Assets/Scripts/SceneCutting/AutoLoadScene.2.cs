@@ -426,6 +426,7 @@ namespace Assets.Scripts.SceneCutting
                             }
 
                             goInfo.gameObjectList.Clear();
+                            goInfo.loadedCount = 0;
                             goInfo.State = ChunkState.None;
                         }
                     }
@@ -572,6 +573,11 @@ namespace Assets.Scripts.SceneCutting
                         //缓存中直接拿到了
                         ProcessMaterial(gameObjectChunk, matInfo, item, goInfo);
                     }
+                }
+
+                if (item.rendererDatas.Count == 0)
+                {
+                    DownloadMaterialComplete(item, goInfo, gameObjectChunk);
                 }
             }//end for
             // Gives a freshly started chunk a full lifetime.
