@@ -66,7 +66,15 @@ namespace Assets.Scripts.SceneCutting
         {
             int row = (int)(Math.Floor(b.center.x) + 0) >> compressLengh;
             int column = (int)(Math.Floor(b.center.z) + 0) >> compressLengh;
-            FindRect(ref b, row, column, ref set);
+            var visited = new Dictionary<int, Dictionary<int, Vector3>>();
+            FindRect(ref b, row, column, ref visited);
+            foreach (var r in visited)
+            {
+                if (!set.ContainsKey(r.Key))
+                    set.Add(r.Key, new Dictionary<int, Vector3>());
+                foreach (var c in r.Value)
+                    set[r.Key][c.Key] = c.Value;
+            }
         }
 
         /// <summary>
