@@ -103,12 +103,12 @@ public partial class Avtar : MonoBehaviour {
     }
 
     /// <summary>
-    /// true keeps animators updating through BasedOnRenderers; false uses CullUpdateTransforms.
+    /// true keeps animators updating through AlwaysAnimate; false uses CullUpdateTransforms.
     /// </summary>
     public void SetMeshUpdateWhenOffscreen(bool meshUpdateWhenOffscreen) {
         if (animators.Count == 0) return;
         foreach (var item in animators) {
-            item.animator.cullingMode = meshUpdateWhenOffscreen ? AnimatorCullingMode.BasedOnRenderers : AnimatorCullingMode.CullUpdateTransforms;
+            item.animator.cullingMode = meshUpdateWhenOffscreen ? AnimatorCullingMode.AlwaysAnimate : AnimatorCullingMode.CullUpdateTransforms;
         }
     }
 
