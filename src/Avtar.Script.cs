@@ -100,7 +100,7 @@ public partial class Avtar {
         else {
             // For light, a target outside ForceSaveOriShader is replaced again by the saved
             // original shader found by name.
-            if(!forceKey.Contains(needChange)) mat.shader = Shader.Find(saveMat);
+            if(!forceKey.Contains(connection[type])) mat.shader = Shader.Find(saveMat);
         }
     }
 
