@@ -71,6 +71,14 @@ namespace Program.Tests
             calls.Clear();
             dispatcher.DispatchEvent(new Event("net"));
             Assert.Equal(new[] { "first:net" }, calls);
+
+            // A listener that removes an earlier one runs once, and the removed one not at all.
+            EventDispatcher.OnEventHandler remover = e => { calls.Add("remover"); dispatcher.RemoveEventListener("net", first); };
+            dispatcher.AddEventListener("net", second);
+            dispatcher.AddEventListener("net", remover);
+            calls.Clear();
+            dispatcher.DispatchEvent(new Event("net"));
+            Assert.Equal(new[] { "remover", "second:net" }, calls);
         }
 
         [Fact]

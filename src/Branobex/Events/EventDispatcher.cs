@@ -99,11 +99,15 @@ namespace Branobex.Events
             if(evt != null && _listeners.ContainsKey(evt.type))
             {
                 List<OnEventHandler> arr = _listeners[evt.type];
-                // Handlers run from last added to first. Iterating backward means a handler that
-                // removes itself or an earlier one does not make the loop skip entries.
-                for (int i = arr.Count - 1; i >= 0; --i)
+                // Handlers run from last added to first. Iterating over a copy means a handler that
+                // removes itself or others does not make the loop skip or repeat entries; removed ones are not run.
+                OnEventHandler[] snapshot = arr.ToArray();
+                for (int i = snapshot.Length - 1; i >= 0; --i)
                 {
-                    arr[i].Invoke(evt);
+                    if (arr.Contains(snapshot[i]))
+                    {
+                        snapshot[i].Invoke(evt);
+                    }
                 }
             }
         }
