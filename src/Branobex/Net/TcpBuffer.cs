@@ -32,7 +32,7 @@ namespace Branobex.Net
         public void TryGetSocketData(Socket sk)
         {
             //wait for pack head  
-            if (sk.Available < AbstractTcpClient.HEAD_SIZE) return;
+            if (packSize == -1 && sk.Available < AbstractTcpClient.HEAD_SIZE) return;
 
             //初始化
             if (packSize == -1){
