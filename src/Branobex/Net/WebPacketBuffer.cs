@@ -16,10 +16,10 @@ namespace Branobex.Net
         /// </summary>
         public static int MAX_RECEIVE = 1024 * 64;
         /// <summary>
-        /// Shared by every instance because it is static; the streamed path replaces it with a
-        /// body-sized array, which also shrinks the limit used by the one-frame path.
+        /// Shared by every instance because it is static; used by the one-frame path.
         /// </summary>
         public static byte[] bodyBytes = new byte[MAX_RECEIVE];  //包体字节
+        private byte[] streamBodyBytes;  //流式包体字节
         /// <summary>
         /// The header is 13 bytes: packet size (4), command (4), stamp (4) and a compression flag
         /// (1).
@@ -64,7 +64,7 @@ namespace Branobex.Net
         public void TryGetSocketData(byte[] rawData)
         {
             //没有包头数据
-            if (readSize < 13)
+            if (packSize == -1 && readSize < 13)
             {
                 // 总共有13个字节，先拿包头的13个字节
                 int headLeft = 13 - readSize;
@@ -111,7 +111,7 @@ namespace Branobex.Net
                     return;
                 }
                 //分配储存包体数据的空间
-                bodyBytes = new byte[body_size];
+                streamBodyBytes = new byte[body_size];
                 //清空已读数据
                 readSize = 0;
             }
@@ -137,12 +137,12 @@ namespace Branobex.Net
                 int bodyleft = body_size - readSize;
                 if (bodyleft <= rawData.Length)
                 {
-                    System.Buffer.BlockCopy(rawData, 0, bodyBytes, readSize, bodyleft);
+                    System.Buffer.BlockCopy(rawData, 0, streamBodyBytes, readSize, bodyleft);
 
                     // The body is copied out so the event gets its own array rather than the
-                    // shared buffer.
+                    // receive buffer.
                     byte[] message = new byte[body_size];
-                    System.Buffer.BlockCopy(bodyBytes, 0, message, 0, body_size);
+                    System.Buffer.BlockCopy(streamBodyBytes, 0, message, 0, body_size);
                     if (canHandle())
                     {
                         // Encrypt is called in place on received data, so it acts as the decode
@@ -169,7 +169,7 @@ namespace Branobex.Net
                 }
                 else
                 {
-                    System.Buffer.BlockCopy(rawData, 0, bodyBytes, readSize, rawData.Length);
+                    System.Buffer.BlockCopy(rawData, 0, streamBodyBytes, readSize, rawData.Length);
                     readSize += rawData.Length;
                 }
             }
