@@ -49,9 +49,8 @@ namespace Branobex.Net
                 if ((nowHeartBeatTime / 10000) - lastReconnectTick > 3000)
                 {
                     ReConnect("error reconnect");//重试
-                    // This value is stored in ticks but compared above as milliseconds, so it only
-                    // behaves consistently if the units match.
-                    lastReconnectTick = nowHeartBeatTime;
+                    // Stored in milliseconds so it matches the comparison above.
+                    lastReconnectTick = nowHeartBeatTime / 10000;
                     Logger.Log("error reconnect");
                 }
             }
