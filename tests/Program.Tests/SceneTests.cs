@@ -122,6 +122,10 @@ namespace Program.Tests
             AssertWalksClear(terrain, start, path);
 
             Assert.Equal(new[] { P(6, 4) }, Parse(terrain.FindPath(start, P(6, 4))));
+            // Two steps across the wall's corner: the cell it turns at stays in the path.
+            path = Parse(terrain.FindPath(P(1, 5), P(1, 7)));
+            Assert.Equal(2, path.Count);
+            AssertWalksClear(terrain, P(1, 5), path);
 
             Assert.False(terrain.IsWalkable(P(6, 6)));
             Assert.True(terrain.IsWalkable(P(6, 5)));

@@ -151,11 +151,15 @@ namespace Branobex.Scene
                     end--;
                 }
                 // The final node is always added. With a two-node path, end starts at -1, the loop
-                // never runs, and only the first point is added.
+                // never runs, and the second point is added after it.
                 if (end < 0)
                 {
                     pList.Add(node.point);
                 }
+            }
+            if (path.Count == 2)
+            {
+                pList.Add(path[0].point);
             }
             return pList;
         }
