@@ -67,6 +67,7 @@ internal class ChiYuChiYuKrGamePCSDKHelper : PCSDKParent
         if (request.isNetworkError || request.isHttpError)
         {
             UnityEngine.Debug.LogError(request.error);
+            SDKHelper.instance.LoginFail();
             yield break;
         }
         else
@@ -90,6 +91,7 @@ internal class ChiYuChiYuKrGamePCSDKHelper : PCSDKParent
             {
                 _canLogin = false;
                 UnityEngine.Debug.LogError(json["msg"].ToString());
+                SDKHelper.instance.LoginFail();
             }
             AutoLogin();
         }
@@ -191,7 +193,7 @@ internal class ChiYuChiYuKrGamePCSDKHelper : PCSDKParent
                 ret = "http://res.gamestudio.example/def_20230515/privacy/privacy.txt";
                 break;
             case "is_adult":
-                ret = sdkInfo["fm"].ToString();
+                ret = sdkInfo.ContainsKey("fm") ? sdkInfo["fm"].ToString() : "";
                 return ret;
             case "gid":
                 ret = gid.ToString();

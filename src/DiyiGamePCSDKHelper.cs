@@ -77,7 +77,7 @@ internal class DiyiGamePCSDKHelper : PCSDKParent
                 ret = "http://res.gamestudio.example/def_20230515/privacy/privacy.txt";
                 break;
             case "is_adult":
-                ret = sdkInfo["fm"].ToString();
+                ret = sdkInfo.ContainsKey("fm") ? sdkInfo["fm"].ToString() : "";
                 return ret;
             default:
                 if (sdkInfo.ContainsKey(key))

@@ -75,10 +75,11 @@ class YYGamePCSDKHelper : PCSDKParent
         UnityWebRequest request = UnityWebRequest.Post(url, "POST");
         yield return request.SendWebRequest();
 
-        // On a network error _canLogin stays false, so a waiting AutoLogin never completes.
+        // On a network error _canLogin stays false and the login fails.
         if (request.isNetworkError || request.isHttpError)
         {
             Debug.LogError(request.error);
+            SDKHelper.instance.LoginFail();
         }
         else
         {
@@ -91,11 +92,12 @@ class YYGamePCSDKHelper : PCSDKParent
             }
             if (json.ContainsKey("status"))
             {
-                // Any status other than "200" keeps login blocked. A missing status counts as
-                // success.
+                // Any status other than "200" keeps login blocked and fails it. A missing status
+                // counts as success.
                 if (json["status"].ToString() != "200")
                 {
                     Debug.LogError(json["message"].ToString());
+                    SDKHelper.instance.LoginFail();
                 }
                 else
                 {
@@ -170,8 +172,7 @@ class YYGamePCSDKHelper : PCSDKParent
                 result = "http://res.example/def_20230515/privacy/privacy.txt";
                 break;
             case "is_adult":
-                // Throws if the launch data has no "fm" field.
-                result = sdkInfo["fm"].ToString();
+                result = sdkInfo.ContainsKey("fm") ? sdkInfo["fm"].ToString() : "";
                 break;
             // Any other key is looked up in the launch data and returns an empty string if absent.
             // A null sdkInfo throws here.

@@ -201,7 +201,7 @@ namespace Program.Tests
             Start("chiyu_game_pc", "chiyu-token");
             Assert.True(PlayerLoop.RunUntil(() => m_Logs.Contains("Error bad token")));
             PlayerLoop.RunFrame(1f / 60f);
-            Assert.Equal(2, m_Login.Count);
+            Assert.Equal(new[] { "success", "success", "fail", "fail" }, m_Login);
         }
 
         // A native kit that reads PrivacyDefault "no" from its build: consent waits for the player.
