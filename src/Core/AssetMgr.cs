@@ -287,7 +287,7 @@ namespace Core
 				string url = path;
 				if (VersionMgr.instance.NeedDownloadFile(path))
 				{
-					url = VersionMgr.FormatUrl("{0}{1}assets/{2}{3}", VersionMgr.sourcesUpdateURL, "/win/", path, ".unity3d");
+					url = VersionMgr.FormatUrl("{0}{1}assets/{2}{3}", VersionMgr.sourcesUpdateURL, VersionMgr.instance.platfrom_dir, path, ".unity3d");
 					item.needSaveToLocal = true;
 					item.isTextAsset = AssetConst.isTextAsset(type);
 					item.url = url;
@@ -308,7 +308,7 @@ namespace Core
                         }
                         else
 						{
-                            url = VersionMgr.FormatUrl("{0}{1}assets/{2}{3}", VersionMgr.sourcesUpdateURL, "/win/", path, ".unity3d");
+                            url = VersionMgr.FormatUrl("{0}{1}assets/{2}{3}", VersionMgr.sourcesUpdateURL, VersionMgr.instance.platfrom_dir, path, ".unity3d");
 							item.needSaveToLocal = true;
 						}
 						item.isTextAsset = AssetConst.isTextAsset(type);
@@ -489,6 +489,17 @@ namespace Core
 							if (loader.bgDownloadCallBack != null)
 							{
 								loader.bgDownloadCallBack(null, false);
+							}
+
+							foreach (var cb in loader.uidToLoadCallBack.Values)
+							{
+								try { if (cb != null) cb(null, false); }
+								catch (Exception ex) { Logger.LogError(ex); }
+							}
+							foreach (var cb in loader.defaultLoadCallBack)
+							{
+								try { if (cb != null) cb(null, false); }
+								catch (Exception ex) { Logger.LogError(ex); }
 							}
 
 							Logger.LogError("AsyncLoadHandler Load isError : " + _p);
@@ -882,6 +893,7 @@ namespace Core
 				{
 					uidToLoadCallBack.Remove(uid);
 				}
+				uidToProgressCallback.Remove(uid);
 			}
 
 			public void ClearAllCallback()
@@ -904,6 +916,10 @@ namespace Core
 				}
 				if (uidToLoadCallBack.Count == 0 && this.defaultLoadCallBack.Count == 0)
 				{
+					if (needSaveToLocal && www != null && www.error == null)
+					{
+						VersionMgr.instance.UpdateNeedDownloadFiles(path);
+					}
 					this.Clear();
 					return;
 				}

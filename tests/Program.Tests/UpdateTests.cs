@@ -249,6 +249,11 @@ namespace Program.Tests
             am.GetAssetAsync("main/ui_logpanel", AssetType.appSources, (o, ok) => logPanel = o);
             Assert.True(PlayerLoop.RunUntil(() => logPanel != null));
             Assert.Equal("UI_LogPanel", logPanel.name);
+            // A bundle that neither the server nor the app has calls back without an asset.
+            bool? found = null;
+            am.GetAssetAsync("main/ui_nosuchpanel", AssetType.appSources, (o, ok) => found = ok);
+            Assert.True(PlayerLoop.RunUntil(() => found != null));
+            Assert.False(found.Value);
             am.GetAsset("main/ui_exitpanel", AssetType.appSources);
             am.UnLoadAsset("main/ui_exitpanel");
             Assert.Equal(1, am.GetAssetsCiteByPath("main/ui_exitpanel"));
