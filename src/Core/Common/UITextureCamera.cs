@@ -151,14 +151,17 @@ namespace Core.Common
                 return;
             }
 
-            // The camera's texture is normally _tempTex, so both releases can hit the same
-            // temporary texture.
+            // The camera's texture is normally _tempTex, so _tempTex is released separately only
+            // when it is a different texture.
             if (_camera.targetTexture != null)
             {
+                if (_tempTex != _camera.targetTexture)
+                {
+                    RenderTexture.ReleaseTemporary(_tempTex);
+                }
                 RenderTexture.ReleaseTemporary(_camera.targetTexture);
                 _camera.targetTexture = null;
-
-                RenderTexture.ReleaseTemporary(_tempTex);
+                _tempTex = null;
             }
 
             // The camera texture was cleared just above, so a new temporary texture is always
@@ -181,9 +184,13 @@ namespace Core.Common
         {
             if (_camera.targetTexture != null)
             {
+                if (_tempTex != _camera.targetTexture)
+                {
+                    RenderTexture.ReleaseTemporary(_tempTex);
+                }
                 RenderTexture.ReleaseTemporary(_camera.targetTexture);
                 _camera.targetTexture = null;
-                RenderTexture.ReleaseTemporary(_tempTex);
+                _tempTex = null;
             }
             if (targetTexture)
             {
@@ -293,7 +300,7 @@ namespace Core.Common
         {
             // Releases the texture and detaches it from the widget so the UI does not keep showing
             // a freed texture.
-            if (_camera.targetTexture != null)
+            if (_camera.targetTexture != null && _camera.targetTexture != _tempTex)
             {
                 RenderTexture.ReleaseTemporary(_camera.targetTexture);
             }
