@@ -87,9 +87,12 @@ namespace Core
         /// </summary>
         public void Add(ThreadStart func)
         {
-            if (!_funcs.Contains(func))
+            lock (_funcs)
             {
-                _funcs.Add(func);
+                if (!_funcs.Contains(func))
+                {
+                    _funcs.Add(func);
+                }
             }
         }
 
@@ -105,14 +108,26 @@ namespace Core
             {
                 if (_funcs.Count > 0)
                 {
-                    for (int i = 0, len = _funcs.Count; i < len; i++)
+                    ThreadStart[] jobs;
+                    lock (_funcs)
                     {
-                        if (_funcs[i] != null)
+                        jobs = _funcs.ToArray();
+                        _funcs.Clear();
+                    }
+                    for (int i = 0, len = jobs.Length; i < len; i++)
+                    {
+                        if (jobs[i] != null)
                         {
-                            _funcs[i]();
+                            try
+                            {
+                                jobs[i]();
+                            }
+                            catch (System.Exception e)
+                            {
+                                Logger.LogWarning("Threader:Run() " + e);
+                            }
                         }
                     }
-                    _funcs.Clear();
                     Thread.Sleep(theadSleepFunc);
                 }
                 else
@@ -124,7 +139,10 @@ namespace Core
 
         public void Destroy()
         {
-            _funcs.Clear();
+            lock (_funcs)
+            {
+                _funcs.Clear();
+            }
             _thread = null;
         }
     }
