@@ -1508,9 +1508,12 @@ namespace Core.Utilities
         {
             NGUITools.WeChatMenuButtonBounding rect = NGUITools.GetWeChatMenuButtonBoundingClientRect();
             
-            // uiroot is read here without the lazy lookup the other methods do, so NGUISize,
-            // GetResolution or ScaleUIParticleSystem must have run once before this call. Every
+            // uiroot is looked up lazily here, as in the other methods. Every
             // edge of the rect is multiplied by the same activeHeight / SafeArea.height factor.
+            if (uiroot == null)
+            {
+                uiroot = GameObject.FindObjectOfType<UIRoot>();
+            }
             float scale = uiroot.activeHeight / NGUITools.SafeArea.height;
             rect.height = rect.height * scale;
             rect.width = rect.width * scale;
