@@ -118,7 +118,7 @@ namespace Core
             else
             {
                 string dir = Path.GetDirectoryName(saveFile);
-                if (!Directory.Exists(dir))
+                if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                 {
                     Directory.CreateDirectory(dir);
                 }
@@ -145,7 +145,7 @@ namespace Core
                 // Asks only for the bytes after those already on disk.
                 if (alreadyDownLen > 0)
                 {
-                    _request.AddRange((int)alreadyDownLen);
+                    _request.AddRange(alreadyDownLen);
                 }
                 _response = (HttpWebResponse)_request.GetResponse();
             }
@@ -192,6 +192,12 @@ namespace Core
                     Close();
                     Err("--ContentLength=" + countLength + ",fileLen=" + alreadyDownLen, null, true);
                     return;
+                }
+
+                if (alreadyDownLen > 0 && (int)_response.StatusCode == 200)
+                {
+                    _fileStream.SetLength(0);
+                    alreadyDownLen = 0;
                 }
 
                 _responesStream = _response.GetResponseStream();
@@ -283,7 +289,22 @@ namespace Core
                 }
                 if (count > 0)
                 {
-                    _fileStream.Write(_bufferBytes, 0, count);
+                    try
+                    {
+                        _fileStream.Write(_bufferBytes, 0, count);
+                    }
+                    catch (Exception ex)
+                    {
+                        Close();
+                        Err("--write--", ex);
+                        return;
+                    }
+                }
+                else
+                {
+                    Close();
+                    Err("--read--", null);
+                    return;
                 }
                 // Progress is read from the file length, so resumed bytes are included.
                 currentLength = _fileStream.Length;

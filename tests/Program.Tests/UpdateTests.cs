@@ -370,6 +370,11 @@ namespace Program.Tests
             web.LoadAssets(url + "files/a.unity3d", CacheDir + "/web/a.unity3d", ok => webDone = ok);
             Assert.True(PlayerLoop.RunUntil(() => { web.Step(); return webDone; }));
             Assert.Equal(bundle, File.ReadAllBytes(CacheDir + "/web/a.unity3d"));
+            // Again on the whole file: the server answers 200, not the rest, and the file stays whole.
+            webDone = false;
+            web.LoadAssets(url + "files/a.unity3d", CacheDir + "/web/a.unity3d", ok => webDone = ok);
+            Assert.True(PlayerLoop.RunUntil(() => { web.Step(); return webDone; }));
+            Assert.Equal(bundle, File.ReadAllBytes(CacheDir + "/web/a.unity3d"));
 
             bool managerDone = false;
             DownloadManager.instance.Init();
