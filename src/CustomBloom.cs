@@ -67,16 +67,16 @@ public class CustomBloom : MonoBehaviour
         }
 
         GameObject bloomCameraGameObject = null;
-        // Any existing first child is taken over as the camera object. It is reparented,
+        // An existing child named BloomCamera is taken over as the camera object. It is reparented,
         // deactivated and given a Camera if it has none.
-        Transform child = transform.childCount > 0 ? transform.GetChild(0) : null;
+        Transform child = transform.Find("BloomCamera");
         if (child != null)
         {
             bloomCameraGameObject = child.gameObject;
         }
         if (bloomCameraGameObject == null)
         {
-            bloomCameraGameObject = new GameObject();
+            bloomCameraGameObject = new GameObject("BloomCamera");
         }
         bloomCameraGameObject.transform.parent = transform;
         bloomCameraGameObject.transform.position = transform.position;
