@@ -174,8 +174,14 @@ public abstract class DecodeApp
 					www = null;
 					_wwwdic.Remove(streamingCurrentFile);
 					_decodeNum++;
+					foreach (var pending in _wwwdic.Values)
+					{
+						if (pending != null)
+							pending.Dispose();
+					}
+					_wwwdic.Clear();
 					OnError(string.Format("{0};{1}", streamingCurrentFile, error));
-					continue;
+					return;
 				}
 
 
