@@ -20,7 +20,7 @@ internal class DiyiGamePCSDKHelper : PCSDKParent
         CommandLine = Environment.CommandLine;
         CommandLineArgs = Environment.GetCommandLineArgs();
 
-        if (CommandLine == "")
+        if (CommandLine == "" || CommandLineArgs.Length < 2)
         {
             Logger.LogWarning("启动命令行参数为空! 请检查测试环境");
             return;
