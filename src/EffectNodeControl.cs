@@ -30,8 +30,8 @@ public class EffectNodeControl : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Hides the whole node once every collected effect reports the running state; any child in
-	/// another state keeps it visible.
+	/// Hides the whole node once no collected effect reports the running state; any child still
+	/// running keeps it visible.
 	/// </summary>
 	void OnEndAnimation(NcEffectAniBehaviour animation) {
 		bool disEffect = true;
@@ -39,7 +39,7 @@ public class EffectNodeControl : MonoBehaviour {
 		for (int i = 0; i < _ncEffects.Length; i++) {
 			node = _ncEffects[i];
 			if (node != null) {
-				if (node.GetAnimationState() != NcEffectAniBehaviour.NC_ANI_RUN_STATE.RUNING) {
+				if (node.GetAnimationState() == NcEffectAniBehaviour.NC_ANI_RUN_STATE.RUNING) {
 					disEffect = false;
 					break;
 				}
