@@ -113,6 +113,10 @@ public class EffectUIDepthAnchor : MonoBehaviour
 				d.targetPanel.RemoveUIEffectDepth(d);
 			}
 			d.targetPanel = targetPanel;
+			if (d.targetPanel != null && d.isActiveAndEnabled)
+			{
+				d.targetPanel.AddUIEffectDepth(d);
+			}
 		}
 	}
 
@@ -160,7 +164,11 @@ public class EffectUIDepthAnchor : MonoBehaviour
 		{
 			return;
 		}
-
+		// An anchor can join its panel before its Start has run.
+		if (_renderers == null)
+		{
+			_renderers = this.GetComponentsInChildren<Renderer>(true);
+		}
 
 		int depth = target.drawCall.renderQueue + offset;
 		// Materials are touched only when the depth changes, not every frame.
