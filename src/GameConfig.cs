@@ -299,7 +299,7 @@ public class GameConfig : MonoBehaviour
         // Written after the wipe above so the current engine version is what the next launch
         // compares against.
         Util.SetString(unityVersionKeyTemp, curUnityVersion);
-        if (isFlagPlatformTag)
+        if (!platformData.id.ToString().Equals(Util.GetString(key_platformTag)))
         {
             Util.SetString(key_platformTag, platformData.id.ToString());
         }
@@ -532,9 +532,11 @@ public class GameConfig : MonoBehaviour
         foreach (var data in _curConfig.datas)
         {
             string temp = data.value;
-            // The length assumes the opening quote is the first character. For 'Hello', start is
-            // 0+1=1 and length is 6-1=5, giving Hello.
-            string tempValue = temp.Substring(temp.IndexOf('\'') + 1, temp.LastIndexOf('\'') - 1);
+            // The text between the first and last single quote is kept. For 'Hello', start is
+            // 0+1=1 and length is 6-1=5, giving Hello. Without a quoted span the text is kept whole.
+            int tempStart = temp.IndexOf('\'') + 1;
+            int tempEnd = temp.LastIndexOf('\'');
+            string tempValue = tempEnd >= tempStart ? temp.Substring(tempStart, tempEnd - tempStart) : temp;
             _languageDic.Add(data.id, tempValue);
         }
     }
