@@ -154,8 +154,10 @@ public class HeroAnimationCamera : MonoBehaviour
 		if (heroCamera.targetTexture != null)
 		{
 			RenderTexture.ReleaseTemporary(heroCamera.targetTexture);
+			if (tempTex != heroCamera.targetTexture)
+				RenderTexture.ReleaseTemporary(tempTex);
 			heroCamera.targetTexture = null;
-			RenderTexture.ReleaseTemporary(tempTex);
+			tempTex = null;
 		}
 
 		if (heroCamera.targetTexture == null)
@@ -178,8 +180,10 @@ public class HeroAnimationCamera : MonoBehaviour
         if (heroCamera.targetTexture != null)
         {
             RenderTexture.ReleaseTemporary(heroCamera.targetTexture);
+            if (tempTex != heroCamera.targetTexture)
+                RenderTexture.ReleaseTemporary(tempTex);
             heroCamera.targetTexture = null;
-            RenderTexture.ReleaseTemporary(tempTex);
+            tempTex = null;
         }
     }
 
@@ -228,9 +232,9 @@ public class HeroAnimationCamera : MonoBehaviour
 	                _isLoadingPost = false;
                     _postProcessLayer = GetComponent<PostProcessLayer>();
                     _postProcessLayer.volumeLayer = LayerMask.GetMask("UIModel");
-                    // Applies the current flag, since the change check may have run while the
+                    // Applies the current flags, since the change check may have run while the
                     // layer was still null.
-                    _postProcessLayer.enabled = _usePostProcess;
+                    _postProcessLayer.enabled = _controllerSwitch && _usePostProcess && _currentPostProcessSwitch;
                 });
             }
         }
@@ -278,6 +282,8 @@ public class HeroAnimationCamera : MonoBehaviour
         // Keeps the UITexture from holding the released texture.
         targetTexture.mainTexture = null;
         
-        RenderTexture.ReleaseTemporary(tempTex);
+        if (tempTex != null && tempTex != heroCamera.targetTexture)
+            RenderTexture.ReleaseTemporary(tempTex);
+        tempTex = null;
 	}
 }

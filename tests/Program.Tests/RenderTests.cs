@@ -299,11 +299,11 @@ namespace Program.Tests
         }
 
         /// <summary>A model view: a UITexture holding an orthographic camera that renders into it.</summary>
-        static HeroAnimationCamera ModelView(string name)
+        static HeroAnimationCamera ModelView(string name, int width = 300)
         {
             GameObject widget = new GameObject(name);
             UITexture texture = widget.AddComponent<UITexture>();
-            texture.width = 300;
+            texture.width = width;
             texture.height = 200;
             GameObject view = new GameObject("camera");
             view.SetActive(false);
@@ -361,6 +361,19 @@ namespace Program.Tests
                 PlayerLoop.RunFrame(0.1f);
                 Assert.NotNull(fourth.drawCall);
             }
+            // A view cleared and then destroyed gives its texture back once: two live views never share one.
+            HeroAnimationCamera cleared = ModelView("cleared", 302);
+            PlayerLoop.RunFrame(0.1f);
+            cleared.canCreateTexture = false;
+            cleared.ClearCameraTexture();
+            HeroAnimationCamera kept = ModelView("kept", 302);
+            PlayerLoop.RunFrame(0.1f);
+            kept.canCreateTexture = false;
+            Object.Destroy(cleared.transform.parent.gameObject);
+            PlayerLoop.RunFrame(0.1f);
+            HeroAnimationCamera later = ModelView("later", 302);
+            PlayerLoop.RunFrame(0.1f);
+            Assert.NotSame(kept.heroCamera.targetTexture, later.heroCamera.targetTexture);
 
             GameObject light = new GameObject("sun");
             light.tag = "MainLight";
