@@ -87,6 +87,7 @@ public class HttpLoader  {
 		UnityWebRequest www = new UnityWebRequest(url, "POST");
 		Util.AddCertificatesSignedWithASpecificPublicKey(www);
 		www.uploadHandler = new UploadHandlerRaw(postData);
+		www.downloadHandler = new DownloadHandlerBuffer();
 		yield return www.SendWebRequest();
 		tryDisHandler(handler, www);
 	}

@@ -323,10 +323,10 @@ namespace Program.Tests
             string url = Serve();
             MonoBehaviour host = new GameObject("host").AddComponent<Host>();
             HttpLoader loader = new HttpLoader(host);
-            string got = null, formAnswer = null;
+            string got = null, formAnswer = null, bytesText = null;
             long bytesAnswer = 0;
             loader.Loader(url + "hello.txt?m=1", www => got = www.downloadHandler.text);
-            loader.loader(host, url + "log/bytes", new byte[] { 1, 2, 3 }, www => bytesAnswer = www.responseCode);
+            loader.loader(host, url + "log/bytes", new byte[] { 1, 2, 3 }, www => { bytesAnswer = www.responseCode; bytesText = www.downloadHandler.text; });
             WWWForm form = new WWWForm();
             form.AddField("type", "activation");
             loader.loader(host, url + "log/form", form, www => formAnswer = www.downloadHandler.text);
@@ -334,6 +334,7 @@ namespace Program.Tests
 
             Assert.Equal("hello", got);
             Assert.Equal(200, bytesAnswer);
+            Assert.Equal("{}", bytesText);
             Assert.Equal("{}", formAnswer);
             List<UpdateServer.Request> requests = m_Server.Requests;
             Assert.Equal(new byte[] { 1, 2, 3 }, requests.Single(r => r.path == "/log/bytes").body);
