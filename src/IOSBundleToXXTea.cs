@@ -329,7 +329,7 @@ public class IOSBundleToXXTea
                 // The key is the first nameCount characters of the file name. A name shorter than
                 // that throws.
                 string tempRandName = name.Substring(0, nameCount);
-                string newName = name.Substring(name.Length - tempRandName.Length);
+                string newName = name.Substring(tempRandName.Length);
                 string newFullName = fullName.Substring(0, fullName.Length - name.Length) + newName;
 
                 byte[] fileBytes = File.ReadAllBytes(fullName);
@@ -402,7 +402,7 @@ public class IOSBundleToXXTea
         {
             Core.FileTool.CreateDirectory(filePath);
         }
-        Core.FileTool.Copy(srcPath, filePath, true);
+        Core.FileTool.CopyFullPath(srcPath, filePath + "/" + platformDir + "/" + fileName, true);
         if (isDeleteSrc == true)
         {
             Core.FileTool.DeleteFile(srcPath);
