@@ -121,8 +121,8 @@ public class LoadingPanel : MonoBehaviour
             gameTip.text = GameConfig.instance.GetLanguageById(LanguageId.GameTip);
         }
 
-        // gameTip is used here without a null check, unlike the blocks above.
-        if (SDKHelper.instance != null && SDKHelper.instance.GetIsNotShowScreenTimeTip() == true)
+        // gameTip is checked for null here, like the blocks above.
+        if (gameTip != null && SDKHelper.instance != null && SDKHelper.instance.GetIsNotShowScreenTimeTip() == true)
         {
             gameTip.gameObject.SetActive(false);
         }
