@@ -52,11 +52,11 @@ public class LuaDOTween
     }
 
     /// <summary>
-    /// Uses DORotate, so the angles are applied as a world rotation.
+    /// Uses DOLocalRotate, so the angles are applied as a local rotation.
     /// </summary>
     public static Tweener DoLocalRotate(Transform target, float x, float y, float z, float duration)
     {
-        return target.DORotate(new Vector3(x, y, z), duration);
+        return target.DOLocalRotate(new Vector3(x, y, z), duration);
     }
 
     public static Tweener DoVector3(System.Action<Vector3> callBack,Vector3 from, Vector3 to, float duration)

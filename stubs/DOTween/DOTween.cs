@@ -258,9 +258,9 @@ namespace DG.Tweening
             }, endValue, duration).SetTarget(target);
         }
 
-        public static TweenerCore<Vector3> DORotate(this Transform target, Vector3 endValue, float duration)
+        public static TweenerCore<Vector3> DOLocalRotate(this Transform target, Vector3 endValue, float duration)
         {
-            return DOTween.To(() => target.eulerAngles, x => target.eulerAngles = x, endValue, duration).SetTarget(target);
+            return DOTween.To(() => target.localEulerAngles, x => target.localEulerAngles = x, endValue, duration).SetTarget(target);
         }
 
         public static TweenerCore<Vector3> DOScale(this Transform target, float endValue, float duration)
