@@ -797,6 +797,11 @@ public class PackFolder
                     {
                         continue;
                     }
+                    string parentDir = Path.GetDirectoryName(filepath);
+                    if (!string.IsNullOrEmpty(parentDir))
+                    {
+                        Directory.CreateDirectory(parentDir);
+                    }
                     using (FileStream destStream = File.Create(Path.Combine(outputpath, entry.FullName)))
                     {
                         while ((numRead = entryStream.Read(buffer, 0, buffer.Length)) > 0)
