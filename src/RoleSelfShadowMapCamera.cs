@@ -187,7 +187,10 @@ public class RoleSelfShadowMapCamera : MonoBehaviour
         // texture sized from the current fields.
         ClearRenderTexture();
         UpdateRenderTexture();
-        UpdateProperties();
+        if (_shadowOn)
+        {
+            UpdateProperties();
+        }
     }
 
     private void Update()
