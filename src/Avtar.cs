@@ -647,7 +647,10 @@ public class Avtar : MonoBehaviour {
         SkinMeshInfo skm = _skmrInfos[i];
         AddMeshTo(skm, combineIns);
         lstMat.AddRange(skm.materials);
-        AddBoneTo(skm, boneTransformList);
+        // Each sub-mesh is combined on its own, with its own copy of the part's bones.
+        for (int s = 0; s < skm.mesh.subMeshCount; s++) {
+          AddBoneTo(skm, boneTransformList);
+        }
         bounds.Encapsulate(skm.mesh.bounds);
       }
 
@@ -655,7 +658,7 @@ public class Avtar : MonoBehaviour {
       combimeMat   = lstMat.ToArray();
 
       _geMesh = new Mesh();
-      // With mergeSubMeshes false, each part keeps its own sub-mesh so it lines up with lstMat.
+      // With mergeSubMeshes false, each sub-mesh of each part stays its own, so it lines up with lstMat.
       // With useMatrices false, the CombineInstance transforms are ignored.
       _geMesh.CombineMeshes(combineIns.ToArray(), false, false);
       _geMesh.bounds = bounds;
@@ -681,9 +684,12 @@ public class Avtar : MonoBehaviour {
   }
 
   private void AddMeshTo(SkinMeshInfo sm, List<CombineInstance> combineInstances) {
-    CombineInstance ci = new CombineInstance();
-    ci.mesh = sm.mesh;
-    combineInstances.Add(ci);
+    for (int s = 0; s < sm.mesh.subMeshCount; s++) {
+      CombineInstance ci = new CombineInstance();
+      ci.mesh = sm.mesh;
+      ci.subMeshIndex = s;
+      combineInstances.Add(ci);
+    }
   }
 
   private void AddBoneTo(SkinMeshInfo sm, List<Transform> bones) {

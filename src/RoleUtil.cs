@@ -156,12 +156,16 @@ public class RoleUtil
 			var materialList = new List<Material>(); //模型文件导出时有多个材质，但是使用CombineMeshes方法合并的网格只会有一个材质
 			for (int i = 0; i < length; i++)
 			{
-				//网格合并实例结构体
-				var combineInstance = new CombineInstance();
 				var skMesh = _uid2SkinnedMeshRenderer[uid][i];
-				combineInstance.mesh = skMesh.sharedMesh;
-				//添加网格合并实例
-				combineInstanceList.Add(combineInstance);
+				for (int s = 0; s < skMesh.sharedMesh.subMeshCount; s++)
+				{
+					//网格合并实例结构体
+					var combineInstance = new CombineInstance();
+					combineInstance.mesh = skMesh.sharedMesh;
+					combineInstance.subMeshIndex = s;
+					//添加网格合并实例
+					combineInstanceList.Add(combineInstance);
+				}
 				//材质球添加到材质球集List中
 				materialList.AddRange(skMesh.materials);
 				bounds.Encapsulate(skMesh.sharedMesh.bounds);
