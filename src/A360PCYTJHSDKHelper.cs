@@ -230,10 +230,10 @@ public class A360PCYTJHSDKHelper : PCSDKParent
         IGetGameParam_f(this.m_pNativeObject, param, paramBufLen);
 
 
-        foreach (var p in param.ToString().Split('&'))
+        foreach (var p in param.ToString().Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
         {
-            var p1 = p.Split('=');
-            this.param.Add(p1[0].Trim(), p1[1].Trim());
+            var p1 = p.Split(new[] { '=' }, 2);
+            this.param[p1[0].Trim()] = p1[1].Trim();
         }
 
         sdkExt = this.param["sign"];

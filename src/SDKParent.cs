@@ -175,10 +175,10 @@ public class A360PCSDKHelper : PCSDKParent {
         builder = new StringBuilder(i);
         i = IGetGameParam_f(m_pNativeObject, builder, i);
 
-        foreach(var kv in builder.ToString().Split('&'))
+        foreach(var kv in builder.ToString().Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
         {
-            var pp = kv.Split('=');
-            param.Add(pp[0].Trim(), pp[1].Trim());
+            var pp = kv.Split(new[] { '=' }, 2);
+            param[pp[0].Trim()] = pp[1].Trim();
         }
         sdkExt = param["sign"];
     }
@@ -521,10 +521,10 @@ public class A360PCDFSJSDKHelper : PCSDKParent
         builder = new StringBuilder(i);
         i = IGetGameParam_f(m_pNativeObject, builder, i);
 
-        foreach (var kv in builder.ToString().Split('&'))
+        foreach (var kv in builder.ToString().Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
         {
-            var pp = kv.Split('=');
-            param.Add(pp[0].Trim(), pp[1].Trim());
+            var pp = kv.Split(new[] { '=' }, 2);
+            param[pp[0].Trim()] = pp[1].Trim();
         }
         sdkExt = param["sign"];
     }
