@@ -86,6 +86,11 @@ public class SceneLoader : MonoBehaviour
             yield return _waitForEndOfFrame;
         }
         asyncObject = SceneManager.LoadLevelAdditiveAsync(levelName);
+        if (asyncObject == null)
+        {
+            Debug.LogError("Scene load failed: " + levelName);
+            yield break;
+        }
 
         int displayProgress = 0;
         // Activation is held back until loading reaches 0.9, Unity's ceiling before activation.
