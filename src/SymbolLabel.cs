@@ -176,6 +176,10 @@ public class SymbolLabel : MonoBehaviour
     public bool UpdateLabel()
     {
         ClearSymbols();
+        if (label == null)
+        {
+            label = gameObject.GetComponent<UILabel>();
+        }
         string allString = label.text;
         #region MatchCollection
         // Only #NN# with exactly two digits matches; codes with no matching sprite in the atlas
@@ -224,7 +228,7 @@ public class SymbolLabel : MonoBehaviour
         if (calTraLine)
         {
             #region for2
-            for (int i = 0; i < count; i++) //添加必要换行符
+            for (int i = 0; i < symbols.Count; i++) //添加必要换行符
             {
                 preIndex = allString.IndexOf(symbolPlace, preIndex);
                 int idx = FindLineFirstIndex(preIndex);
@@ -321,9 +325,9 @@ public class SymbolLabel : MonoBehaviour
         preIndex = 0;
 
         #region for3
-        // symbols[i] assumes every match found an atlas sprite; an unknown #NN# code leaves fewer
-        // entries than count.
-        for (int i = 0; i < count; i++)
+        // The loop runs over symbols, since an unknown #NN# code leaves fewer entries than
+        // count.
+        for (int i = 0; i < symbols.Count; i++)
         {
             preIndex = allString.IndexOf(symbolPlace, preIndex);
             setPos = (Vector3)CalculateSinglePosition(preIndex, false);
@@ -501,12 +505,17 @@ public class SymbolLabel : MonoBehaviour
         public SymbolInfo Init(string spriteName, Transform parent, int symbolSize, int depth, int index,UIAtlas atlas)
         {
             // A sprite is reused from the shared queue before a new one is made; a reused sprite
-            // keeps its old atlas.
-            if (mTempUISprites.Count > 0)
+            // takes the given atlas.
+            while (!go && mTempUISprites.Count > 0)
             {
                 sprite = mTempUISprites.Dequeue();
+                if (!sprite)
+                {
+                    continue;
+                }
                 go = sprite.gameObject;
                 trf = sprite.transform;
+                sprite.atlas = atlas;
                 sprite.spriteName = spriteName;
             }
             if (!go)

@@ -150,6 +150,11 @@ namespace Program.Tests
             Assert.Equal(4, sprite.depth);
             Assert.Same(atlas, sprite.atlas);
             Assert.Equal("\u4f60\u597d[00000000]=*[-]ab[00000000]=*[-]", label.text);
+
+            // A code the atlas lacks stays as text; the one before it still gets its sprite.
+            label.text = "ab#01#cd#99#";
+            Assert.True(symbols.UpdateLabel());
+            Assert.Equal("ab[00000000]=*[-]cd#99#", label.text);
         }
     }
 }
