@@ -203,7 +203,7 @@ public class UICircleTable : UISelfComponent
         float targetAngle = -1f;
         // This is the largest allowed rotation: the span of the children past the visible count,
         // plus the angle taken up by the trailing width.
-        float maxAngle = angle * (childCount - (showNum - 1)) + startAngle + Mathf.Asin(remainWidth / radius) * Mathf.Rad2Deg;
+        float maxAngle = angle * (childCount - showNum) + startAngle + Mathf.Asin(remainWidth / radius) * Mathf.Rad2Deg;
         if (_rotateZ > 0 && _rotateZ > maxAngle)
         {
             targetAngle = maxAngle;
