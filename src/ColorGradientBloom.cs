@@ -211,6 +211,10 @@ public class ColorGradientBloom : PostEffectsBase
         currCamera = null;
         bloomShader = null;
         CullingLayer = null;
+        if (bloomMaterial != null)
+        {
+            Destroy(bloomMaterial);
+        }
         bloomMaterial = null;
     }
 

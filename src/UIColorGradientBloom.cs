@@ -328,6 +328,10 @@ public class UIColorGradientBloom : PostEffectsBase
         }
         currCamera = null;
         bloomShader = null;
+        if (bloomMaterial != null)
+        {
+            Destroy(bloomMaterial);
+        }
         bloomMaterial = null;
     }
 

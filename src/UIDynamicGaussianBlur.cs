@@ -45,15 +45,13 @@ public class UIDynamicGaussianBlur : UISelfComponent
 
         set
 		{    
-			if (_uiTexture != null)
+			// Setting a different value clears the old texture first.
+			if (value != _uiTexture)
 			{
-                _uiTexture.mainTexture = null;
-            }
-
-			// Setting the value clears the old texture first. If value is null while a texture is
-			// set, GetInstanceID throws.
-			if (_uiTexture == null || value.GetInstanceID() != _uiTexture.GetInstanceID())
-			{
+				if (_uiTexture != null)
+				{
+	                _uiTexture.mainTexture = null;
+	            }
                 _uiTexture = value;
                 UpdateUITexture();
             }		    
@@ -230,6 +228,11 @@ public class UIDynamicGaussianBlur : UISelfComponent
 	void OnDestroy()
 	{
 		ClearTexture();
+		if (gaussianBlurMaterial != null)
+		{
+			Destroy(gaussianBlurMaterial);
+			gaussianBlurMaterial = null;
+		}
 	}
 
     

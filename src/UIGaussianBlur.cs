@@ -163,6 +163,11 @@ public class UIGaussianBlur : UISelfComponent
         {
             RenderTexture.ReleaseTemporary(_renderTexture);
         }
+        if (gaussianBlurMaterial != null)
+        {
+            Destroy(gaussianBlurMaterial);
+            gaussianBlurMaterial = null;
+        }
     }
 
     [ContextMenu("Execute")]
