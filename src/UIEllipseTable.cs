@@ -78,6 +78,7 @@ public class UIEllipseTable : UISelfComponent
                 _childs.Add(child);
             }
         }
+        _currentProgress = progress + 1f;
         SetChildPosition();
     }
 
@@ -86,7 +87,7 @@ public class UIEllipseTable : UISelfComponent
     /// </summary>
     private void SetChildPosition()
     {
-        // Children are only repositioned when progress moves by more than 0.0001. Children added
+        // Outside of collection, children are only repositioned when progress moves by more than 0.0001. Children added
         // after collection therefore wait for the next change.
         if (Mathf.Abs(_currentProgress - progress) > 0.0001f)
         {
