@@ -156,6 +156,10 @@ public class UIPartBloom : MonoBehaviour {
                     }
                 }
 
+                if (blurNum <= 0)
+                {
+                    Graphics.Blit(renderTexture1, temp);
+                }
                 //------------------3 - 和原场景纹理进行混合 -------------
                 _bloomMat.SetTexture(_blurTex, temp);
 
