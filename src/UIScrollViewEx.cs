@@ -38,6 +38,10 @@ public class UIScrollViewEx : MonoBehaviour
     /// Data index at which the window covered by the pool starts.
     /// </summary>
     private int _iCurrentItemIdx = 0;
+    /// <summary>
+    /// Pool size last asked for through SetData.
+    /// </summary>
+    private int _iRequestedNums;
 
     private List<Transform> _itemList = new List<Transform>();
     private List<Vector3> _posList = new List<Vector3>(); // the pos data of all items
@@ -162,8 +166,10 @@ public class UIScrollViewEx : MonoBehaviour
         
         _iMaxNums = maxNums;
         _iCurrentNums = currentNums;
+        _iRequestedNums = currentNums;
         _dataChangedUpdateDel = del;
         _iCurrentItemIdx = 0;
+        StopCoroutine("Init");
         StartCoroutine("Init");
     }
 
@@ -252,8 +258,8 @@ public class UIScrollViewEx : MonoBehaviour
         // incremental recycling.
         _iCurrentItemIdx = idx;
         InitPositionData();
-        UpdateItem();
         ResetPostion(idx);
+        UpdateItem();
         _scrollView.ResetPosition();
     }
 
@@ -282,10 +288,15 @@ public class UIScrollViewEx : MonoBehaviour
     public void UpdateItem(int maxNums)
     {
         // A smaller count restarts at index 0, since the current window may lie past the new end.
-        // A larger count only extends positions and refreshes.
+        // A larger count extends positions and refreshes, rebuilding first if the pool must grow.
         if (maxNums < _iMaxNums)
         {
             ResetNumAndPosition(maxNums, 0);
+            return;
+        }
+        if (_itemList.Count < Mathf.Min(maxNums, _iRequestedNums))
+        {
+            SetData(_gItemPrefab, maxNums, _iRequestedNums, _dataChangedUpdateDel);
             return;
         }
         _iMaxNums = maxNums;
@@ -337,7 +348,7 @@ public class UIScrollViewEx : MonoBehaviour
         // Positions must exist before layout. Creation spans several frames, so layout waits for
         // it.
         InitPositionData();
-        yield return StartCoroutine(CreateItems());
+        yield return CreateItems();
         if (_itemCreatedDelForLua != null)
         {
             _itemCreatedDelForLua(_itemList.ToArray());
