@@ -114,7 +114,7 @@ public class ZIPHelper {
         using (MemoryStream outputFS = new MemoryStream())
         {
             Compress(inputFS, outputFS);
-            outData = outputFS.GetBuffer();
+            outData = outputFS.ToArray();
         }
 
         return outData;
@@ -147,7 +147,7 @@ public class ZIPHelper {
         using (MemoryStream outputFS = new MemoryStream(1024))
         {
             Compress(inputFS, outputFS);
-            outData = outputFS.GetBuffer();
+            outData = outputFS.ToArray();
         }
 
         return outData;
@@ -266,6 +266,10 @@ public class ZIPHelper {
                     Directory.CreateDirectory(tName);
                 }
                 #endregion
+                if (entry.IsDirectory)
+                {
+                    continue;
+                }
                 using (FileStream stream = new FileStream(path, FileMode.Create))
                 {
                     while (true)
