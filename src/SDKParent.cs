@@ -1,698 +1,594 @@
-using BELMETO.LitJson;
 using UnityEngine;
-using System.Runtime.InteropServices;
-using System.Text;
-using UnityEngine.Networking;
-using System.Net.NetworkInformation;
-using System.Net.Sockets;
 using System;
-using System.Collections.Generic;
+using LuaInterface;
+using Core;
+using Core.Utilities;
 
-public class A360PCSDKHelper : PCSDKParent {
-
-    public Dictionary<string, string> param = new Dictionary<string, string>();
-
-
-    [DllImport("360GameEngine.dll", EntryPoint = "GameEngine_Init_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool GameEngine_Init_f_32(string chGkey, int gType, IntPtr hWndGameHwnd);
-    [DllImport("360GameEngine.dll", EntryPoint = "GameEngine_GetInterface_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern IntPtr GameEngine_GetInterface_f_32();
-    [DllImport("360GameEngine.dll", EntryPoint = "BShowIapPayWnd_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BShowIapPayWnd_f_32(IntPtr ge, string chUserID, string chSkey, string chAmount);
-    [DllImport("360GameEngine.dll", EntryPoint = "BShowMiniPayWnd_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BShowMiniPayWnd_f_32(IntPtr ge, string chUserID, string chSkey, string chAmount, string chRid, string chPid, string strExtscp, string strPayKey);
-    [DllImport("360GameEngine.dll", EntryPoint = "BSetPayWndSize_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BSetPayWndSize_f_32(IntPtr ge, int w, int h);
-    [DllImport("360GameEngine.dll", EntryPoint = "IGetGameParam_f", CallingConvention = CallingConvention.StdCall)]
-    public static extern int IGetGameParam_f_32(IntPtr ge, StringBuilder chParam, int iSize);
-    //64位库
-    [DllImport("360GameEngine64.dll", EntryPoint = "GameEngine_Init_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool GameEngine_Init_f_64(string chGkey, int gType, IntPtr hWndGameHwnd);
-    [DllImport("360GameEngine64.dll", EntryPoint = "GameEngine_GetInterface_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern IntPtr GameEngine_GetInterface_f_64();
-    [DllImport("360GameEngine64.dll", EntryPoint = "BShowIapPayWnd_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BShowIapPayWnd_f_64(IntPtr ge, string chUserID, string chSkey, string chAmount);
-    [DllImport("360GameEngine64.dll", EntryPoint = "BShowMiniPayWnd_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BShowMiniPayWnd_f_64(IntPtr ge, string chUserID, string chSkey, string chAmount, string chRid, string chPid, string strExtscp, string strPayKey);
-    [DllImport("360GameEngine64.dll", EntryPoint = "BSetPayWndSize_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BSetPayWndSize_f_64(IntPtr ge, int w, int h);
-    [DllImport("360GameEngine64.dll", EntryPoint = "IGetGameParam_f", CallingConvention = CallingConvention.StdCall)]
-    public static extern int IGetGameParam_f_64(IntPtr ge, StringBuilder chParam, int iSize);
-    private static bool GameEngine_Init_f(string chGkey, int gType, IntPtr hWndGameHwnd)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return GameEngine_Init_f_64(chGkey, gType, hWndGameHwnd);
-        }
-        else
-        {
-            return GameEngine_Init_f_32(chGkey, gType, hWndGameHwnd);
-        }
-    }
-    private static IntPtr GameEngine_GetInterface_f()
-    {
-        if (IntPtr.Size == 8)
-        {
-            return GameEngine_GetInterface_f_64();
-        }
-        else
-        {
-            return GameEngine_GetInterface_f_32();
-        }
-    }
-    private static bool BShowIapPayWnd_f(IntPtr ge, string chUserID, string chSkey, string chAmount)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return BShowIapPayWnd_f_64(ge, chUserID, chSkey, chAmount);
-        }
-        else
-        {
-            return BShowIapPayWnd_f_32(ge, chUserID, chSkey, chAmount);
-        }
-    }
-    private static bool BShowMiniPayWnd_f(IntPtr ge, string chUserID, string chSkey, string chAmount, string chRid, string chPid, string strExtscp, string strPayKey)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return BShowMiniPayWnd_f_64(ge, chUserID, chSkey, chAmount, chRid, chPid, strExtscp, strPayKey);
-        }
-        else
-        {
-            return BShowMiniPayWnd_f_32(ge, chUserID, chSkey, chAmount, chRid, chPid, strExtscp, strPayKey);
-        }
-    }
-    private static bool BSetPayWndSize_f(IntPtr ge, int w, int h)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return BSetPayWndSize_f_64(ge, w, h);
-        }
-        else
-        {
-            return BSetPayWndSize_f_32(ge, w, h);
-        }
-    }
-    public static int IGetGameParam_f(IntPtr ge, StringBuilder chParam, int iSize)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return IGetGameParam_f_64(ge, chParam, iSize);
-        }
-        else
-        {
-            return IGetGameParam_f_32(ge, chParam, iSize);
-        }
-    }
-
-    private IntPtr m_pNativeObject;
-    public string sdkExt;
-    bool isInit;
-    int oh;
-
-    void Start()
-    {
-        Init();
-    }
-
-    void Init()
-    {
-        if (isInit)
-        {
-            return;
-        }
-
-        isInit = true;
-
-        unityHWnd = GetProcessWnd();
-
-        if (unityHWnd == System.IntPtr.Zero)
-        {
-            Logger.LogError("Lost Game Window !!!");
-            return;
-        }
-
-        bool bRes = GameEngine_Init_f("YOUR_GAME_KEY", 2, unityHWnd);
-
-        m_pNativeObject = GameEngine_GetInterface_f();
-
-        if (m_pNativeObject == IntPtr.Zero)
-        {
-            Logger.LogError("GameEngine_GetInterface_f  Fail!!!");
-            return;
-        }
-
-        var sArgsLocal = Environment.GetCommandLineArgs();
-        foreach (string s in sArgsLocal)
-        {
-            if (s.Contains("-parent"))
-            {
-                var hWndGameParentHwnd = Marshal.StringToHGlobalAnsi(s.Split('=')[1]);
-                var parent = GetAncestor(unityHWnd, 1);
-                parentHwnd = parent;
-                RECT rect = new RECT();
-                GetWindowRect(parent, out rect);
-                oh = rect.Bottom - rect.Top;
-                if (oh > 2)
-                {
-                    oh = 1;
-                }
-                UpdateWindow(parent);
-                break;
-            }
-        }
-
-
-        //先获取字符长度
-        StringBuilder builder = null;
-        int i = IGetGameParam_f(m_pNativeObject, builder, 0);
-
-        if (i == 0)
-        {
-            Logger.LogError("IGetGameParam_f  Fail!!!");
-            return;
-        }
-        builder = new StringBuilder(i);
-        i = IGetGameParam_f(m_pNativeObject, builder, i);
-
-        foreach(var kv in builder.ToString().Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-        {
-            var pp = kv.Split(new[] { '=' }, 2);
-            param[pp[0].Trim()] = pp[1].Trim();
-        }
-        sdkExt = param["sign"];
-    }
-
-    public override string CallStringMethod(string className, string methodName, string json)
-    {
-        if (methodName == "UpdateWindows")
-        {
-            if (unityHWnd != System.IntPtr.Zero)
-            {
-                GetWindowRect(parentHwnd, out rect);
-                MoveWindow(unityHWnd, rect.Left - rect.Left, rect.Top - rect.Top, rect.Right - rect.Left, rect.Bottom - rect.Top, true);
-            }
-        }
-        return "";
-    }
-
-    public override void AutoLogin()
-    {
-        Init();
-        Debug.LogWarning("SDKParent.AutoLogin()");
-        CallStringMethod("", "UpdateWindows", "");
-        if (string.IsNullOrEmpty(sdkExt))
-        {
-            SDKHelper.instance.LoginFail();
-        }
-        else
-        {
-            SDKHelper.instance.LoginSuccess();
-        }
-    }
-
-    public override void SwitchAccount()
-    {
-        Init();
-        LoginOut();
-    }
-
-    public override void LoginOut()
-    {
-        Init();
-        base.LoginOut();
-        Application.Quit();
-    }
-
-    public override string GetSdkExtension()
-    {
-        Init();
-        return sdkExt;
-    }
-
-    public override string GetMeta(string key)
-    {
-        if (!isInit)
-        {
-            return "";
-        }
-        if(param.ContainsKey(key))
-            return param[key];
-        return "";
-    }
-
-    public override void Mmai(string mmaiData)
-    {
-        Init();
-        JsonData json = JsonMapper.ToObject(mmaiData);
-        BShowMiniPayWnd_f(m_pNativeObject, param["uid"],"S" + param["skey"], json["price"].ToString(),
-            json["roleId"].ToString() /*角色id*/, json["itemId"].ToString(),
-            json["cpOrderId"].ToString()/*唯一标识*/, json["extension"].ToString()/*透传数据*/);
-    }
-
-    /// <summary>
-    /// 获取渠道ID
-    /// </summary>
-    /// <returns></returns>
-    public override int GetSubChannelId()
-    {
-        return 112;
-    }
-
-    /// <summary>
-    /// 数据上报
-    /// </summary>
-    /// <param name="data">上报的数据</param>
-    /// <param name="type">上报类型</param>
-    public override void SubmitExtraData(string data, int type)
-    {
-        Init();
-        JsonData json = JsonMapper.ToObject(data);
-
-        TimeSpan cha = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0);
-        string t = System.Convert.ToInt64(cha.TotalSeconds).ToString();
-        if (type == 2)
-        {
-            CallStringMethod("", "UpdateWindows", "");
-            string unicodeText = GetUnicode(json["roleName"].ToString());
-            UnityWebRequest www = UnityWebRequest.Post("http://dd.mgame.360.cn/t/gameinfo/log?interface=create_role&gname=YOUR_GAME_KEY&gid=YOUR_GAME_ID&sid=S" + UnityWebRequest.EscapeURL(param["skey"]) + "&oldsid=S" + UnityWebRequest.EscapeURL(param["skey"]) + "&user=" + UnityWebRequest.EscapeURL(param["uid"]) + "&roleid=" + UnityWebRequest.EscapeURL(json["roleID"].ToString()) + "&dept=38&time=" + t + "&rolename=" + UnityWebRequest.EscapeURL(unicodeText) + "&channel=" + GetSubChannelId().ToString() + "&poster=0&site=0&ip=" + GetLocalIP() + "&prof=" + UnityWebRequest.EscapeURL(json["careerId"].ToString()), "");
-
-            www.SendWebRequest();
-        }
-        else if (type == 3)
-        {
-            CallStringMethod("", "UpdateWindows", "");
-            UnityWebRequest www = UnityWebRequest.Post("http://dd.mgame.360.cn/t/gameinfo/log?interface=login&gname=YOUR_GAME_KEY&gid=YOUR_GAME_ID&sid=S" + UnityWebRequest.EscapeURL(param["skey"]) + "&oldsid=S" + UnityWebRequest.EscapeURL(param["skey"]) + "&user=" + UnityWebRequest.EscapeURL(param["uid"]) + "&roleid=" + UnityWebRequest.EscapeURL(json["roleID"].ToString()) + "&dept=38&time=" + t + "&level=" + UnityWebRequest.EscapeURL(json["roleLevel"].ToString()) + "&ip=" + GetLocalIP() + "&map_id=0", "");
-            www.SendWebRequest();
-        }
-    }
-
-    private string GetLocalIP()
-    {
-        var n = NetworkInterface.GetAllNetworkInterfaces();
-        foreach(var nn in n)
-        {
-            if (nn.Supports(NetworkInterfaceComponent.IPv4))
-            {
-                var v = nn.GetIPProperties().UnicastAddresses;
-                if (v.Count > 0)
-                {
-                    foreach (var vv in v)
-                    {
-                        if (vv.Address.AddressFamily == AddressFamily.InterNetwork)
-                        {
-                            return vv.Address.ToString();
-                        }
-                    }
-                }
-            }
-        }
-        return "127.0.0.1";
-    }
-
-    /// <summary>
-    /// 把中文转换为unicode码
-    /// </summary>
-    /// <param name="text">中文</param>
-    /// <returns>unicode码值</returns>
-    protected string GetUnicode(string text)
-    {
-        string result = "";
-        for (int i = 0; i < text.Length; i++)
-        {
-            if (text[i] > 32 && text[i] < 127)
-            {
-                result += text[i].ToString();
-            }
-            else
-            {
-                result += string.Format("\\u{0:x4}", (int)text[i]);
-            }
-        }
-        return result;
-    }
-
-    private System.IntPtr parentHwnd = System.IntPtr.Zero;
-    private int t1 = 5;
-
-    private PCSDKParent.RECT rect;
-    void Update()
-    {
-        if(t1 <= 0 || unityHWnd == System.IntPtr.Zero)
-        {
-            return;
-        }
-        GetWindowRect(parentHwnd, out rect);
-        if (oh != (rect.Bottom - rect.Top))
-        {
-            if(t1 <= 1)
-                MoveWindow(unityHWnd, rect.Left - rect.Left, rect.Top - rect.Top, rect.Right - rect.Left, rect.Bottom - rect.Top, true);
-            t1 -= 1;
-        }
-    }
-}
-
-public class A360PCDFSJSDKHelper : PCSDKParent
+/// <summary>
+/// Default channel layer: every method returns a neutral value or only logs, and channel subclasses
+/// override just what their SDK supports. Awake keeps it alive across scene loads and runs Init
+/// once.
+/// </summary>
+public class SDKParent : MonoBehaviour
 {
-    public Dictionary<string, string> param = new Dictionary<string, string>();
+    public const string MSG_LOGIN_SUCCESS = "loginSuccess";
+    public const string MSG_LOGIN_FAIL = "loginFail";
+    public const string MSG_MMAI_SUCCESS = "mmaiSuccess";
+    public const string MSG_MMAI_FAIL = "mmaiFail";
+    public const string MSG_BIND_SUCCESS = "bindSuccess";
+    public const string MSG_GET_DEVEICES_INFO_FINISH = "MSG_GET_DEVEICES_INFO_FINISH";
+    public const string MSG_AD_CALLBACK = "ADCallBack";
 
+    protected System.Action<string> _successCallBack;
+    protected System.Action<string> _faildCallBack;
+    protected System.Action<string> _msgCommonCB;
 
-    [DllImport("360GameEngine.dll", EntryPoint = "GameEngine_Init_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool GameEngine_Init_f_32(string chGkey, int gType, IntPtr hWndGameHwnd);
-    [DllImport("360GameEngine.dll", EntryPoint = "GameEngine_GetInterface_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern IntPtr GameEngine_GetInterface_f_32();
-    [DllImport("360GameEngine.dll", EntryPoint = "BShowIapPayWnd_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BShowIapPayWnd_f_32(IntPtr ge, string chUserID, string chSkey, string chAmount);
-    [DllImport("360GameEngine.dll", EntryPoint = "BShowMiniPayWnd_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BShowMiniPayWnd_f_32(IntPtr ge, string chUserID, string chSkey, string chAmount, string chRid, string chPid, string strExtscp, string strPayKey);
-    [DllImport("360GameEngine.dll", EntryPoint = "BSetPayWndSize_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BSetPayWndSize_f_32(IntPtr ge, int w, int h);
-    [DllImport("360GameEngine.dll", EntryPoint = "IGetGameParam_f", CallingConvention = CallingConvention.StdCall)]
-    public static extern int IGetGameParam_f_32(IntPtr ge, StringBuilder chParam, int iSize);
-
-
-    //64位库
-    [DllImport("360GameEngine64.dll", EntryPoint = "GameEngine_Init_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool GameEngine_Init_f_64(string chGkey, int gType, IntPtr hWndGameHwnd);
-    [DllImport("360GameEngine64.dll", EntryPoint = "GameEngine_GetInterface_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern IntPtr GameEngine_GetInterface_f_64();
-    [DllImport("360GameEngine64.dll", EntryPoint = "BShowIapPayWnd_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BShowIapPayWnd_f_64(IntPtr ge, string chUserID, string chSkey, string chAmount);
-    [DllImport("360GameEngine64.dll", EntryPoint = "BShowMiniPayWnd_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BShowMiniPayWnd_f_64(IntPtr ge, string chUserID, string chSkey, string chAmount, string chRid, string chPid, string strExtscp, string strPayKey);
-    [DllImport("360GameEngine64.dll", EntryPoint = "BSetPayWndSize_f", CallingConvention = CallingConvention.StdCall)]
-    private static extern bool BSetPayWndSize_f_64(IntPtr ge, int w, int h);
-    [DllImport("360GameEngine64.dll", EntryPoint = "IGetGameParam_f", CallingConvention = CallingConvention.StdCall)]
-    public static extern int IGetGameParam_f_64(IntPtr ge, StringBuilder chParam, int iSize);
-    private static bool GameEngine_Init_f(string chGkey, int gType, IntPtr hWndGameHwnd)
+    protected struct PConfig
     {
-        if (IntPtr.Size == 8)
-        {
-            return GameEngine_Init_f_64(chGkey, gType, hWndGameHwnd);
-        }
-        else
-        {
-            return GameEngine_Init_f_32(chGkey, gType, hWndGameHwnd);
-        }
-    }
-    private static IntPtr GameEngine_GetInterface_f()
-    {
-        if (IntPtr.Size == 8)
-        {
-            return GameEngine_GetInterface_f_64();
-        }
-        else
-        {
-            return GameEngine_GetInterface_f_32();
-        }
-    }
-    private static bool BShowIapPayWnd_f(IntPtr ge, string chUserID, string chSkey, string chAmount)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return BShowIapPayWnd_f_64(ge, chUserID, chSkey, chAmount);
-        }
-        else
-        {
-            return BShowIapPayWnd_f_32(ge, chUserID, chSkey, chAmount);
-        }
-    }
-    private static bool BShowMiniPayWnd_f(IntPtr ge, string chUserID, string chSkey, string chAmount, string chRid, string chPid, string strExtscp, string strPayKey)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return BShowMiniPayWnd_f_64(ge, chUserID, chSkey, chAmount, chRid, chPid, strExtscp, strPayKey);
-        }
-        else
-        {
-            return BShowMiniPayWnd_f_32(ge, chUserID, chSkey, chAmount, chRid, chPid, strExtscp, strPayKey);
-        }
-    }
-    private static bool BSetPayWndSize_f(IntPtr ge, int w, int h)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return BSetPayWndSize_f_64(ge, w, h);
-        }
-        else
-        {
-            return BSetPayWndSize_f_32(ge, w, h);
-        }
-    }
-    public static int IGetGameParam_f(IntPtr ge, StringBuilder chParam, int iSize)
-    {
-        if (IntPtr.Size == 8)
-        {
-            return IGetGameParam_f_64(ge, chParam, iSize);
-        }
-        else
-        {
-            return IGetGameParam_f_32(ge, chParam, iSize);
-        }
+        public int gameId;
+        public string storeId;
+        public int price;
     }
 
-    private IntPtr m_pNativeObject;
-    public string sdkExt;
-    bool isInit;
-    int oh;
-
-    void Start()
+    protected virtual void Awake()
     {
-        Init();
+        Logger.Log("SDKParent.Awake()");
+        // Without this the helper is destroyed on the first scene change, and SDK callbacks sent
+        // to this object's name would find no receiver.
+        DontDestroyOnLoad(this);
+        // Init receives this GameObject's name so native code can address callbacks to it.
+        // Renaming the object after Awake leaves the SDK holding the old name.
+        _InitPlatform();
     }
 
-    void Init()
+    protected virtual void Start()
     {
-        if (isInit)
-        {
-            return;
-        }
-
-        isInit = true;
-
-        unityHWnd = GetProcessWnd();
-
-        if (unityHWnd == System.IntPtr.Zero)
-        {
-            Logger.LogError("Lost Game Window !!!");
-            return;
-        }
-
-        bool bRes = GameEngine_Init_f("YOUR_GAME_KEY", 2, unityHWnd);
-
-        m_pNativeObject = GameEngine_GetInterface_f();
-
-        if (m_pNativeObject == IntPtr.Zero)
-        {
-            Logger.LogError("GameEngine_GetInterface_f  Fail!!!");
-            return;
-        }
-
-        var sArgsLocal = Environment.GetCommandLineArgs();
-        foreach (string s in sArgsLocal)
-        {
-            if (s.Contains("-parent"))
-            {
-                var hWndGameParentHwnd = Marshal.StringToHGlobalAnsi(s.Split('=')[1]);
-                var parent = GetAncestor(unityHWnd, 1);
-                parentHwnd = parent;
-                RECT rect = new RECT();
-                GetWindowRect(parent, out rect);
-                oh = rect.Bottom - rect.Top;
-                if (oh > 2)
-                {
-                    oh = 1;
-                }
-                UpdateWindow(parent);
-                break;
-            }
-        }
-
-
-        //先获取字符长度
-        StringBuilder builder = null;
-        int i = IGetGameParam_f(m_pNativeObject, builder, 0);
-
-        if (i == 0)
-        {
-            Logger.LogError("IGetGameParam_f  Fail!!!");
-            return;
-        }
-        builder = new StringBuilder(i);
-        i = IGetGameParam_f(m_pNativeObject, builder, i);
-
-        foreach (var kv in builder.ToString().Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-        {
-            var pp = kv.Split(new[] { '=' }, 2);
-            param[pp[0].Trim()] = pp[1].Trim();
-        }
-        sdkExt = param["sign"];
+        Logger.Log("SDKParent.Start()");
     }
 
-    public override string CallStringMethod(string className, string methodName, string json)
+    /// <summary>
+    /// -1 means no channel. Subclasses return their own platform id.
+    /// </summary>
+    public virtual int GetPlatformId()
     {
-        if (methodName == "UpdateWindows")
-        {
-            if (unityHWnd != System.IntPtr.Zero)
-            {
-                GetWindowRect(parentHwnd, out rect);
-                MoveWindow(unityHWnd, 0, 0, rect.Right - rect.Left, rect.Bottom - rect.Top, true);
-            }
-        }
+        return -1;
+    }
+
+    ///检测版本更新
+    public virtual void SetCheckAppUpdate()
+    {
+        Logger.Log("SetCheckAppUpdate");
+    }
+
+    public virtual int GetUseSdk()
+    {
+        return -1;
+    }
+
+    public virtual string GetHostUrl()
+    {
         return "";
     }
 
-    public override void AutoLogin()
+    public virtual string GetWebUrl()
     {
-        Init();
-        Debug.LogWarning("SDKParent.AutoLogin()");
-        CallStringMethod("", "UpdateWindows", "");
-        if (string.IsNullOrEmpty(sdkExt))
-        {
-            SDKHelper.instance.LoginFail();
-        }
-        else
-        {
-            SDKHelper.instance.LoginSuccess();
-        }
-    }
-
-    public override void SwitchAccount()
-    {
-        Init();
-        LoginOut();
-    }
-
-    public override void LoginOut()
-    {
-        Init();
-        base.LoginOut();
-        Application.Quit();
-    }
-
-    public override string GetSdkExtension()
-    {
-        Init();
-        return sdkExt;
-    }
-
-    public override string GetMeta(string key)
-    {
-        if (!isInit)
-        {
-            return "";
-        }
-        if (param.ContainsKey(key))
-            return param[key];
         return "";
     }
 
-    public override void Mmai(string mmaiData)
+    public virtual string GetVersionUrl()
     {
-        Init();
-        JsonData json = JsonMapper.ToObject(mmaiData);
-        BShowMiniPayWnd_f(m_pNativeObject, param["uid"], "S" + param["skey"], json["price"].ToString(),
-            json["roleId"].ToString() /*角色id*/, json["itemId"].ToString(),
-            json["cpOrderId"].ToString()/*唯一标识*/, json["extension"].ToString()/*透传数据*/);
+        return "";
+    }
+
+    public virtual bool GetIsNotShowScreenTimeTip()
+    {
+        return false;
+    }
+
+    ///------------------SDK cs 调用内部接口
+    public virtual void Init(string callBackObjectName)
+    {
+        Logger.Log("SDKParent.Init()");
+    }
+
+    public void _InitPlatform()
+    {
+        Init(gameObject.name);
+    }
+
+    public virtual void ShowLoginView()
+    {
     }
 
     /// <summary>
-    /// 获取渠道ID
+    /// With no SDK there is nothing to sign in with, so the base reports failure at once instead of
+    /// leaving login pending.
     /// </summary>
-    /// <returns></returns>
-    public override int GetSubChannelId()
+    public virtual void AutoLogin()
     {
-        return 115;
+        Logger.Log("SDKParent.AutoLogin()");
+        SDKHelper.instance.LoginFail();
+    }
+
+    public virtual void AutoLoginSpecial1()
+    {
+        Logger.Log("SDKParent.AutoLoginSpecial1()");
+    }
+
+    public virtual void AutoLoginSpecial2()
+    {
+    }
+
+    public virtual void DoExit()
+    {
+    }
+
+    //强制登出
+    public virtual void LoginOut()
+    {
+        Logger.Log("SDKParent.LoginOut()");
+    }
+
+    protected void _OnMessage(string message)
+    {
+        SDKHelper.instance.OnMessage(message);
+    }
+
+    public virtual void LogOutCallback()
+    {
+    }
+
+    //宝箱SDK demo
+    public virtual string GetSDKVersionCode()
+    {
+        return "";
+    }
+
+    public virtual string GetSDKToken()
+    {
+        return "";
+    }
+
+    public virtual void SetSDKToken(string sdk_token)
+    {
+    }
+
+    public virtual string GetUserId()
+    {
+        return "";
+    }
+
+    public virtual void SetUserId(string user_id)
+    {
+    }
+
+    public virtual string GetUserName()
+    {
+        return "";
+    }
+
+    ///	是否支持
+    /// 89,91,93,98,92
+    public virtual int IsSupportSwitchLogin()
+    {
+        return 1;
+    }
+
+    public virtual void SetUserInfo(string data)
+    {
+    }
+
+    public virtual void SetChannelVersion(string data)
+    {
+    }
+
+    public virtual void SubmitExtraData(string data, int type)
+    {
+    }
+
+    public virtual int isSupportFunc(string data)
+    {
+        return 0;
+    }
+
+    public virtual void requestPermissionsEx()
+    {
     }
 
     /// <summary>
-    /// 数据上报
+    /// Acts as a toggle on SDKHelper.showExitPanel: the first call loads the panel and the next
+    /// destroys it. ExitPanel.OnDestroy resets the flag, so the next call loads the panel again.
     /// </summary>
-    /// <param name="data">上报的数据</param>
-    /// <param name="type">上报类型</param>
-    public override void SubmitExtraData(string data, int type)
+    public virtual void GetExitPanel()
     {
-        Init();
-        JsonData json = JsonMapper.ToObject(data);
-
-        TimeSpan cha = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0);
-        string t = System.Convert.ToInt64(cha.TotalSeconds).ToString();
-        if (type == 2)
+        if (SDKHelper.showExitPanel == false)
         {
-            CallStringMethod("", "UpdateWindows", "");
-            string unicodeText = GetUnicode(json["roleName"].ToString());
-            UnityWebRequest www = UnityWebRequest.Post("http://dd.mgame.360.cn/t/gameinfo/log?interface=create_role&gname=YOUR_GAME_KEY&gid=YOUR_GAME_ID&sid=S" + UnityWebRequest.EscapeURL(param["skey"]) + "&oldsid=S" + UnityWebRequest.EscapeURL(param["skey"]) + "&user=" + UnityWebRequest.EscapeURL(param["uid"]) + "&roleid=" + UnityWebRequest.EscapeURL(json["roleID"].ToString()) + "&dept=38&time=" + t + "&rolename=" + UnityWebRequest.EscapeURL(unicodeText) + "&channel=" + GetSubChannelId().ToString() + "&poster=0&site=0&ip=" + GetLocalIP() + "&prof=" + UnityWebRequest.EscapeURL(json["careerId"].ToString()), "");
-            www.SendWebRequest();
-        }
-        else if (type == 3)
-        {
-            CallStringMethod("", "UpdateWindows", "");
-            UnityWebRequest www = UnityWebRequest.Post("http://dd.mgame.360.cn/t/gameinfo/log?interface=login&gname=YOUR_GAME_KEY&gid=YOUR_GAME_ID&sid=S" + UnityWebRequest.EscapeURL(param["skey"]) + "&oldsid=S" + UnityWebRequest.EscapeURL(param["skey"]) + "&user=" + UnityWebRequest.EscapeURL(param["uid"]) + "&roleid=" + UnityWebRequest.EscapeURL(json["roleID"].ToString()) + "&dept=38&time=" + t + "&level=" + UnityWebRequest.EscapeURL(json["roleLevel"].ToString()) + "&ip=" + GetLocalIP() + "&map_id=0", "");
-            www.SendWebRequest();
-        }
-    }
-
-    private string GetLocalIP()
-    {
-        var n = NetworkInterface.GetAllNetworkInterfaces();
-        foreach (var nn in n)
-        {
-            if (nn.Supports(NetworkInterfaceComponent.IPv4))
+            SDKHelper.showExitPanel = true;
+            // Loading is asynchronous, so SDKHelper.exitPanel stays null until the callback runs.
+            // A second call before then destroys nothing.
+            Core.Utilities.Resourcer.GetAsync("MAIN", "UI_ExitPanel", Core.Scene.instance.uiLayer2D, (go) =>
             {
-                var v = nn.GetIPProperties().UnicastAddresses;
-                if (v.Count > 0)
-                {
-                    foreach (var vv in v)
-                    {
-                        if (vv.Address.AddressFamily == AddressFamily.InterNetwork)
-                        {
-                            return vv.Address.ToString();
-                        }
-                    }
-                }
+                Logger.Log("AssetsBehaviour.GetExitPanel() Resourcer.GetAsync(MAIN, UI_ExitPanel) callback");
+                SDKHelper.exitPanel = go;
+                // These child paths must match the UI_ExitPanel prefab. If one is renamed, Find
+                // returns null and the callback throws before the remaining labels are set.
+                go.transform.Find("trsContent/txt_title").GetComponent<UILabel>().text = GameConfig.instance.GetLanguageById(LanguageId.Notice);
+                go.transform.Find("trsContent/txt_label").GetComponent<UILabel>().text = GameConfig.instance.GetLanguageById(LanguageId.ExitGame);
+                go.transform.Find("trsContent/btn_cancel/Label").GetComponent<UILabel>().text = GameConfig.instance.GetLanguageById(LanguageId.Cancel);
+                go.transform.Find("trsContent/btn_ok/Label").GetComponent<UILabel>().text = GameConfig.instance.GetLanguageById(LanguageId.Confirm);
+            });
+        }
+        else
+        {
+            if (SDKHelper.exitPanel != null)
+            {
+                Destroy(SDKHelper.exitPanel);
             }
         }
-        return "127.0.0.1";
     }
 
     /// <summary>
-    /// 把中文转换为unicode码
+    /// With no payment SDK, every purchase is reported as successful right away.
     /// </summary>
-    /// <param name="text">中文</param>
-    /// <returns>unicode码值</returns>
-    protected string GetUnicode(string text)
+    public virtual void Mmai(string mmaiData)
     {
-        string result = "";
-        for (int i = 0; i < text.Length; i++)
-        {
-            if (text[i] > 32 && text[i] < 127)
-            {
-                result += text[i].ToString();
-            }
-            else
-            {
-                result += string.Format("\\u{0:x4}", (int)text[i]);
-            }
-        }
-        return result;
+        SDKHelper.instance.OnMessage(MSG_MMAI_SUCCESS);
     }
 
-    private System.IntPtr parentHwnd = System.IntPtr.Zero;
-    private int t1 = 5;
-
-    private PCSDKParent.RECT rect;
-    void Update()
+    //切换账号
+    public virtual void SwitchAccount()
     {
-        if (t1 <= 0 || unityHWnd == System.IntPtr.Zero)
+        SDKHelper.instance.OnMessage("onSwitchAccount");
+    }
+
+    public virtual void UpdateApp(string url)
+    {
+        Application.OpenURL(url);
+    }
+
+    public virtual string GetSdkUserName()
+    {
+        return "";
+    }
+
+    public virtual string GetGameStr()
+    {
+        return "";
+    }
+
+    /// <summary>
+    /// -1 means the value is not available on this platform.
+    /// </summary>
+    public virtual float GetBatteryLevel()
+    {
+        return -1;
+    }
+
+    public virtual float GetSignalStrength()
+    {
+        return -1;
+    }
+
+    public virtual string GetCpuInfo()
+    {
+        return "--";
+    }
+
+    public virtual void OnSignalStrengthsChanged(string s)
+    {
+    }
+
+    public virtual void InitCharge(LuaTable table)
+    {
+    }
+
+    public virtual void MmaiSuccess(string data)
+    {
+        if (_successCallBack != null)
         {
-            return;
-        }
-        GetWindowRect(parentHwnd, out rect);
-        if (oh != (rect.Bottom - rect.Top))
-        {
-            if (t1 <= 1)
-                MoveWindow(unityHWnd, 0, 0, rect.Right - rect.Left, rect.Bottom - rect.Top, true);
-            t1 -= 1;
+            _successCallBack(data);
         }
     }
+
+    public virtual void OnMsgCommonCB(string data)
+    {
+        if (_msgCommonCB != null)
+        {
+            _msgCommonCB(data);
+        }
+    }
+
+    public virtual void MmaiFaild(string data)
+    {
+        if (_faildCallBack != null)
+        {
+            _faildCallBack(data);
+        }
+    }
+
+    //买量接入
+    public void SetSdkMmaiCallBack(System.Action<string> callBack, System.Action<string> callBack1)
+    {
+        _successCallBack = callBack;
+        _faildCallBack = callBack1;
+    }
+
+    ///华为
+    public virtual int ChangeStoreIdToGameId(string storeId)
+    {
+        return -1;
+    }
+
+    //获取官方登录标签信息
+    public virtual string GetSdkExtension()
+    {
+        return "";
+    }
+
+    public virtual int GetSubChannelId()
+    {
+        return 0;
+    }
+
+    // 显示用
+    public virtual string GetCurChannelSubName()
+    {
+        return "";
+    }
+
+    /// <summary>
+    /// Reports the class as not existing, so callers can fall back when no native bridge is
+    /// present.
+    /// </summary>
+    public virtual string CallStringMethod(string className, string methodName, string json)
+    {
+        Logger.Log("OnMessage:" + className + methodName + json);
+        string msg = "{\"exist\":\"false\"}";
+        return msg;
+    }
+
+    public virtual void ShowAccountCenter()
+    {
+    }
+
+    public virtual void CopyTextToClipboard(string str)
+    {
+    }
+
+    /// <summary>
+    /// 1 is the default environment and game id, used when a channel does not override them.
+    /// </summary>
+    public virtual int GetEvn()
+    {
+        return 1;
+    }
+
+    public virtual int GetGameId()
+    {
+        return 1;
+    }
+
+    public virtual void KickOff()
+    {
+    }
+
+    public virtual string GetDeviceId()
+    {
+        return "";
+    }
+
+    public virtual string GetIdentifyId()
+    {
+        return "";
+    }
+
+    public virtual string GetNotchInfoStr()
+    {
+        return "";
+    }
+
+    public virtual string GetMeta(string key)
+    {
+        return "";
+    }
+
+    public virtual void CallAD()
+    {
+        SDKHelper.instance.OnMessage(MSG_AD_CALLBACK);
+    }
+
+    public virtual string reqCommonMsg(string key)
+    {
+        return "";
+    }
+
+    ///---------------------AAB
+    ///请求查询asset_packname对应分包状态
+    public virtual void queryAssetPackStatusByName(string asset_pack_name)
+    {
+        Logger.Log("SDKParent:queryAssetPackStatusByName()");
+    }
+
+    public virtual void QueryAllAssetPackStates()
+    {
+        Logger.Log("SDKParent:QueryAllAssetPackStates()");
+    }
+
+    //请求下载整包asset_pack_name
+    public virtual void reqestDownLoadAssetPackByName(string asset_pack_name)
+    {
+        Logger.Log("SDKParent:reqestDownLoadAssetPackByName() asset_pack_name:" + asset_pack_name);
+    }
+
+    ///asset_pack名字根据当前语言环境获取
+    public virtual string GetOnDemandAssetPackNameByNum(int split_num)
+    {
+        return "";
+    }
+
+    //根据语言环境请求下载asset_pack_name
+    public virtual void reqestDownLoadAssetPackBySplitNum(int split_num)
+    {
+        Logger.Log("SDKParent:reqestDownLoadAssetPackBySplitNum() split_num:" + split_num);
+    }
+
+    public virtual void reqestDownLoadAllAssetPacks()
+    {
+        Logger.Log("SDKParent:reqestDownLoadAllAssetPacks()");
+    }
+
+    ///获取asset_pack_name分包状态returnMsg
+    public virtual string GetAssetPackStatus(string asset_pack_name)
+    {
+        Logger.Log("SDKParent:GetAssetPackStatus() asset_pack_name:" + asset_pack_name);
+        return "";
+    }
+
+    //获取asset_pack_name分包路径returnMsg
+    public virtual string getAbsoluteAssetPath(string asset_pack_name)
+    {
+        Logger.Log("SDKParent:getAbsoluteAssetPath() asset_pack_name:" + asset_pack_name);
+        return "";
+    }
+
+    //根据语言环境获取asset_pack_name分包路径returnMsg
+    public virtual string getAbsoluteAssetPathBySplitNum(int split_num)
+    {
+        Logger.Log("SDKParent:getAbsoluteAssetPathBySplitNum() split_num:" + split_num);
+        return "";
+    }
+
+    public virtual string getFastFollowAbsoluteAssetPath()
+    {
+        Logger.Log("SDKParent:getFastFollowAbsoluteAssetPath()");
+        return "";
+    }
+
+    //注册监听回调
+    public virtual void registerListenerAAB()
+    {
+        Logger.Log("SDKParent:registerListenerAAB()");
+    }
+
+    //反注册监听回调
+    public virtual void unregisterListenerAAB()
+    {
+        Logger.Log("SDKParent:unregisterListenerAAB()");
+    }
+
+    //清除监听回调
+    public virtual void clearListenersAAB()
+    {
+        Logger.Log("SDKParent:clearListenersAAB()");
+    }
+
+    ///取消asset_pack_name的加载
+    public virtual string cancelAAB(string asset_pack_name)
+    {
+        Logger.Log("SDKParent:cancelAAB() asset_pack_name:" + asset_pack_name);
+        return "";
+    }
+
+    ///根据语言环境取消asset_pack_name的加载
+    public virtual string cancelAABBySplitNum(int split_num)
+    {
+        Logger.Log("SDKParent:cancelAABBySplitNum() split_num:" + split_num);
+        return "";
+    }
+
+    //卸载分包asset_pack_name
+    public virtual void removePackAAB(string asset_pack_name)
+    {
+        Logger.Log("SDKParent:removePackAAB() asset_pack_name:" + asset_pack_name);
+    }
+
+    ///根据语言环境卸载下载asset_pack_name
+    public virtual void removePackBySplitNum(int split_num)
+    {
+        Logger.Log("SDKParent:removePackBySplitNum() split_num:" + split_num);
+    }
+
+    ///根据语言环境查询下载的资源包中是否存在文件
+    public virtual bool isExistInAssetPackBySplitNumAndPath(int split_num, string relativeAssetPath)
+    {
+        Logger.Log("SDKParent:isExistInAssetPackBySplitNumAndPath() split_num:" + split_num + ",relativeAssetPath:" + relativeAssetPath);
+        return false;
+    }
+
+    //根据分包名称和路径查询下载的资源包中是否存在文件
+    public virtual bool isExistByAssetPackNameAndPath(string asset_pack_name, string relativeAssetPath)
+    {
+        Logger.Log("SDKParent:isExistByAssetPackNameAndPath() asset_pack_name:" + asset_pack_name + ",relativeAssetPath:" + relativeAssetPath);
+        return false;
+    }
+
+    #region 工具 
+    public virtual string GetAppVersion()
+    {
+        return "";
+    }
+
+    public virtual object GetAndroidJavaClass(string full_class_name)
+    {
+        return null;
+    }
+
+    public virtual object CallStaticMethodInJava(string full_class_name, string method, string[] paraType, object[] paraValue)
+    {
+        return null;
+    }
+
+    public virtual object GetStaticFieldInJava(string full_class_name, string fieldName)
+    {
+        return null;
+    }
+
+    public virtual int GetStaticFieldIntInJava(string full_class_name, string fieldName)
+    {
+        return 0; ;
+    }
+
+    public virtual string GetStaticFieldStringInJava(string full_class_name, string fieldName)
+    {
+        return null;
+    }
+
+    public virtual void SetStaticFieldInJava(string full_class_name, string fieldName, object fieldValue)
+    {
+    }
+
+    public virtual void common_fun_void(string method_name, string arg1, string arg2)
+    {
+    }
+
+    public virtual int common_fun_int(string method_name, string arg1, string arg2)
+    {
+        return 0;
+    }
+
+    public virtual long common_fun_long(string method_name, string arg1, string arg2)
+    {
+        return 0;
+    }
+
+    public virtual float common_fun_float(string method_name, string arg1, string arg2)
+    {
+        return 0;
+    }
+
+    public virtual double common_fun_double(string method_name, string arg1, string arg2)
+    {
+        return 0;
+    }
+
+    public virtual string common_fun_string(string method_name, string arg1, string arg2)
+    {
+        return "";
+    }
+
+    public virtual void SetPrivaryStatu(bool a)
+    {
+    }
+
+    #endregion
 }
