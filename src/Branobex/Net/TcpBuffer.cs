@@ -14,7 +14,7 @@ namespace Branobex.Net
 
 		private int packSize = -1;
 		/// <summary>接受buffer头数据</summary>
-		private byte[] headData = new byte[13];
+		private byte[] headData = new byte[AbstractTcpClient.HEAD_SIZE];
 		private int cmd, stamp;
 		private bool Compressed;
 		private int body_size;

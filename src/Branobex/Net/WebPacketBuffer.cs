@@ -24,7 +24,7 @@ namespace Branobex.Net
         /// The header is 13 bytes: packet size (4), command (4), stamp (4) and a compression flag
         /// (1).
         /// </summary>
-        private byte[] headData = new byte[13];	//包头数据
+        private byte[] headData = new byte[AbstractTcpClient.HEAD_SIZE];	//包头数据
         private WebTcpClient tcp;	 //打包的socket
         public RingBuffer ringBuffer = new RingBuffer();
         private int cmd;			//协议头
@@ -64,10 +64,10 @@ namespace Branobex.Net
         public void TryGetSocketData(byte[] rawData)
         {
             //没有包头数据
-            if (packSize == -1 && readSize < 13)
+            if (packSize == -1 && readSize < AbstractTcpClient.HEAD_SIZE)
             {
                 // 总共有13个字节，先拿包头的13个字节
-                int headLeft = 13 - readSize;
+                int headLeft = AbstractTcpClient.HEAD_SIZE - readSize;
                 // 当前的剩余数据没有达到包头的13个字节，存下来继续读取
                 if (headLeft > rawData.Length)
                 {
@@ -187,7 +187,7 @@ namespace Branobex.Net
         /// </summary>
         public void TryGetSocketDataOneFrame(byte[] rawData)
         {
-            if (rawData == null || rawData.Length < 13)
+            if (rawData == null || rawData.Length < AbstractTcpClient.HEAD_SIZE)
             {
                 Logger.LogWarning("frame size if error,length:{0}", rawData == null ? 0 : rawData.Length);
                 Clear();
@@ -201,7 +201,7 @@ namespace Branobex.Net
             body_size = packSize - 9;
             // The body must fit both the shared buffer and the bytes actually present after the
             // 13-byte header.
-            if (body_size < 0 || body_size > bodyBytes.Length || body_size > rawData.Length - 13)
+            if (body_size < 0 || body_size > bodyBytes.Length || body_size > rawData.Length - AbstractTcpClient.HEAD_SIZE)
             {
                 Logger.LogWarning("body_size if error,body_size:{0},cmd:{1},packSize:{2}", body_size, cmd, packSize);
                 Clear();
@@ -218,7 +218,7 @@ namespace Branobex.Net
                 Clear();
                 return;
             }
-            System.Buffer.BlockCopy(rawData, 13, bodyBytes, 0, body_size);
+            System.Buffer.BlockCopy(rawData, AbstractTcpClient.HEAD_SIZE, bodyBytes, 0, body_size);
             int legth = body_size;
             if (canHandle())
             {
