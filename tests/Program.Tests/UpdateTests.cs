@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    /// <summary>Issue 7: version check and hot update against a stand-in update server, bundles, HTTP, downloads.</summary>
+    /// <summary>Version check and hot update against a stand-in update server, bundles, HTTP, downloads.</summary>
     public class UpdateTests : PlayerTest
     {
         readonly string m_Www;
