@@ -11,6 +11,7 @@ using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Threading;
 using System.Threading.Tasks;
+using Branobex.Net;
 
 namespace GameServerStub
 {
@@ -94,21 +95,21 @@ namespace GameServerStub
                 {
                     _clients.Add(client);
                 }
-                Task t = Task.Run(() => ServeTcp(client.GetStream()));
+                _ = Task.Run(() => ServeTcp(client.GetStream()));
             }
         }
 
         private void ServeTcp(NetworkStream stream)
         {
-            byte[] head = new byte[13];
+            byte[] head = new byte[AbstractTcpClient.HEAD_SIZE];
             try
             {
                 while (true)
                 {
-                    stream.ReadExactly(head, 0, 13);
-                    byte[] packet = new byte[13 + ReadInt(head, 0) - 9];
-                    Buffer.BlockCopy(head, 0, packet, 0, 13);
-                    stream.ReadExactly(packet, 13, packet.Length - 13);
+                    stream.ReadExactly(head, 0, AbstractTcpClient.HEAD_SIZE);
+                    byte[] packet = new byte[AbstractTcpClient.HEAD_SIZE + ReadInt(head, 0) - 9];
+                    Buffer.BlockCopy(head, 0, packet, 0, AbstractTcpClient.HEAD_SIZE);
+                    stream.ReadExactly(packet, AbstractTcpClient.HEAD_SIZE, packet.Length - AbstractTcpClient.HEAD_SIZE);
                     byte[] reply = Reply(packet);
                     if (reply == null)
                     {
@@ -152,7 +153,7 @@ namespace GameServerStub
                     ctx.Response.Close();
                     continue;
                 }
-                Task t = ServeWeb((await ctx.AcceptWebSocketAsync(null)).WebSocket);
+                _ = ServeWeb((await ctx.AcceptWebSocketAsync(null)).WebSocket);
             }
         }
 
@@ -202,8 +203,8 @@ namespace GameServerStub
             }
             int cmd = ReadInt(packet, 4);
             int stamp = ReadInt(packet, 8);
-            byte[] body = new byte[packet.Length - 13];
-            Buffer.BlockCopy(packet, 13, body, 0, body.Length);
+            byte[] body = new byte[packet.Length - AbstractTcpClient.HEAD_SIZE];
+            Buffer.BlockCopy(packet, AbstractTcpClient.HEAD_SIZE, body, 0, body.Length);
             Xor(cmd, stamp, body);
             if (cmd == HEARTBEAT)
             {
@@ -239,12 +240,12 @@ namespace GameServerStub
                 body = (byte[])body.Clone();
             }
             Xor(cmd, stamp, body);
-            byte[] packet = new byte[13 + body.Length];
+            byte[] packet = new byte[AbstractTcpClient.HEAD_SIZE + body.Length];
             WriteInt(packet, 0, body.Length + 9);
             WriteInt(packet, 4, cmd);
             WriteInt(packet, 8, stamp);
             packet[12] = (byte)(compress ? 1 : 0);
-            Buffer.BlockCopy(body, 0, packet, 13, body.Length);
+            Buffer.BlockCopy(body, 0, packet, AbstractTcpClient.HEAD_SIZE, body.Length);
             return packet;
         }
 
