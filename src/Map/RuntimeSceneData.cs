@@ -61,7 +61,7 @@ namespace Map
         {
             // The resource ID is a direct index into pathArray; a short reaches at most index
             // 32767.
-            return this.pathArray[(int)resID];
+            return this.pathArray[resID];
         }
         
         //构造字典  

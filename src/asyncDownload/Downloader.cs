@@ -197,7 +197,7 @@ namespace asyncDownload
             // parameter; T must match what is delivered (an AssetBundle or a string).
             _onComplete = (b, t) =>
             {
-                onComplete((bool)b, (T)t);
+                onComplete(b, (T)t);
             };
             _onProgress = onProgress;
             _bufferSize = bufferSize * 1024;

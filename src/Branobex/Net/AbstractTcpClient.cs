@@ -315,7 +315,7 @@ namespace Branobex.Net
 							SynLastHeartBeatTime ();
 							if (ne.cmd != 0x010A) {
 								//心跳包不用投递
-								dataInCallBack ((int)ne.cmd, ne.body_str);
+								dataInCallBack (ne.cmd, ne.body_str);
 							}
 							lock (_eventQueues) {
 								ObjectPool.ReturnInstance (ne);

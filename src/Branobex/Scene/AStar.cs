@@ -172,7 +172,7 @@ namespace Branobex.Scene
                 {
                     for (int j = 0; j < _gridWidth; j++)
                     {
-                        _closeSet[i, j] = (byte)0;
+                        _closeSet[i, j] = 0;
                     }
                 }
             }

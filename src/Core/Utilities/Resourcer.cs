@@ -616,8 +616,7 @@ namespace Core.Utilities
         public static GameObject GetPrefab(string type, string name)
         {
             string path = string.Format(pathFormat, type, name);
-            GameObject go = (GameObject)GetAsset(path);
-            return go;
+            return (GameObject)GetAsset(path);
         }
 
         /// <summary>
@@ -800,7 +799,7 @@ namespace Core.Utilities
             GameObject prefab = GetPrefab(tag, name);
             if (prefab != null)
             {
-                go = UnityEngine.Object.Instantiate(prefab) as GameObject;
+                go = UnityEngine.Object.Instantiate(prefab);
                 go.name = go.name.Replace("(Clone)", "");
                 go.name = go.name.Replace("_PC", "");
                 AddAssetRef(path, go);
@@ -1090,7 +1089,7 @@ namespace Core.Utilities
         {
             if (prefab != null)
             {
-                GameObject go = UnityEngine.Object.Instantiate(prefab) as GameObject;
+                GameObject go = UnityEngine.Object.Instantiate(prefab);
                 go.name = go.name.Replace("(Clone)", "");
                 if (go != null)
                 {
@@ -1114,7 +1113,7 @@ namespace Core.Utilities
         {
             if (prefab != null)
             {
-                GameObject go = UnityEngine.Object.Instantiate(prefab) as GameObject;
+                GameObject go = UnityEngine.Object.Instantiate(prefab);
                 go.name = go.name.Replace("(Clone)", "");
                 if (go != null)
                 {

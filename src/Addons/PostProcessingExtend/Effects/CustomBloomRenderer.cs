@@ -87,7 +87,7 @@ namespace Addons.PostProcessingExtend.Effects
             // diffusion 7: log2(960) ≈ 9.91, minus 3 gives 6.91, so 6 iterations.
             var maxRTSizeDivisorPow = -10 + maxRTSizeDivisor;
             // Mathf.Log(源,底)算对数Max(宽,高) 算高宽中较大的对数;log以2为底数
-            float fMaxPyramidSize =  Mathf.Log((float)Mathf.Max(widthOverTwo, heightOverTwo), 2f) + maxRTSizeDivisorPow;
+            float fMaxPyramidSize =  Mathf.Log(Mathf.Max(widthOverTwo, heightOverTwo), 2f) + maxRTSizeDivisorPow;
             int iMaxPyramidSize = Mathf.FloorToInt(fMaxPyramidSize);
             
             //在迭代范围限制在最近的[Ciel - Floor]的整数之间		采样次数
@@ -161,7 +161,7 @@ namespace Addons.PostProcessingExtend.Effects
             var intensity = RuntimeUtilities.Exp2(settings.intensity.value / 10f) - 1f;  //光线强度
             sheet.properties.SetFloat(Intensity, intensity);
 
-            sheet.properties.SetFloat(Iterator, (float)iterations); //次数
+            sheet.properties.SetFloat(Iterator, iterations); //次数
             cmd.SetGlobalTexture(BloomTex, lastDown);
 
             //最后一个单独的绘制合成
