@@ -427,7 +427,6 @@ public class IOSBundleToXXTea
     {
         string filePath = AssetConst.dataPath.Substring(0, AssetConst.dataPath.LastIndexOf("/")) + "/" + AssetConst.HXBaseConfig;
         // Builds the path only. It does not check that the file exists.
-        string tempPath = filePath + "/" + platformDir + "/" + fileName;
-        return tempPath;
+        return filePath + "/" + platformDir + "/" + fileName;
     }
 }

@@ -428,8 +428,7 @@ public class LoadingPanel : MonoBehaviour
     private double GetTimeStamp()
     {
         TimeSpan cha = (DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0));
-        double t = cha.TotalSeconds;//获得的时间戳（秒）
-        return t;
+        return cha.TotalSeconds;//获得的时间戳（秒）
     }
     /// <summary>
     /// Every showTime seconds (5 by default) the background moves to the next slot. Slot 0 is

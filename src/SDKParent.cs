@@ -343,8 +343,7 @@ public class SDKParent : MonoBehaviour
     public virtual string CallStringMethod(string className, string methodName, string json)
     {
         Logger.Log("OnMessage:" + className + methodName + json);
-        string msg = "{\"exist\":\"false\"}";
-        return msg;
+        return "{\"exist\":\"false\"}";
     }
 
     public virtual void ShowAccountCenter()

@@ -538,8 +538,7 @@ namespace Map
 
         public static string GetPathByCurScene()
         {
-            string fullPath = GetFullPathByActiveScene().Replace(".unity", "");
-            return fullPath;
+            return GetFullPathByActiveScene().Replace(".unity", "");
         }
 
         /// <summary>
@@ -549,8 +548,7 @@ namespace Map
         {
             var path = GetPathByCurScene();
             var index = path.LastIndexOf('/');
-            var name = path.Substring(index + 1);
-            return name;
+            return path.Substring(index + 1);
         }
 
         /// <summary>

@@ -1439,15 +1439,13 @@ namespace Core.Utilities
             // Converts a local point of o into UIRootPrefab space by going through world space.
             Transform uiRoot = GameObject.Find("UIRootPrefab").transform;
             Vector3 posInWorld = o.transform.TransformPoint(pos);
-            Vector3 posInUIRoot = uiRoot.InverseTransformPoint(posInWorld);
-            return posInUIRoot;
+            return uiRoot.InverseTransformPoint(posInWorld);
         }
 
         static public Vector3 ChangePosInTargetRoot(GameObject parent, Vector3 pos, Transform target)
         {
             Vector3 posInWorld = parent.transform.TransformPoint(pos);
-            Vector3 posInUIRoot = target.InverseTransformPoint(posInWorld);
-            return posInUIRoot;
+            return target.InverseTransformPoint(posInWorld);
         }
 
         /// <summary>
@@ -1577,8 +1575,7 @@ namespace Core.Utilities
             writer.Format = ZXing.BarcodeFormat.QR_CODE;
             writer.Options = options;
 
-            var color32 = writer.Write(formatStr);
-            return color32;
+            return writer.Write(formatStr);
         }
 
         public static Texture2D GetQRCodeTex(string str, int width, int height)
