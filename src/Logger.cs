@@ -27,7 +27,7 @@ public class Logger : MonoBehaviour
     public static int useTime = 0;
 
     private static Stopwatch _watch = Stopwatch.StartNew();
-    private static long _lastGap = 0;
+    private static long _lastMarkTime = 0;
     private static StringBuilder _times = new StringBuilder();
 
     public static bool isDebugBuild
@@ -121,7 +121,7 @@ public class Logger : MonoBehaviour
     public static void InitLog()
     {
         _watch.Restart();
-        _lastGap = 0;
+        _lastMarkTime = 0;
         useTime = 0;
         _times.Clear();
     }
@@ -130,8 +130,8 @@ public class Logger : MonoBehaviour
     public static long SetTimeGap()
     {
         long now = _watch.ElapsedMilliseconds;
-        long gap = now - _lastGap;
-        _lastGap = now;
+        long gap = now - _lastMarkTime;
+        _lastMarkTime = now;
         useTime = (int)now;
         return gap;
     }

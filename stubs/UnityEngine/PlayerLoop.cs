@@ -38,7 +38,7 @@ namespace UnityEngine
         static readonly List<GameObject> s_GameObjects = new List<GameObject>();
         static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
         static readonly List<PendingDestroy> s_Destroy = new List<PendingDestroy>();
-        static readonly ConcurrentQueue<Action> s_MainThread = new ConcurrentQueue<Action>();
+        static readonly ConcurrentQueue<Action> s_Posted = new ConcurrentQueue<Action>();
         static readonly List<KeyCode> s_Pressed = new List<KeyCode>();
         static int s_MainThreadId = Thread.CurrentThread.ManagedThreadId;
 
@@ -91,7 +91,7 @@ namespace UnityEngine
         /// <summary>Runs an action on the main thread at the start of the next frame.</summary>
         public static void Post(Action action)
         {
-            s_MainThread.Enqueue(action);
+            s_Posted.Enqueue(action);
         }
 
         /// <summary>Calls the [RuntimeInitializeOnLoadMethod] hooks of the assembly, in Unity's order of load types.</summary>
@@ -134,7 +134,7 @@ namespace UnityEngine
             s_Pressed.Clear();
 
             Action action;
-            while (s_MainThread.TryDequeue(out action))
+            while (s_Posted.TryDequeue(out action))
             {
                 try
                 {
@@ -369,7 +369,7 @@ namespace UnityEngine
             s_Pressed.Clear();
             Input.s_Down.Clear();
             Action ignored;
-            while (s_MainThread.TryDequeue(out ignored))
+            while (s_Posted.TryDequeue(out ignored))
             {
             }
             hasQuit = false;
