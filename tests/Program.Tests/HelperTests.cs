@@ -124,14 +124,14 @@ namespace Program.Tests
 
             string text = XXTea.Encrypt("玩家 text", "key-1");
             Assert.Equal("玩家 text", XXTea.Decrypt(text, "key-1"));
-            Assert.NotEqual("玩家 text", Decrypts(text, "key-2"));
+            Assert.NotEqual("玩家 text", DecryptOrNull(text, "key-2"));
 
             byte[] xored = XXTea.EncryptXor((byte[])data.Clone(), key);
             Assert.NotEqual(data, xored);
             Assert.Equal(data, XXTea.DecryptXor(xored, key));
         }
 
-        static string Decrypts(string text, string key)
+        static string DecryptOrNull(string text, string key)
         {
             try
             {

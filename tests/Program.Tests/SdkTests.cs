@@ -17,7 +17,7 @@ namespace Program.Tests
     {
         // The PC kits read the process's command line; a launcher sets it, here the test does.
         static readonly FieldInfo s_CommandLine = typeof(Environment).GetField("s_commandLineArgs", BindingFlags.NonPublic | BindingFlags.Static);
-        static readonly string[] s_Ours = Environment.GetCommandLineArgs();
+        static readonly string[] s_OwnCommandLine = Environment.GetCommandLineArgs();
 
         readonly UpdateServer m_Server;
         readonly List<string> m_Login = new List<string>();
@@ -38,7 +38,7 @@ namespace Program.Tests
 
         public override void Dispose()
         {
-            s_CommandLine.SetValue(null, s_Ours);
+            s_CommandLine.SetValue(null, s_OwnCommandLine);
             // The asset cache outlives the player; the views loaded here are gone with it.
             Core.AssetMgr.instance.Clear();
             base.Dispose();
@@ -53,7 +53,7 @@ namespace Program.Tests
 
         void Start(string platform, params string[] args)
         {
-            s_CommandLine.SetValue(null, new[] { s_Ours[0] }.Concat(args).ToArray());
+            s_CommandLine.SetValue(null, new[] { s_OwnCommandLine[0] }.Concat(args).ToArray());
             PlayerHost.Boot(new PlayerHost.Options { cacheDir = CacheDir, server = m_Server.Url, platform = platform });
             SDKHelper.instance.SetLoginHandler(() => m_Login.Add("success"), () => m_Login.Add("fail"));
             Application.logMessageReceived += (text, stack, type) => m_Logs.Add(type + " " + text);
@@ -70,7 +70,7 @@ namespace Program.Tests
 
         // The boot's own logs (activation, update) go out before the game starts; a later log would
         // drop one still being sent.
-        static void Settle()
+        static void WaitForLuaStart()
         {
             Assert.True(PlayerLoop.RunUntil(() => Engine.instance.GetComponent<LuaClientBranobex>() != null));
         }
@@ -119,7 +119,7 @@ namespace Program.Tests
         public void NativeAnswersReachTheirHandlers()
         {
             Start("ixdevikTest");
-            Settle();
+            WaitForLuaStart();
             SDKHelper sdk = SDKHelper.instance;
             List<string> got = new List<string>();
             Action<string> native = m => PlayerLoop.Post(() => GameObject.Find("Engine").SendMessage("OnMessage", m));
@@ -217,7 +217,7 @@ namespace Program.Tests
         public void DeviceLogPostsItsFieldsAndDeviceDataOnlyAfterConsent()
         {
             Boot(m_Server.Url);
-            Settle();
+            WaitForLuaStart();
             UnityEngine.Object.DestroyImmediate(LogHelp.instance);
             typeof(SDKHelper).GetField("_sdkParent", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SDKHelper.instance, Engine.instance.gameObject.AddComponent<AskingKit>());
             new GameObject("LogHelp").AddComponent<LogHelp>();
@@ -241,7 +241,7 @@ namespace Program.Tests
         public void TheExitPanelOpensAgainAfterCancel()
         {
             Boot(m_Server.Url);
-            Settle();
+            WaitForLuaStart();
             for (int i = 0; i < 2; i++)
             {
                 SDKHelper.instance.GetExitPanel();

@@ -30,7 +30,7 @@ namespace Program.Tests
             host.SetActive(true);
         }
 
-        static void Spring(GameObject panel)
+        static void WaitForSpring(GameObject panel)
         {
             SpringPanel spring = panel.GetComponent<SpringPanel>();
             Assert.True(PlayerLoop.RunUntil(() => !spring.enabled));
@@ -90,7 +90,7 @@ namespace Program.Tests
             Assert.Equal(4, root.childCount);
 
             ex.GotoIndex(10);
-            Spring(view);
+            WaitForSpring(view);
             GameObject tenth = null;
             foreach (KeyValuePair<GameObject, int> pair in shown)
             {
@@ -211,7 +211,7 @@ namespace Program.Tests
             sort.targetIndex = 5;
             sort.MoveToTargetIndex();
             Assert.Equal(5, centred);
-            Spring(view);
+            WaitForSpring(view);
             Assert.Equal(-200f, view.transform.localPosition.x, 2);
             Assert.Equal(1f, children[4].localScale.x, 2);
             Assert.Equal(0f, children[4].localPosition.y, 2);
@@ -226,7 +226,7 @@ namespace Program.Tests
             UICamera.Notify(item, "OnDrag", new Vector2(60f, 0f));
             Assert.Equal(-140f, view.transform.localPosition.x, 2);
             UICamera.Notify(item, "OnPress", false);
-            Spring(view);
+            WaitForSpring(view);
             Assert.Equal(4, centred);
             Assert.Equal(-100f, view.transform.localPosition.x, 2);
         }
