@@ -491,16 +491,7 @@ namespace Core
 								loader.bgDownloadCallBack(null, false);
 							}
 
-							foreach (var cb in loader.uidToLoadCallBack.Values)
-							{
-								try { if (cb != null) cb(null, false); }
-								catch (Exception ex) { Logger.LogError(ex); }
-							}
-							foreach (var cb in loader.defaultLoadCallBack)
-							{
-								try { if (cb != null) cb(null, false); }
-								catch (Exception ex) { Logger.LogError(ex); }
-							}
+							loader.CallLoadCallbacks(null, false);
 
 							Logger.LogError("AsyncLoadHandler Load isError : " + _p);
 							loader.Clear();
@@ -846,6 +837,36 @@ namespace Core
 				path = null;
 			}
 
+			/// <summary>
+			/// Hands the result to every load callback; one that throws is logged and the rest still run.
+			/// </summary>
+			public void CallLoadCallbacks(UnityEngine.Object loaded, bool success)
+			{
+				foreach (var info in uidToLoadCallBack)
+				{
+					try
+					{
+						info.Value(loaded, success);
+					}
+					catch (Exception ex)
+					{
+						Logger.LogError(ex);
+					}
+				}
+
+				foreach (var info in defaultLoadCallBack)
+				{
+					try
+					{
+						info(loaded, success);
+					}
+					catch (Exception ex)
+					{
+						Logger.LogError(ex);
+					}
+				}
+			}
+
 			public void AddLoadCallback(int uid, Action<UnityEngine.Object, bool> callback)
 			{
 				if (uid == -1)
@@ -1017,29 +1038,7 @@ namespace Core
 					}
 				}
 					
-				foreach (var info in uidToLoadCallBack)
-				{
-					try
-					{
-						info.Value(loaded, true);
-					}
-					catch (Exception ex)
-					{
-						Logger.LogError(ex);
-					}
-				}
-
-				foreach (var info in defaultLoadCallBack)
-				{
-					try
-					{
-						info(loaded, true);
-					}
-					catch (Exception ex)
-					{
-						Logger.LogError(ex);
-					}
-				}
+				CallLoadCallbacks(loaded, true);
 				uidToLoadCallBack.Clear();
 				uidToProgressCallback.Clear();
 
