@@ -474,10 +474,15 @@ public class Avtar : MonoBehaviour {
 
       AnimationClip clip = (AnimationClip)obj;
       if (clip == null) {
-        // On failure the fallback clip is loaded and not played, and onLoaded is never called. The
-        // failed name stays in _loadingAnimationClips, so it is never requested again.
+        // On failure the name is no longer loading, and the fallback clip is loaded; it is played
+        // when the failed clip was the one to play. onLoaded is never called.
+        _loadingAnimationClips.Remove(name);
         if (defaultName != "") {
-          LoadAnimationAsyn(defaultName, 0);
+          if (name == m_curPlayingAniName) {
+            PlayAnimationAsyn(defaultName, t);
+          } else {
+            LoadAnimationAsyn(defaultName, 0);
+          }
         }
 
         return;
@@ -719,9 +724,9 @@ public class Avtar : MonoBehaviour {
     , Mesh                rMesh) {
     int  skmCount         = _skmrInfos.Count;
     Mesh combinedMesh     = new Mesh();
-    // With a single part, the mesh baked is an empty new Mesh rather than that part. The
-    // renderer's own mesh is swapped back and the temporary mesh destroyed after baking.
-    if (skmCount > 1) {
+    // The parts, a single one too, are combined into a temporary mesh. The renderer's own mesh is
+    // swapped back and the temporary mesh destroyed after baking.
+    if (skmCount > 0) {
       Bounds                      bounds         = new Bounds();
       List<CombineInstance>       combineIns     = new List<CombineInstance>();
       for (int i = 0; i < skmCount; i++) {
@@ -903,6 +908,10 @@ public class Avtar : MonoBehaviour {
     if (!string.IsNullOrEmpty(_extraMatPath)) {
       Resourcer.Recycle(_extraMatPath);
       _extraMatPath = "";
+      // The extra material is the last one; the renderer gets its original materials back.
+      len--;
+      Array.Resize(ref materialsOld, len);
+      renderer.sharedMaterials = materialsOld;
     }
 
     if (!string.IsNullOrEmpty(path)) {
@@ -911,13 +920,12 @@ public class Avtar : MonoBehaviour {
         _isLoadingExMat = false;
         if (success) {
           Material materials2 = (Material)loadObj;
-          // The result holds only the first original material plus the extra one. Any other
-          // original materials are dropped, not restored.
+          // The result holds the original materials plus the extra one.
           if (materials2 != null && len > 0) {
             _extraMatPath = path;
 
             var materials = new List<Material>();
-            materials.Add(materialsOld[0]);
+            materials.AddRange(materialsOld);
             materials.Add(materials2);
             renderer.sharedMaterials = materials.ToArray();
           }

@@ -118,6 +118,9 @@ namespace Program.Tests
             Assert.True(avtar.PlayAnimationMix("run", 0.2f));
             Assert.Equal(0.75f, clips["run"].length);
             Assert.True(animator.GetCurrentAnimatorStateInfo(0).IsName("run"));
+            // A clip that fails to load gives way to its fallback, which plays.
+            avtar.PlayAnimationAsyn("fly", 0, "idle");
+            Assert.True(PlayerLoop.RunUntil(() => animator.GetCurrentAnimatorStateInfo(0).IsName("idle"), 5f));
 
             Avtar.ChangeShader(role, "x");
             Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero_X", m.shader.name));
@@ -147,8 +150,19 @@ namespace Program.Tests
             Assert.Same(roleCam.targetTexture, combined.sharedMaterial.GetTexture("_RoleShadowTexture"));
 
             avtar.AddExtraMat("glow");
-            Assert.True(PlayerLoop.RunUntil(() => combined.sharedMaterials[1].shader.name == "GameX/Glow", 5f));
-            Assert.Equal(3100, combined.sharedMaterials[1].renderQueue);
+            Assert.True(PlayerLoop.RunUntil(() => combined.sharedMaterials.Last().shader.name == "GameX/Glow", 5f));
+            Assert.Equal(3100, combined.sharedMaterials.Last().renderQueue);
+            Assert.Equal(new[] { "body_mat (Instance)", "arm_mat (Instance)" }, combined.sharedMaterials.Take(2).Select(m => m.name));
+            avtar.AddExtraMat("");
+            Assert.Equal(new[] { "body_mat (Instance)", "arm_mat (Instance)" }, combined.sharedMaterials.Select(m => m.name));
+
+            // One part alone bakes its own geometry.
+            Avtar single = new GameObject("single").AddComponent<Avtar>();
+            single.SetSkeleton(Child(single.transform, "skeleton").gameObject);
+            single.ChangeSkinnedMesh("body", Resourcer.GetPrefab("roles", "body"), true);
+            Mesh baked = new Mesh();
+            single.BakeCombinedMeshWithSkmrInfos(single.GetComponentInChildren<SkinnedMeshRenderer>(), baked);
+            Assert.Equal(3, baked.vertexCount);
         }
 
         /// <summary>A profile with the given effects ("Type intensity", or "Type" without one), each enabled.</summary>
