@@ -127,9 +127,9 @@ namespace Program.Tests
             Avtar.ResetShader(role);
             Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero", m.shader.name));
 
-            // A restart clears the caches and loads the shaders again: the shaders swap as before.
+            // A restart clears the caches and a refresh loads the shaders again: the shaders swap as before.
             AssetMgr.instance.Clear();
-            Resourcer.WarmupShader();
+            Resourcer.RefershShader();
             Assert.True(PlayerLoop.RunUntil(() => AssetsBehaviour.instance.loadShaderStatus == LoadShaderStatus.loadShader_Async_done, 5f));
             Avtar.ChangeShader(role, "x");
             Assert.All(combined.sharedMaterials, m => Assert.Equal("GameX/Hero_X", m.shader.name));

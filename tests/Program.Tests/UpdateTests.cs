@@ -273,6 +273,11 @@ namespace Program.Tests
             Resourcer.GetAsync("MAIN", "UI_ExitPanel", parent, go => again = go);
             Assert.Same(made, again);
             Assert.Same(parent, again.transform.parent);
+            // A bundle whose asset is not a GameObject calls back with null.
+            Write(CacheDir + "/main/ui_text.unity3d", Bundle("UI_Text.txt", "text"));
+            bool textCalled = false;
+            Resourcer.GetAsync("MAIN", "UI_Text", parent, go => textCalled = go == null);
+            Assert.True(PlayerLoop.RunUntil(() => textCalled));
 
             Assert.Equal("return 'a'", Encoding.UTF8.GetString(Resourcer.GetLua(lua, "A.lua")));
             Assert.Null(Resourcer.GetLua(lua, "A.lua"));

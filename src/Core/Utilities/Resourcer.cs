@@ -479,7 +479,10 @@ namespace Core.Utilities
         /// </summary>
         public static void RefershShader()
         {
-            shaderDict.Clear();
+            if (shaderDict != null)
+            {
+                shaderDict.Clear();
+            }
             Engine.instance.StopCoroutine("_LoadShader");
             int cnt = AssetMgr.instance.GetAssetsCiteByPath("shader/shader");
             AssetMgr.instance.UnLoadAsset("shader/shader", cnt);
@@ -925,18 +928,22 @@ namespace Core.Utilities
                     {
                         Logger.LogError("[Resourcer] Instantiate: go is null, " + info.path + " cannot be instantiate, check!!!");
                     }
-                    go.name = go.name.Replace("(Clone)", "");
-                    Transform tf = go.transform;
-                    tf.parent = info.parent;
-                    tf.localPosition = info.localPosition;
-                    tf.localRotation = info.localRotation;
-                    tf.localScale = info.localScale;
-                    AddAssetRef(info.path, go);
-                    // LoadInfo is a struct copy, so Clear only resets this local copy. The
-                    // callback was saved earlier, so it is not affected.
-                    info.Clear();
+                    else
+                    {
+                        go.name = go.name.Replace("(Clone)", "");
+                        Transform tf = go.transform;
+                        tf.parent = info.parent;
+                        tf.localPosition = info.localPosition;
+                        tf.localRotation = info.localRotation;
+                        tf.localScale = info.localScale;
+                        AddAssetRef(info.path, go);
+                        // LoadInfo is a struct copy, so Clear only resets this local copy. The
+                        // callback was saved earlier, so it is not affected.
+                        info.Clear();
+                    }
                 }
-                // The callback also gets called with null when the queued prefab is null.
+                // The callback also gets called with null when the queued prefab is null or is
+                // not a GameObject.
                 callback(go);
             }
         }
