@@ -589,7 +589,17 @@ using DG.Tweening;
         void Complete()
         {
             Debug.Log("AssetsBehaviour:Complete()");
-            Engine.instance.StartUp();
+            // A recheck from the running game hands back to its caller instead of starting the
+            // game again.
+            if (reUpdate)
+            {
+                reUpdate = false;
+                if (reCheckCB != null) reCheckCB();
+            }
+            else
+            {
+                Engine.instance.StartUp();
+            }
             // Resets the timer so a later state change does not report the update time again.
             startUpdateTime = 0;
         }

@@ -175,6 +175,13 @@ namespace Program.Tests
             Start(url);
             RunUntilLogged("AssetsBehaviour:Complete()");
             Assert.Equal(new[] { "/win/versionData" }, Requested(before));
+
+            // A recheck from the running game calls back when it is done, and starts no second game.
+            AssetsBehaviour.instance.DestroyLoadPanel();
+            bool rechecked = false;
+            AssetsBehaviour.instance.RecheckUpdate(() => rechecked = true);
+            Assert.True(PlayerLoop.RunUntil(() => rechecked));
+            Assert.Single(Engine.instance.GetComponents<LuaClientBranobex>());
         }
 
         [Fact]
