@@ -364,6 +364,10 @@ public class Engine : MonoBehaviour
             }
         }
         Branobex.Utils.TickManager.GetIns().Update(Time.deltaTime);
+        for (int i = 0; i < _tickObjects.Count; i++)
+        {
+            _tickObjects[i].Update();
+        }
         AssetsBehaviour.instance.Step();
         Branobex.Asset.SoundManager.instance.Step();
         CheckNetLinkAndContinueUpdate();

@@ -1,5 +1,5 @@
 /// <summary>
-/// Stored as one length-prefixed string such as "a:1,b:2".
+/// Stored as one length-prefixed string such as "a:1,b:2", each value URI-escaped.
 /// </summary>
 public class UserConfig
 {
@@ -30,11 +30,12 @@ public class UserConfig
             foreach (var tempStr in tempCfgStrList)
             {
                 var temp = tempStr.Split(':');
-                // Entries whose key or value contains ':' or ',' do not split into two parts and
-                // are dropped. For a repeated key, the first value wins.
+                // Values are saved escaped, so a ':' or ',' in one survives. Entries whose key
+                // contains ':' or ',' do not split into two parts and are dropped. For a repeated
+                // key, the first value wins.
                 if (temp.Length == 2 && !configDic.ContainsKey(temp[0]))
                 {
-                    configDic.Add(temp[0], temp[1]);
+                    configDic.Add(temp[0], System.Uri.UnescapeDataString(temp[1]));
                 }
             }
         }
@@ -46,7 +47,7 @@ public class UserConfig
         bool isFirst = true;
         foreach (var k_v in configDic)
         {
-            strcfg += (isFirst ? "" : ",") + k_v.Key + ":" + k_v.Value;
+            strcfg += (isFirst ? "" : ",") + k_v.Key + ":" + System.Uri.EscapeDataString(k_v.Value ?? "");
             isFirst = false;
         }
         // OpenOrCreate does not truncate, so a shorter save leaves old bytes behind. Loading reads

@@ -23,11 +23,11 @@ public class renrerix_changeStartTime : MonoBehaviour {
 			// The delay change is added, so going from 0.2 to 0.5 adds 0.3 seconds to every child.
 			float AddFactor=changeTime-prevTime;
 			// A ratio, not a difference; going from 1 to 2 doubles every startSize. A sizeRate of
-			// 0 makes the next ratio infinite or NaN.
-			float rateFactor=sizeRate/preSize;
+			// 0 leaves the sizes as they are and is not taken as the base of the next ratio.
+			float rateFactor=sizeRate==0?1:sizeRate/preSize;
 			changeStartDelay(AddFactor,rateFactor);
 			prevTime = changeTime;
-			preSize=sizeRate;
+			if (sizeRate!=0) preSize=sizeRate;
 		}
 	}
 	void changeStartDelay(float AddFactor,float rateFactor){

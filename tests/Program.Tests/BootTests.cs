@@ -172,6 +172,24 @@ namespace Program.Tests
             Assert.Equal(true, lua["keptLog"]);
             Assert.True(Core.Scene.instance != null);
             Assert.Same(Core.Scene.instance.uiCamera2D.GetComponent<UICamera>(), Core.Utilities.UIUtil.GetMainUICamera());
+
+            // The engine ticks the objects added to it every frame, until they are removed.
+            Ticker ticker = new Ticker();
+            Engine.AddTickObject(ticker);
+            PlayerLoop.RunFrames(2, 1f / 60f);
+            Engine.RemoveTickObject(ticker);
+            PlayerLoop.RunFrame(1f / 60f);
+            Assert.Equal(2, ticker.ticks);
+        }
+
+        class Ticker : Core.Interface.ITickObject
+        {
+            public int ticks;
+
+            public void Update()
+            {
+                ticks++;
+            }
         }
 
         [Fact]

@@ -170,9 +170,11 @@ namespace Program.Tests
         {
             UserConfig config = UserConfig.GetInstance();
             config.SetConfig("music", "on");
+            config.SetConfig("server", "s1:8080,s2");
             config.Save();
             typeof(UserConfig).GetField("instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Assert.Equal("on", UserConfig.GetInstance().GetValue("music"));
+            Assert.Equal("s1:8080,s2", UserConfig.GetInstance().GetValue("server"));
         }
 
         [Fact]

@@ -134,6 +134,9 @@ namespace Program.Tests
             Assert.True(terrain.CanWalkTo(start, P(0, 11)));
             Assert.False(terrain.CanWalkTo(start, P(10, 10)));
             Assert.False(terrain.CanWalkTo(start, P(6, 6)));
+            // Headings 5 degrees either side of the map's edge ahead (180) are kept as they are.
+            Assert.Equal(175, terrain.GetCanMoveAngel(P(0, 0), 175, 1f));
+            Assert.Equal(-175, terrain.GetCanMoveAngel(P(0, 0), -175, 1f));
 
             // Ground on the physics layer under x 0..4, z 6..12: the map's y is the world's z.
             GameObject ground = new GameObject("ground");

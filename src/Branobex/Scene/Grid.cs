@@ -412,7 +412,7 @@ namespace Branobex.Scene
                 }
             }
             /** 预测与实际角度的角度差 */
-            int disAngle = angle - rAngle;
+            int disAngle = (int)_StandardAngle(angle - rAngle);
             /** 角度偏移小于10度,不作修正 */
             if (Mathf.Abs(disAngle) < 10)
             {
