@@ -251,15 +251,14 @@ public class LogHelp : MonoBehaviour
                 count++;
             }
         }
-        // Only the latest request is kept in _www; a new send disposes the previous one before
-        // creating its replacement.
+        // Only the latest request is kept in _www. A previous one is left to its coroutine, which
+        // disposes it once it has been answered.
         if (_www == null)
         {
             _www = UnityWebRequest.Post(LogUrl, form);
         }
         else
         {
-            _www.Dispose();
             _www = null;
             _www = UnityWebRequest.Post(LogUrl, form);
         }

@@ -68,8 +68,7 @@ namespace Program.Tests
             return log();
         }
 
-        // The boot's own logs (activation, update) go out before the game starts; a later log would
-        // drop one still being sent.
+        // Waits until the boot, which sends its own logs (activation, update), has started the game.
         static void WaitForLuaStart()
         {
             Assert.True(PlayerLoop.RunUntil(() => Engine.instance.GetComponent<LuaClientBranobex>() != null));
@@ -225,7 +224,10 @@ namespace Program.Tests
             NameValueCollection before = Log("before");
             SDKHelper.instance.SetPrivaryStatu(true);
             LogHelp.instance.SendLogToServer("after", new Dictionary<string, string> { { "a", "1" } });
+            // A log sent while the one before it is still on its way: both arrive.
+            LogHelp.instance.SendLogToServer("next", new Dictionary<string, string>());
             NameValueCollection after = Log("after");
+            Log("next");
 
             Assert.Equal(Md5(GameConfig.clientSecret), before["sign"]);
             Assert.Equal("", before["udid"] + before["device_model"] + before["mac_addr"]);
