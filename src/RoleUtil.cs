@@ -154,6 +154,8 @@ public class RoleUtil
 			var bounds = new Bounds();
 			var combineInstanceList = new List<CombineInstance>();
 			var materialList = new List<Material>(); //模型文件导出时有多个材质，但是使用CombineMeshes方法合并的网格只会有一个材质
+			// The combine joins each instance's bind poses, so each sub-mesh takes its part's bones.
+			var boneList = new List<Transform>();
 			for (int i = 0; i < length; i++)
 			{
 				var skMesh = _uid2SkinnedMeshRenderer[uid][i];
@@ -165,6 +167,7 @@ public class RoleUtil
 					combineInstance.subMeshIndex = s;
 					//添加网格合并实例
 					combineInstanceList.Add(combineInstance);
+					boneList.AddRange(skMesh.bones);
 				}
 				//材质球添加到材质球集List中
 				materialList.AddRange(skMesh.materials);
@@ -187,6 +190,7 @@ public class RoleUtil
 			ren.sharedMaterials = materialList.ToArray();
 			//给渲染器赋值合并后的网格
 			ren.sharedMesh = mesh;
+			ren.bones = boneList.ToArray();
 			ren.quality = SkinQuality.Bone4;
 			ren.updateWhenOffscreen = false;
 			//主实体计算包围盒如果有异常值就会出bug，屏幕外更新为true，走localBounds导致有概率出bug，猜测是这个包围盒不对
