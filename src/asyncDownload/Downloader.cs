@@ -66,6 +66,8 @@ namespace asyncDownload
         public string dirPath { get; private set; }
 
         private System.IO.FileStream fs;
+        // The request this handler writes for: the body of an error answer is not saved.
+        public UnityWebRequest request;
         public long downloadedFileLen { get; private set; }
         public long totalFileLen { get; private set; }
 
@@ -97,9 +99,9 @@ namespace asyncDownload
         //该方法在下载数据的时候会被循环调用
         protected override bool ReceiveData(byte[] data, int dataLength)
         {
-            // An empty buffer closes the file and returns false, which makes UnityWebRequest abort
-            // the transfer.
-            if (data == null || data.Length < 1)
+            // An empty buffer, or the body of an error answer, closes the file and returns false,
+            // which makes UnityWebRequest abort the transfer.
+            if (data == null || data.Length < 1 || request.responseCode >= 400)
             {
                 Debug.Log("LoggingDownloadHandler :: ReceiveData - received a null/empty buffer");
                 fs?.Close();
@@ -135,6 +137,13 @@ namespace asyncDownload
             // the asset may be null.
             AssetBundle asset = AssetBundle.LoadFromFile(m_SavePath);
             eventComplete?.Invoke(true, asset);
+        }
+
+        // Closes the temp file when the transfer fails; the bytes saved so far stay for a resume.
+        public void Close()
+        {
+            fs?.Close();
+            fs?.Dispose();
         }
 
         protected override float GetProgress()
@@ -260,6 +269,7 @@ namespace asyncDownload
                     // On success the callback comes from the handler's CompleteContent; this loop
                     // only reports errors and progress.
                     dh.eventComplete += _onComplete;
+                    dh.request = www;
                     if (dh.downloadedFileLen > 0)
                     {
                         www.SetRequestHeader("Range", "bytes=" + dh.downloadedFileLen + "-");
@@ -272,11 +282,19 @@ namespace asyncDownload
                     {
                         if (www.isNetworkError || www.isHttpError)
                         {
+                            dh.Close();
                             _onComplete(false, null);
                             yield break;
                         }
                         _onProgress?.Invoke(www.downloadProgress);
                         yield return 1;
+                    }
+                    // An error in the frame the request finished, or an error answer the handler
+                    // refused, fails the download too.
+                    if (www.result != UnityWebRequest.Result.Success)
+                    {
+                        dh.Close();
+                        _onComplete(false, null);
                     }
                 }
 

@@ -377,6 +377,19 @@ namespace Program.Tests
             Assert.False(File.Exists(save + ".temp"));
             Assert.Equal("downloaded", loaded.LoadAsset<TextAsset>("a").text);
             loaded.Unload(true);
+            // A file the server does not have, or a server that is not there, fails: nothing is
+            // saved and the .temp file is left closed.
+            foreach (string from in new[] { url + "files/none.unity3d", "http://127.0.0.1:1/none.unity3d" })
+            {
+                bool? missingOk = null;
+                asyncDownload.downloadNode missing = new asyncDownload.downloadNode("none");
+                missing.initRequest<AssetBundle>(from, CacheDir + "/node/none.unity3d", (ok, ab) => missingOk = ok);
+                host.StartCoroutine(missing.Start());
+                Assert.True(PlayerLoop.RunUntil(() => missingOk != null));
+                Assert.False(missingOk.Value);
+                Assert.False(File.Exists(CacheDir + "/node/none.unity3d"));
+                new FileStream(CacheDir + "/node/none.unity3d.temp", FileMode.Open, FileAccess.Write, FileShare.None).Dispose();
+            }
 
             WebLoader web = new WebLoader();
             bool webDone = false;
