@@ -137,6 +137,9 @@ namespace Program.Tests
             // Headings 5 degrees either side of the map's edge ahead (180) are kept as they are.
             Assert.Equal(175, terrain.GetCanMoveAngel(P(0, 0), 175, 1f));
             Assert.Equal(-175, terrain.GetCanMoveAngel(P(0, 0), -175, 1f));
+            // -180 is the heading 180 is: both lean aside the same way.
+            Assert.Equal(135, terrain.GetCanMoveAngel(P(0, 1), 180, 1f));
+            Assert.Equal(135, terrain.GetCanMoveAngel(P(0, 1), -180, 1f));
 
             // Ground on the physics layer under x 0..4, z 6..12: the map's y is the world's z.
             GameObject ground = new GameObject("ground");

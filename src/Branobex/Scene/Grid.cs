@@ -406,7 +406,7 @@ namespace Branobex.Scene
             {
                 /** 斜线角度 */
                 int leanAngel = _GetLeanAngel(row, col, (int)vNode.x, (int)vNode.y);
-                if (leanAngel != rAngle && Mathf.Abs(_StandardAngle(angle) - leanAngel) < 90)
+                if (leanAngel != rAngle && Mathf.Abs(_StandardAngle(_StandardAngle(angle) - leanAngel)) < 90)
                 {
                     return leanAngel;
                 }
