@@ -253,15 +253,7 @@ public class LogHelp : MonoBehaviour
         }
         // Only the latest request is kept in _www. A previous one is left to its coroutine, which
         // disposes it once it has been answered.
-        if (_www == null)
-        {
-            _www = UnityWebRequest.Post(LogUrl, form);
-        }
-        else
-        {
-            _www = null;
-            _www = UnityWebRequest.Post(LogUrl, form);
-        }
+        _www = UnityWebRequest.Post(LogUrl, form);
 
 
         try

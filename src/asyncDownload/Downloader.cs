@@ -104,8 +104,7 @@ namespace asyncDownload
             if (data == null || data.Length < 1 || request.responseCode >= 400)
             {
                 Debug.Log("LoggingDownloadHandler :: ReceiveData - received a null/empty buffer");
-                fs?.Close();
-                fs?.Dispose();
+                Close();
                 return false;
             }
             Debug.Log($"LoggingDownloadHandler :: ReceiveData - received {dataLength} bytes");
